@@ -1,0 +1,106 @@
+namespace finance_project
+{
+    using CrystalDecisions.CrystalReports.Engine;
+    using CrystalDecisions.Shared;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Typed wrapper for the embedded ReportPo.rpt layout; its five sections are exposed by
+    /// position.
+    /// </summary>
+    public class ReportPo : ReportClass
+    {
+        public ReportPo()
+        {
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// The setter ignores assignments, so FullResourceName always resolves to the same embedded
+        /// report.
+        /// </summary>
+        public override string ResourceName
+        {
+            get
+            {
+                return "ReportPo.rpt";
+            }
+            set
+            {
+            }
+        }
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section1
+        {
+            get
+            {
+                // Indexes 0 to 4 assume the .rpt keeps at least five sections in this order; a
+                // layout with fewer throws on access.
+                return base.ReportDefinition.Sections[0];
+            }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section2
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[1];
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
+        public Section Section3
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[2];
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section4
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[3];
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Section Section5
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[4];
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                // This must equal the manifest resource name, here "finance_project.ReportPo.rpt",
+                // or the report cannot load.
+                return ("finance_project." + this.ResourceName);
+            }
+            set
+            {
+            }
+        }
+
+    }
+}
