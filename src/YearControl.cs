@@ -10,7 +10,7 @@ namespace finance_project
     public partial class YearControl : UserControl
     {
 
-        MyClass.db_connect conn = new db_connect();
+        db_connect conn = new db_connect();
 
         public YearControl()
         {

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace finance_project.Tests
+{
+    public class LoginTests
+    {
+        static frmLogin LogIn(string user, string password)
+        {
+            frmLogin login = new frmLogin();
+            Ui.Type(login, "txtUser", user);
+            Ui.Type(login, "txtPassword", password);
+            Ui.Call(login, "btnOK_Click");
+            return login;
+        }
+
+        [Fact]
+        public void KnownUserReachesMainWindowWithReturnedPosInside()
+        {
+            Ui.Run(() =>
+            {
+                Db.Exec("DELETE FROM tb_tel2 WHERE citizen_id = '1000000000001'");
+                Db.Exec("INSERT INTO tb_tel2 (citizen_id, tel) VALUES ('1000000000001', '0800000000')");
+                frmLogin login = LogIn("admin", "admin");
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                frmMain main = Ui.Show(login.MainForm);
+                Assert.IsType<frmShowPoreturn>(main.ActiveMdiChild);
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                frmLogin login = LogIn("admin", "wrong");
+                Assert.Null(login.MainForm);
+                Assert.Single(Ui.Messages);
+            });
+        }
+    }
+}
