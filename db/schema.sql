@@ -605,7 +605,8 @@ CREATE TABLE tb_account_expenditure (
     -- Which expenditure codes a login may use per activity.
     citizen_id nvarchar(20) NULL,
     project_activities_id nvarchar(20) NULL,
-    ref_expenditure_id nvarchar(10) NULL
+    ref_expenditure_id nvarchar(10) NULL,
+    money money NULL
 )
 GO
 

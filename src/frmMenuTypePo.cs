@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using finance_project.entryspending;
 
 using Microsoft.Office.Interop.Excel;
 using Excel=Microsoft.Office.Interop.Excel;

@@ -97,7 +97,7 @@ namespace finance_project.BoxData
                 // and the dialog stays open.
                 string id = dgMain.CurrentRow.Cells[0].Value.ToString();
                 string det = dgMain.CurrentRow.Cells[1].Value.ToString();
-                finance_project.Dept_arg p = new finance_project.Dept_arg(id, det);
+                Dept_arg p = new Dept_arg(id, det);
                 // Subscribers get the choice before the dialog closes.
                 DataUpdate(this, p);
                 this.Close();
@@ -123,7 +123,7 @@ namespace finance_project.BoxData
             // Cancel reports an empty code and name instead of a choice.
             string id = "";
             string det = "";
-            finance_project.Dept_arg p = new finance_project.Dept_arg(id, det);
+            Dept_arg p = new Dept_arg(id, det);
             DataUpdate(this, p);
             this.Close();
         }

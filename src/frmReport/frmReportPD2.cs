@@ -64,7 +64,7 @@ namespace finance_project.frmReport
 			this.btnShowPnPo = new System.Windows.Forms.Button();
 			this.txtPoIdDept = new System.Windows.Forms.TextBox();
 			this.pnPo = new System.Windows.Forms.Panel();
-			this.cboYear = new finance_project.MyClass.YearControl();
+			this.cboYear = new finance_project.YearControl();
 			this.label3 = new System.Windows.Forms.Label();
 			this.btnSearch_po1 = new System.Windows.Forms.Button();
 			this.label36 = new System.Windows.Forms.Label();

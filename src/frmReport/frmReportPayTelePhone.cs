@@ -163,8 +163,8 @@ namespace finance_project.frmReport
             this.lblTelType = new System.Windows.Forms.Label();
             this.btnSearch = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
-            this.cboDept = new finance_project.MyClass.DeptControl();
-            this.cboYearBudget = new finance_project.MyClass.YearControl();
+            this.cboDept = new finance_project.DeptControl();
+            this.cboYearBudget = new finance_project.YearControl();
             this.SuspendLayout();
             // 
             // label1

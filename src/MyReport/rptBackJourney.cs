@@ -1,0 +1,171 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.ReportSource;
+using CrystalDecisions.Shared;
+
+namespace finance_project.MyReport
+{
+	///<summary>
+	/// Summary description for rptBackJourney.
+	///</summary>
+	public class rptBackJourney : ReportClass
+	{
+		public rptBackJourney() : base()
+		{
+		}
+		
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptBackJourney.rpt";
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		public override string FullResourceName
+		{
+			get
+			{
+				return "finance_project.MyReport.rptBackJourney.rpt";
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public CrystalDecisions.CrystalReports.Engine.Section Section1
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[0];
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public CrystalDecisions.CrystalReports.Engine.Section Section2
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[1];
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public CrystalDecisions.CrystalReports.Engine.Section Section3
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[2];
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public CrystalDecisions.CrystalReports.Engine.Section Section4
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[3];
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public CrystalDecisions.CrystalReports.Engine.Section Section5
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[4];
+			}
+		}
+	}
+	
+	///<summary>
+	/// This is a cached version of rptBackJourney.
+	///</summary>
+	[ToolboxBitmapAttribute(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
+	public class CachedrptBackJourney : System.ComponentModel.Component, ICachedReport
+	{
+		public CachedrptBackJourney()
+		{
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public virtual bool IsCacheable
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public virtual bool ShareDBLogonInfo
+		{
+			get
+			{
+				return false;
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		[Browsable(false)]
+		[DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+		public virtual System.TimeSpan CacheTimeOut
+		{
+			get
+			{
+				return CachedReportConstants.DEFAULT_TIMEOUT;
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+		
+		public virtual ReportDocument CreateReport()
+		{
+			rptBackJourney rpt = new rptBackJourney();
+			rpt.Site = this.Site;
+			return rpt;
+		}
+		
+		public virtual string GetCustomizedCacheKey(RequestContext request)
+		{
+			String key = null;
+			return key;
+		}
+	}
+}
