@@ -796,12 +796,36 @@ CREATE TABLE tb_detail_journey (
 GO
 
 CREATE TABLE tb_detail_pledge (
-    -- Guarantee (pledge) detail lines. Their writer (frmDetail_po_pledge) is not in
-    -- src/, so only the columns the code uses exist; id is the key V_detailPo_pledge
-    -- sorts on.
+    -- Contract guarantees, one row each: purchase ('2') and hire ('1') contracts from
+    -- frmAddContract_Pledge, lease contracts ('3') from frmAddLease_Place. type_pledge '1' =
+    -- bank guarantee letter (bank_name_f, check_no, date_check), '2' = cash (bill_no,
+    -- date_bill). status_cut '0' until frmCut_contract_pledge cuts the contract ('1',
+    -- date_cut). frmDetail_po_pledge puts a cut guarantee into a withdrawal PO
+    -- (ref_po_id_dept / ref_project_id, '' while in none) with period_num / money_period.
     id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ref_po_id_dept nvarchar(20) NULL,
-    ref_project_id nvarchar(20) NULL
+    ref_project_id nvarchar(20) NULL,
+    type_contract nvarchar(10) NULL,
+    shop_name nvarchar(255) NULL,
+    phone nvarchar(100) NULL,
+    detail_shop nvarchar(max) NULL,
+    contract_num nvarchar(255) NULL,
+    date_contract nvarchar(20) NULL,
+    date_end nvarchar(20) NULL,
+    type_pledge nvarchar(10) NULL,
+    money_pledge money NULL,
+    bank_name_f nvarchar(255) NULL,
+    check_no nvarchar(50) NULL,
+    date_check nvarchar(20) NULL,
+    bill_no nvarchar(50) NULL,
+    date_bill nvarchar(20) NULL,
+    status_cut nvarchar(10) NULL,
+    date_cut nvarchar(20) NULL,
+    period_num nvarchar(10) NULL,
+    money_period money NULL,
+    last_date nvarchar(100) NULL,
+    last_time nvarchar(30) NULL,
+    user_update nvarchar(255) NULL
 )
 GO
 
@@ -831,6 +855,38 @@ CREATE TABLE tb_discount (
     discount money NULL,
     tax money NULL,
     ref_po_id_dept nvarchar(20) NULL
+)
+GO
+
+CREATE TABLE tb_durable (
+    -- Asset numbers issued to departments (frmGroupDurable), their details (frmDetailDurable)
+    -- and current room (frmMovementDurable).
+    durable_id nvarchar(50) NOT NULL PRIMARY KEY,   -- "type-yy-nnnn"
+    durabletype_id nvarchar(10) NULL,               -- type_durable
+    dept_id nvarchar(20) NULL,                      -- ref_dept
+    po_id_dept nvarchar(20) NULL,                   -- the asset order (po_main, type_gpsc '2')
+    project_id nvarchar(20) NULL,
+    durable_name nvarchar(max) NULL,
+    brand_id nvarchar(20) NULL,                     -- Asset.dbo.REF_BRAND; non-empty = details entered
+    model_name nvarchar(255) NULL,
+    room_name nvarchar(255) NULL,
+    last_date nvarchar(100) NULL,
+    last_time nvarchar(30) NULL,
+    user_update nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE tb_durable_movement (
+    -- An asset's moves between rooms (frmMovementDurable).
+    id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    durable_id nvarchar(50) NULL,
+    room_old nvarchar(255) NULL,
+    room_new nvarchar(255) NULL,
+    date_move nvarchar(20) NULL,
+    note nvarchar(max) NULL,
+    last_date nvarchar(100) NULL,
+    last_time nvarchar(30) NULL,
+    user_update nvarchar(255) NULL
 )
 GO
 
@@ -1283,19 +1339,12 @@ WHERE tb_account_project.account_type = '2'
 GO
 
 CREATE VIEW V_detailPo_pledge AS
-    -- Guarantee detail lines (frmReportDetailPo_pledge.cs). tb_detail_pledge holds
-    -- only the order keys (its writer is missing from src/), so the shop, money,
-    -- cheque/bill and phone columns are typed placeholders.
-SELECT tb_detail_pledge.id, tb_detail_pledge.ref_po_id_dept, tb_detail_pledge.ref_project_id,
-       CAST(NULL AS nvarchar(255)) AS shop_name,
-       CAST(NULL AS nvarchar(255)) AS detail_shop,
-       CAST(0 AS money) AS money_pledge,
-       CAST(NULL AS nvarchar(10)) AS type_pledge,
-       CAST(NULL AS nvarchar(255)) AS detailCheck,
-       CAST(NULL AS nvarchar(255)) AS detailBill,
-       CAST(NULL AS nvarchar(10)) AS period_num,
-       CAST(0 AS money) AS money_period,
-       CAST(NULL AS nvarchar(100)) AS phone
+    -- Guarantees paid back by a withdrawal PO (frmReportDetailPo_pledge.cs), with the
+    -- guarantee letter or the cash receipt as text.
+SELECT id, ref_po_id_dept, ref_project_id, shop_name, detail_shop, money_pledge, type_pledge,
+       'หนังสือค้ำประกัน ' + bank_name_f + ' เลขที่ ' + check_no + ' ลงวันที่ ' + date_check AS detailCheck,
+       'เงินสด ใบเสร็จรับเงินเลขที่ ' + bill_no + ' ลงวันที่ ' + date_bill AS detailBill,
+       period_num, money_period, phone
 FROM tb_detail_pledge
 GO
 
@@ -1351,25 +1400,25 @@ LEFT JOIN ref_dept ON ref_activity.dept_id = ref_dept.dept_id
 GO
 
 CREATE VIEW V_PledgePo AS
-    -- Guarantee refund request for the report (frmReportPledgePo.cs): request header
-    -- (tb_po_pledge), order (po_main), shop (po_parties / tb_parties), agreeing and
-    -- approving persons with their positions. Contract, cheque and bill columns have
-    -- no source table in this code base and are typed placeholders.
+    -- Guarantee withdrawal request for the report (frmReportPledgePo.cs): request header
+    -- (tb_po_pledge), order (po_main), one row per guarantee paid back (tb_detail_pledge;
+    -- a request without one yet shows the order's object and amount), agreeing and
+    -- approving persons with their positions.
 SELECT tb_po_pledge.ref_po_id_dept, tb_po_pledge.ref_project_id,
        tb_po_pledge.book_id, tb_po_pledge.date_book,
-       CAST(NULL AS nvarchar(10)) AS type_contract,
-       po_main.po_object AS detail_shop,
-       CAST(NULL AS nvarchar(255)) AS contract_num,
-       CAST(NULL AS nvarchar(20)) AS date_contract,
-       CAST(NULL AS nvarchar(10)) AS type_pledge,
-       CAST(NULL AS nvarchar(255)) AS bank_name_f,
-       CAST(NULL AS nvarchar(50)) AS check_no,
-       CAST(NULL AS nvarchar(20)) AS date_check,
-       CAST(NULL AS nvarchar(50)) AS bill_no,
-       CAST(NULL AS nvarchar(20)) AS date_bill,
+       tb_detail_pledge.type_contract,
+       COALESCE(tb_detail_pledge.detail_shop, po_main.po_object) AS detail_shop,
+       tb_detail_pledge.contract_num,
+       tb_detail_pledge.date_contract,
+       tb_detail_pledge.type_pledge,
+       tb_detail_pledge.bank_name_f,
+       tb_detail_pledge.check_no,
+       tb_detail_pledge.date_check,
+       tb_detail_pledge.bill_no,
+       tb_detail_pledge.date_bill,
        tb_po_pledge.address,
-       tb_parties.parties_name AS shop_name,
-       po_main.money_po AS money_pledge,
+       tb_detail_pledge.shop_name,
+       COALESCE(tb_detail_pledge.money_pledge, po_main.money_po) AS money_pledge,
        pre_agree.PREFIX_NAME + p_agree.T_NAME + ' ' + p_agree.T_SURNAME AS AgreeName,
        pos_agree.ADMIN_NAME AS AgreePosition,
        pre_approve.PREFIX_NAME + p_approve.T_NAME + ' ' + p_approve.T_SURNAME AS ApproveName,
@@ -1378,9 +1427,8 @@ FROM tb_po_pledge
 INNER JOIN po_main ON tb_po_pledge.ref_po_id_dept = po_main.po_id_dept
       AND tb_po_pledge.ref_project_id = po_main.project_id
       AND tb_po_pledge.ref_project_activities_id = po_main.project_activities_id
-LEFT JOIN po_parties ON tb_po_pledge.ref_po_id_dept = po_parties.po_id_dept
-      AND tb_po_pledge.ref_project_id = po_parties.ref_project_id
-LEFT JOIN tb_parties ON po_parties.ref_parties_id = tb_parties.parties_id
+LEFT JOIN tb_detail_pledge ON tb_po_pledge.ref_po_id_dept = tb_detail_pledge.ref_po_id_dept
+      AND tb_po_pledge.ref_project_id = tb_detail_pledge.ref_project_id
 LEFT JOIN tb_person p_agree ON tb_po_pledge.agree = p_agree.CITIZEN_ID
 LEFT JOIN tb_prefix pre_agree ON p_agree.PREFIX_ID = pre_agree.PREFIX_ID
 LEFT JOIN ref_admin_position pos_agree ON p_agree.ADMIN_POSITION_ID = pos_agree.ADMIN_ID

@@ -14,7 +14,7 @@ namespace finance_project
         /// user's row and this machine's IP address.
         /// </summary>
         db_connect conn = new db_connect();
-        public frmMain MainForm;
+        internal frmMain MainForm;
 
         public frmLogin()
         {

@@ -19,8 +19,7 @@ namespace finance_project.Tests
         {
             Ui.Run(() =>
             {
-                Db.Exec("DELETE FROM tb_tel2 WHERE citizen_id = '1000000000001'");
-                Db.Exec("INSERT INTO tb_tel2 (citizen_id, tel) VALUES ('1000000000001', '0800000000')");
+                Seed.Reference();
                 frmLogin login = LogIn("admin", "admin");
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 frmMain main = Ui.Show(login.MainForm);
