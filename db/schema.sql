@@ -1288,7 +1288,7 @@ INSERT INTO tb_user VALUES ('admin', 'admin', '1000000000001', 'ผู้ดู�
 -- The first user.
 GO
 
-INSERT INTO ref_y (yr_id, yr_detail) VALUES ('63', '2563'), ('64', '2564'), ('65', '2565'), ('66', '2566'), ('67', '2567'), ('68', '2568'), ('69', '2569'), ('70', '2570')
+INSERT INTO ref_y (yr_id, yr_detail) VALUES ('63', '2563'), ('64', '2564'), ('65', '2565'), ('66', '2566'), ('67', '2567')
 -- The fiscal years that every year box lists (YearControl takes yr_id >= 63 and cannot start empty);
 -- no form writes them. The only other data in this file.
 

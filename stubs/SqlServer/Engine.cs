@@ -236,7 +236,8 @@ namespace SqlServerStub
             switch (k)
             {
                 case Kind.Int: case Kind.BigInt: case Kind.Bit: return ToLong(v).HasValue;
-                case Kind.Float: case Kind.Money: case Kind.Decimal: return ToDouble(v).HasValue;
+                case Kind.Money: return ToMoney(v).HasValue;
+                case Kind.Float: case Kind.Decimal: return ToDouble(v).HasValue;
                 case Kind.DateTime: return ParseDate(v as string, 103).HasValue;
                 case Kind.VarBinary: return v is byte[];
                 default: return true;
@@ -263,6 +264,14 @@ namespace SqlServerStub
             if (v is double d) return d;
             if (v is string s && double.TryParse(s.Trim(), NumberStyles.Float, Inv, out d)) return d;
             return null;
+        }
+
+        // SQL Server converts text to money with grouping commas ('6,000.00') and '' as 0
+        public static double? ToMoney(object v)
+        {
+            if (v is string s && s.Trim().Length == 0) return 0;
+            if (v is string t && double.TryParse(t.Trim(), NumberStyles.Float | NumberStyles.AllowThousands, Inv, out var d)) return d;
+            return ToDouble(v);
         }
 
         public static string AsString(object v) => v switch

@@ -407,7 +407,7 @@ namespace SqlServerStub
                 case Kind.Float: w.Write((byte)8); w.Write(Engine.ToDouble(v).Value); break;
                 case Kind.Money:
                     {
-                        long m = (long)Math.Round((decimal)Engine.ToDouble(v).Value * 10000m);
+                        long m = (long)Math.Round((decimal)Engine.ToMoney(v).Value * 10000m);
                         w.Write((byte)8); w.Write((int)(m >> 32)); w.Write((uint)m); break;
                     }
                 case Kind.Decimal:
