@@ -535,7 +535,8 @@ namespace finance_project
             txtNum_PO.Text = "";
             btnEdit.Enabled = false;
             btnDel.Enabled = false;
-            btnSave.Enabled = true;
+            // g2 is off only while the activity is past its deadline (SetEnabledFalse).
+            btnSave.Enabled = g2.Enabled;
         }
     }
 }

@@ -713,16 +713,16 @@ namespace finance_project
         }
 
         /// <summary>
-        /// The next id is MAX(parties_id) + 1, for example 1234 becomes 1235. When the scalar comes
-        /// back null, the first id is 1. The id is only proposed: the value is shown in the text
-        /// box and inserted later as typed.
+        /// The next id is MAX(parties_id) + 1, for example 1234 becomes 1235. When the table is
+        /// empty the scalar comes back empty, and the first id is 1. The id is only proposed: the
+        /// value is shown in the text box and inserted later as typed.
         /// </summary>
         private double MaxID()
         {
             double num = 1.0;
             string sql = "SELECT MAX(parties_id) FROM tb_parties";
             object obj2 = this.mData.ExcuteByScalar(sql);
-            if (obj2 != null)
+            if (obj2 != null && obj2.ToString() != "")
             {
                 num = Convert.ToDouble(obj2) + 1.0;
             }
@@ -910,7 +910,9 @@ namespace finance_project
             table.Columns.Add(new DataColumn("งานหลัก", typeof(string)));
             table.Columns.Add(new DataColumn("งานย่อย", typeof(string)));
             table.Columns.Add(new DataColumn("ชื่อไฟล์", typeof(string)));
-            table.Columns.Add(new DataColumn("ไฟล์1", typeof(byte[])));
+            // object rather than byte[]: Mono's DataGridView makes no column for a byte[] column,
+            // and Columns[7] below would not exist. The cell still holds the byte[].
+            table.Columns.Add(new DataColumn("ไฟล์1", typeof(object)));
             new SqlCommand(sql, this.conn.dbcon);
             SqlDataReader reader = this.mData.SelectByDataReader(sql);
             while (reader.Read())
