@@ -249,7 +249,7 @@ namespace finance_project
             txtBudetName.Text = sel.BudgetSname;
             txtExpenditureName.Text = sel.ExpenditureName;
             txtMoneyProject.Text = sel.MoneyProject.ToString("#,###.##");
-            SumPaidProjectById paid = new SumPaidProjectById(project_id);
+            SumPaidProjectById paid = new SumPaidProjectById(sel.Project_ActID);
             txtMoneyPaid.Text = (paid.SumPaidDeptBeforePoIdDept(po_id_dept)).ToString("#,##0.##");
             txtMoneyOnhand.Text =( Convert.ToDouble(txtMoneyProject.Text) - Convert.ToDouble(txtMoneyPaid.Text)).ToString("#,##0.##");
 
