@@ -122,7 +122,7 @@ namespace finance_project
             lbltotal_money_public.Text = "";
             // A set is preloaded only when both ids were passed to the constructor.
             if (gPoIdDept != "" && gProjectId != "")
-                CurrentDgPo(gPoIdDept, gProjectId);
+                CurrentDgPo(gProjectId, gPoIdDept);
             MoneyEdit = 0;
         }
 
@@ -688,7 +688,7 @@ namespace finance_project
                     // Enter on the picker grid selects the current row, as a double-click does.
                     string sProjectid = dgPo.CurrentRow.Cells[0].Value.ToString();
                     string sPoid = dgPo.CurrentRow.Cells[8].Value.ToString();
-                    CurrentDgPo(sProjectid, sPoid);
+                    CurrentDgPo(sPoid, sProjectid);
                 }
                 catch
                 {

@@ -170,6 +170,7 @@ namespace finance_project.frmReport
             table.Columns.Add(new DataColumn("วันที่ออกใบเบิก", typeof(string)));
             table.Columns.Add(new DataColumn("รหัสงบ", typeof(string)));
             table.Columns.Add(new DataColumn("รหัสโครงการ", typeof(string)));
+            table.Columns.Add(new DataColumn("รหัสกิจกรรม", typeof(string)));
 
 
             // The panel is shown at a fixed point, and the keyword box takes focus before the
@@ -197,6 +198,7 @@ namespace finance_project.frmReport
                 row[6] = dr["po_date"].ToString();
                 row[7] = dr["ref_budget"].ToString();
                 row[8] = dr["project_id"].ToString();
+                row[9] = dr["project_activities_id"].ToString();
 
                 table.Rows.Add(row);
             }
@@ -248,10 +250,11 @@ namespace finance_project.frmReport
         {
             try
             {
-                // With no current row this throws, and the catch below reports it. Only the set id
-                // and project id are taken from the grid.
+                // With no current row this throws, and the catch below reports it. Only the set,
+                // project and activity ids are taken from the grid.
                 PoIdDept = dgPo.CurrentRow.Cells[0].Value.ToString();
                 ProjectID = dgPo.CurrentRow.Cells[8].Value.ToString();
+                ProjectActId = dgPo.CurrentRow.Cells[9].Value.ToString();
 
                 txtPoIdDept.Text = PoIdDept;
 

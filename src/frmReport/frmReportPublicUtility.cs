@@ -50,6 +50,7 @@ namespace finance_project.frmReport
             dt.Columns.Add(new DataColumn("วันที่ออกใบเบิก", typeof(string)));
             dt.Columns.Add(new DataColumn("รหัสงบ", typeof(string)));
             dt.Columns.Add(new DataColumn("รหัสโครงการ", typeof(string)));//8
+            dt.Columns.Add(new DataColumn("รหัสกิจกรรม", typeof(string)));
 
 
             // The panel is moved over the viewer each time it opens, because the designer places
@@ -74,6 +75,7 @@ namespace finance_project.frmReport
                 nRow[6] = dr_po["po_date"].ToString();
                 nRow[7] = dr_po["ref_budget"].ToString();
                 nRow[8] = dr_po["project_id"].ToString();
+                nRow[9] = dr_po["project_activities_id"].ToString();
                 dt.Rows.Add(nRow);
             }
 
@@ -126,6 +128,7 @@ namespace finance_project.frmReport
                 // caught and shown as a message.
                 po_id_dept = dgPo.CurrentRow.Cells[0].Value.ToString();
                 project_id = dgPo.CurrentRow.Cells[8].Value.ToString();
+                ProjectActId = dgPo.CurrentRow.Cells[9].Value.ToString();
                 txtPoIdDept.Text = po_id_dept;
                 pnPo.Visible = false;
                 ShowReport();
@@ -189,8 +192,6 @@ namespace finance_project.frmReport
             // tb_project_activities row returns no rows and the report renders empty.
             str.Append(" INNER JOIN tb_project_activities ON po_main.project_activities_id = tb_project_activities.project_activities_id AND po_main.project_id = tb_project_activities.ref_project_id");
             str.Append(" WHERE (po_main.project_id = '" + SqlText(project_id) + "') AND (po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
-            // ProjectActId is set only in the constructor, so picking a set from the list changes
-            // the project and set id but keeps this activity filter.
             str.Append(" AND (po_main.project_activities_id = '" + SqlText(ProjectActId) + "')");
 
             // The report binds to these column names. The nRow indexes below follow this order, so

@@ -193,7 +193,8 @@ namespace SqlServerStub
         // ---------- result column typing ----------
         static ColInfo TypeColumn(string name, string decl, List<object[]> rows, int i)
         {
-            var c = new ColInfo { Name = name ?? "" };
+            // SQLite names a column read through a nested join "po_id_dept:1"; SQL Server says "po_id_dept".
+            var c = new ColInfo { Name = Regex.Replace(name ?? "", ":[0-9]+$", "") };
             var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
             if (decl != null)
             {
