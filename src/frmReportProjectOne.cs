@@ -450,6 +450,7 @@ namespace finance_project
                             }
                         }
                     }
+                    po["รวม"] = Thasum2.ToString("#,##0.00");
                     dtPo.Rows.Add(po);
                 }
                 // Closing conn also ends rdPo.

@@ -141,10 +141,10 @@ namespace finance_project
             if (radMonth.Checked == true)
             {
                 string month_id = cboMonth.GetMonthValue;
-                string year_id = cboYR.SelectedValue.ToString();
+                // date_cutter ends with the four-digit year ("15/03/2567"), the display text.
+                string year_id = cboYR.Text;
 
                 show_result2(budget_id, month_id, year_id);
-                // The label shows year_id, the year's SelectedValue, not its display text.
                 lblText.Text = "ข้อมูลประจำเดือน " + cboMonth.GetMonthText + " พ.ศ. " + year_id;
             }
             setDataGridView();
@@ -324,10 +324,8 @@ namespace finance_project
 
 
                             sb.Remove(0, sb.Length);
-                            sb.Append(" SELECT SUM(po_main.money_po) AS money_po2");
-                            sb.Append(" FROM po_main INNER JOIN tb_account_project ON po_main.project_id = tb_account_project.project_id");
-                            sb.Append(" AND po_main.project_activities_id = tb_account_project.project_activities_id");
-                            sb.Append(" AND po_main.status_work_id = '9'");
+                            sb.Append(" SELECT SUM(po_cutter2.money) AS money_po2");
+                            sb.Append(" FROM po_cutter2 INNER JOIN tb_account_project ON po_cutter2.ref_project_id = tb_account_project.project_id");
                             sb.Append(" WHERE (tb_account_project.citizen_id = @id_login)");
                            
                             sb.Append(" AND tb_account_project.project_id LIKE @project_prefix + '%'");
@@ -708,8 +706,8 @@ namespace finance_project
                         row_main_work["status"] = "2";
                         dt_result.Rows.Add(row_main_work);
 
-                        // Same eight-character prefix as in show_result. It is built from
-                        // cboYR.SelectedValue, which is also passed as year_id.
+                        // Same eight-character prefix as in show_result, built from
+                        // cboYR.SelectedValue.
                         string project_prefix = cboYR.SelectedValue + budget_id + plan_id + product_id + mwork_id;
 
                         //group
