@@ -266,7 +266,7 @@ CREATE TABLE po_main (
     no2 nvarchar(50) NULL,
     approve_pc nvarchar(20) NULL,
     agree_po nvarchar(20) NULL,
-    project_activities_id nvarchar(20) NOT NULL,
+    project_activities_id nvarchar(20) NOT NULL DEFAULT '',
     po_mid nvarchar(20) NULL,
     cut_pc nvarchar(20) NULL,
     cut_money money NULL,

@@ -405,7 +405,7 @@ namespace finance_project
         /// </summary>
         private void show_data_person(string keyword1, string keyword2)
         {
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             DataTable dtShowPerson = new DataTable();
             string keywordValue = "";
             sb.Remove(0, sb.Length);

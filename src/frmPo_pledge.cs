@@ -1001,7 +1001,7 @@ namespace finance_project
         private void show_data_person(string keyword1, string keyword2)
         {
            
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             dt_person = new DataTable();
             sb.Remove(0, sb.Length);            
             if (keyword2 == "1")

@@ -1299,7 +1299,7 @@ namespace finance_project
                             AddText(cmdJourney, "@last_time", cDate.ShortTime);
                             AddText(cmdJourney, "@po_id_dept", PoIdEdit);
                             AddText(cmdJourney, "@ref_project_id", ProjectID);
-                            AddText(cmdJourney, "@ref_budget_id", budget_id);
+                            AddText(cmdJourney, "@ref_budget_id", ProjectID.Substring(2, 1));
                             AddText(cmdJourney, "@project_activities_id", Project_actID);
                             int qJourney = cmdJourney.ExecuteNonQuery();
                             sb.Remove(0, sb.Length);

@@ -467,7 +467,7 @@ namespace finance_project
                 this.sb.Remove(0, this.sb.Length);
                 this.sb.Append("SELECT compensation.parties_id, tb_sub_parties.sub_parties_name, compensation.unit_hour, compensation.rate_per_hour,");
                 this.sb.Append(" compensation.total_unit, compensation.id, compensation.type_unit");
-                this.sb.Append(" FROM compensation INNER JOIN tb_sub_parties ON compensation.parties_id = tb_sub_parties.sub_parties_id");
+                this.sb.Append(" FROM compensation LEFT OUTER JOIN tb_sub_parties ON compensation.parties_id = tb_sub_parties.sub_parties_id");
                 this.sb.Append(" WHERE (compensation.id = @id)");
                 DataTable table1 = new DataTable();
                 SqlDataAdapter adapter1 = new SqlDataAdapter(this.sb.ToString(), this.conn.dbcon);
@@ -1167,7 +1167,7 @@ namespace finance_project
             this.sb.Append("SELECT compensation.po_id_dept, compensation.parties_id, tb_sub_parties.sub_parties_name, compensation.unit_hour,");
             this.sb.Append(" compensation.rate_per_hour, compensation.total_unit, compensation.last_date, compensation.last_time,");
             this.sb.Append(" compensation.user_update, compensation.id");
-            this.sb.Append(" FROM compensation INNER JOIN tb_sub_parties ON compensation.parties_id = tb_sub_parties.sub_parties_id");
+            this.sb.Append(" FROM compensation LEFT OUTER JOIN tb_sub_parties ON compensation.parties_id = tb_sub_parties.sub_parties_id");
             this.sb.Append(" WHERE compensation.po_id_dept = @po_id_dept");
             this.sb.Append(" AND compensation.ref_project_id = @ref_project_id");
             this.sb.Append(" ORDER BY compensation.id ASC");

@@ -499,7 +499,7 @@ namespace finance_project
         {
             // The old binding is dropped before the new table is built, so a failed query leaves
             // an empty grid rather than stale rows.
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             dt_person = new DataTable();
 
             sb.Remove(0, sb.Length);

@@ -401,7 +401,7 @@ namespace finance_project
         //Show data person or vendor ........................
         private void show_data_person(String keyword1,String keyword2)
         {
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             dt_person = new DataTable();
             sb.Remove(0, sb.Length);
             if (keyword2 == "1")

@@ -2075,9 +2075,9 @@ namespace finance_project.Fundpo
                         int Result_check = 0;
                         sb.Remove(0, sb.Length);
                         sb.Remove(0, sb.Length);
-                        sb.Append(" INSERT INTO tb_detail_check_fund(po_id_dept,project_id,id_detail_fund,bill_id,bill_num,bill_date,date_receive)");
+                        sb.Append(" INSERT INTO tb_detail_check_fund(po_id_dept,project_id,id_detail_fund,bill_id,bill_num,bill_date,date_receive,parties_id)");
                         sb.Append(" VALUES(@po_id_dept, @project_id, @id_detail_fund, @bill_id, @bill_num");
-                        sb.Append(" ,@bill_date, @date_receive)");
+                        sb.Append(" ,@bill_date, @date_receive, @parties_id)");
                         System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand();
                         Command.CommandText = sb.ToString();
                         Command.CommandType = CommandType.Text;
@@ -2090,6 +2090,7 @@ namespace finance_project.Fundpo
                         Command.Parameters.AddWithValue("@bill_num", txtbill_num.Text);
                         Command.Parameters.AddWithValue("@bill_date", mskDate_bill.Text);
                         Command.Parameters.AddWithValue("@date_receive", mskDateRecieve.Text);
+                        Command.Parameters.AddWithValue("@parties_id", PartiesID ?? "");
                         Result = Command.ExecuteNonQuery();
 
                         // One insert per supply inspector. Column 1 is the citizen id and column 0

@@ -1637,7 +1637,7 @@ namespace finance_project.Fundpo
 
         private void show_data_person(string keyword1, string keyword2)
         {
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             dt_person = new DataTable();
             this.sb.Remove(0, sb.Length);
             if (keyword2 == "1")

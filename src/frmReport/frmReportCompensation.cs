@@ -359,6 +359,7 @@ namespace finance_project.frmReport
                 dasum.SelectCommand.Parameters.AddWithValue("@po_id_dept", po_id_dept);
                 // CALLSUMTOTAL reads only dttotalpayex, so this fill has to happen before the loop
                 // below.
+                dttotalpayex.Clear();
                 dasum.Fill(dttotalpayex);
        
                 for (int i = 0; i < dtdup.Rows.Count; i++)

@@ -352,7 +352,7 @@ namespace finance_project.research
 
         void show_data_person(String keyword1, String keyword2)
         {
-            dg_showperson.DataSource = "";
+            dg_showperson.DataSource = null;
             dt_person = new DataTable();
             sb.Remove(0, sb.Length);
             if (keyword2 == "1")

@@ -195,8 +195,41 @@ namespace SqlServerStub
             }
             RewriteConvert(t);
             RewriteTop(t);
+            RewriteOrderBy(t);
             RewriteJoins(t);
             return t;
+        }
+
+        // ORDER BY col, where the select list has t.col (no alias): SQL Server takes the output
+        // column, SQLite calls col ambiguous when several joined tables have it -> ORDER BY t.col
+        static void RewriteOrderBy(List<Tok> t)
+        {
+            if (t.Count == 0 || !t[0].Is("select")) return;
+            int d = 0, from = -1, order = -1;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
+                else if (d == 0 && from < 0 && t[i].Is("from")) from = i;
+                else if (d == 0 && i + 1 < t.Count && t[i].Is("order") && t[i + 1].Is("by")) order = i + 2;
+            }
+            if (from < 0 || order < 0) return;
+            var cols = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            int start = 1;
+            for (int i = 1, e = 0; i <= from; i++)
+            {
+                if (t[i].IsOp("(")) e++; else if (t[i].IsOp(")")) e--;
+                if (i < from && !(e == 0 && t[i].IsOp(","))) continue;
+                int n = i - start;
+                if (n >= 3 && t[i - 1].Kind == TK.Word && t[i - 2].IsOp(".") && t[i - 3].Kind == TK.Word && (n == 3 || t[i - 4].Is("distinct")))
+                    cols[t[i - 1].Name] = cols.ContainsKey(t[i - 1].Name) ? null : t[i - 3].Text;
+                start = i + 1;
+            }
+            for (int i = order; i < t.Count && !t[i].Is("limit"); i++)
+            {
+                bool bare = t[i].Kind == TK.Word && !IsKeyword(t[i]) && !t[i - 1].IsOp(".") && (i + 1 == t.Count || !t[i + 1].IsOp(".") && !t[i + 1].IsOp("("));
+                if (bare && (t[i - 1].IsOp(",") || i == order) && cols.TryGetValue(t[i].Name, out var table) && table != null)
+                { t.InsertRange(i, new[] { new Tok(TK.Word, table), new Tok(TK.Op, ".") }); i += 2; }
+            }
         }
 
         // dbo.x -> x ; db.dbo.x -> db_x (current db: x); adds "AS x" after FROM/JOIN so x.col still works
