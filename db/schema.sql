@@ -629,6 +629,7 @@ CREATE TABLE tb_agree_approve (
 GO
 
 CREATE TABLE tb_bill_certific (
+    id_bill int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     po_id_dept nvarchar(20) NULL,
     ref_project_id nvarchar(20) NULL,
     date_bill nvarchar(20) NULL,
@@ -1391,14 +1392,16 @@ GO
 
 CREATE VIEW V_Parties_Own_Add AS
     -- Vendors with the name, department and sub department of the person who added
-    -- them (frmPartiesNew_A.cs). tb_parties.user_update is matched with
-    -- tb_person.CITIZEN_ID; when it holds a display name instead, that text is shown.
+    -- them (frmPartiesNew_A.cs). tb_parties.user_update holds the login's display name
+    -- (tb_user.user_log), whose citizen_id finds the tb_person row; without one, that
+    -- text is shown.
 SELECT tb_parties.parties_id, tb_parties.parties_name, tb_parties.tax_id,
        COALESCE(tb_prefix.PREFIX_NAME + tb_person.T_NAME + ' ' + tb_person.T_SURNAME, tb_parties.user_update) AS user_update,
        ref_dept.department AS dept, ref_activity.activity_name,
        tb_parties.filename, tb_parties.file1
 FROM tb_parties
-LEFT JOIN tb_person ON tb_parties.user_update = tb_person.CITIZEN_ID
+LEFT JOIN tb_user ON tb_parties.user_update = tb_user.user_log
+LEFT JOIN tb_person ON tb_user.citizen_id = tb_person.CITIZEN_ID
 LEFT JOIN tb_prefix ON tb_person.PREFIX_ID = tb_prefix.PREFIX_ID
 LEFT JOIN ref_activity ON tb_person.DEPT_ID = ref_activity.activity_id
 LEFT JOIN ref_dept ON ref_activity.dept_id = ref_dept.dept_id

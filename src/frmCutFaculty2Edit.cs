@@ -260,8 +260,7 @@ namespace finance_project
                 if (saved)
                 {
                     MessageBox.Show("แก้ไขข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // The cut slip is printed again with the new amount, as frmCutFaculty2 does
-                    // after a cut.
+                    // The cut slip is printed again, as frmCutFaculty2 does after a cut.
                     new frmPrintPoPage(txtProjectID.Text, po_id_dept, id_login, lblProject_act_id.Text).ShowDialog();
                     if (DataUpdate != null)
                     {

@@ -40,8 +40,22 @@ namespace finance_project
             this.lblPoDate = new System.Windows.Forms.Label();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
+            this.groupBox14 = new System.Windows.Forms.GroupBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.mskDate_bill = new System.Windows.Forms.MaskedTextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtMoneyBook = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtNote = new System.Windows.Forms.TextBox();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
+            this.btnCancle = new System.Windows.Forms.Button();
+            this.dgMain2 = new System.Windows.Forms.DataGridView();
             this.pnPo.SuspendLayout();
+            this.groupBox14.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain2)).BeginInit();
             this.SuspendLayout();
             // 
             // pnPo
@@ -267,7 +281,7 @@ namespace finance_project
             // btnPrint
             // 
             this.btnPrint.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnPrint.Location = new System.Drawing.Point(110, 205);
+            this.btnPrint.Location = new System.Drawing.Point(110, 480);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(220, 30);
             this.btnPrint.TabIndex = 2;
@@ -278,7 +292,7 @@ namespace finance_project
             // btnClose
             // 
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnClose.Location = new System.Drawing.Point(510, 205);
+            this.btnClose.Location = new System.Drawing.Point(510, 480);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(100, 30);
             this.btnClose.TabIndex = 3;
@@ -286,11 +300,137 @@ namespace finance_project
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // groupBox14
+            // 
+            this.groupBox14.Controls.Add(this.label10);
+            this.groupBox14.Controls.Add(this.mskDate_bill);
+            this.groupBox14.Controls.Add(this.label8);
+            this.groupBox14.Controls.Add(this.txtMoneyBook);
+            this.groupBox14.Controls.Add(this.label9);
+            this.groupBox14.Controls.Add(this.txtNote);
+            this.groupBox14.Controls.Add(this.btnSave);
+            this.groupBox14.Controls.Add(this.btnEdit);
+            this.groupBox14.Controls.Add(this.btnDelete);
+            this.groupBox14.Controls.Add(this.btnCancle);
+            this.groupBox14.Location = new System.Drawing.Point(16, 196);
+            this.groupBox14.Name = "groupBox14";
+            this.groupBox14.Size = new System.Drawing.Size(690, 120);
+            this.groupBox14.TabIndex = 23;
+            this.groupBox14.TabStop = false;
+            this.groupBox14.Text = "รายการใบรับรองแทนใบเสร็จรับเงิน";
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(12, 22);
+            this.label10.Name = "label10";
+            this.label10.Text = "ลงวันที่";
+            // 
+            // mskDate_bill
+            // 
+            this.mskDate_bill.Location = new System.Drawing.Point(94, 19);
+            this.mskDate_bill.Mask = "##/##/####";
+            this.mskDate_bill.Name = "mskDate_bill";
+            this.mskDate_bill.Size = new System.Drawing.Size(109, 20);
+            this.mskDate_bill.TabIndex = 0;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(230, 22);
+            this.label8.Name = "label8";
+            this.label8.Text = "จำนวนเงิน";
+            // 
+            // txtMoneyBook
+            // 
+            this.txtMoneyBook.Location = new System.Drawing.Point(300, 19);
+            this.txtMoneyBook.Name = "txtMoneyBook";
+            this.txtMoneyBook.Size = new System.Drawing.Size(152, 20);
+            this.txtMoneyBook.TabIndex = 1;
+            this.txtMoneyBook.TextChanged += new System.EventHandler(this.txtMoneyBook_TextChanged);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(12, 48);
+            this.label9.Name = "label9";
+            this.label9.Text = "รายละเอียด";
+            // 
+            // txtNote
+            // 
+            this.txtNote.Location = new System.Drawing.Point(94, 45);
+            this.txtNote.Multiline = true;
+            this.txtNote.Name = "txtNote";
+            this.txtNote.Size = new System.Drawing.Size(580, 36);
+            this.txtNote.TabIndex = 2;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSave.Location = new System.Drawing.Point(94, 87);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 26);
+            this.btnSave.TabIndex = 3;
+            this.btnSave.Text = "บันทึก";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnEdit.Enabled = false;
+            this.btnEdit.Location = new System.Drawing.Point(175, 87);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(108, 26);
+            this.btnEdit.TabIndex = 4;
+            this.btnEdit.Text = "บันทึกการแก้ไข";
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnDelete.Enabled = false;
+            this.btnDelete.Location = new System.Drawing.Point(289, 87);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(75, 26);
+            this.btnDelete.TabIndex = 5;
+            this.btnDelete.Text = "ลบ";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnCancle
+            // 
+            this.btnCancle.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCancle.Enabled = false;
+            this.btnCancle.Location = new System.Drawing.Point(370, 87);
+            this.btnCancle.Name = "btnCancle";
+            this.btnCancle.Size = new System.Drawing.Size(75, 26);
+            this.btnCancle.TabIndex = 6;
+            this.btnCancle.Text = "ยกเลิก";
+            this.btnCancle.UseVisualStyleBackColor = true;
+            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            // 
+            // dgMain2
+            // 
+            this.dgMain2.AllowUserToAddRows = false;
+            this.dgMain2.AllowUserToDeleteRows = false;
+            this.dgMain2.BackgroundColor = System.Drawing.Color.White;
+            this.dgMain2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain2.Location = new System.Drawing.Point(16, 322);
+            this.dgMain2.MultiSelect = false;
+            this.dgMain2.Name = "dgMain2";
+            this.dgMain2.ReadOnly = true;
+            this.dgMain2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgMain2.Size = new System.Drawing.Size(690, 150);
+            this.dgMain2.TabIndex = 24;
+            this.dgMain2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMain2_CellClick);
+            // 
             // frmPrintBookJourney
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.LightGray;
-            this.ClientSize = new System.Drawing.Size(720, 330);
+            this.ClientSize = new System.Drawing.Size(720, 520);
             this.Controls.Add(this.pnPo);
             this.Controls.Add(this.label42);
             this.Controls.Add(this.txtPoIdDept);
@@ -307,6 +447,8 @@ namespace finance_project
             this.Controls.Add(this.lblMoneyPo);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.lblPoDate);
+            this.Controls.Add(this.groupBox14);
+            this.Controls.Add(this.dgMain2);
             this.Controls.Add(this.btnPrint);
             this.Controls.Add(this.btnClose);
             this.Name = "frmPrintBookJourney";
@@ -315,7 +457,10 @@ namespace finance_project
             this.Load += new System.EventHandler(this.frmPrintBookJourney_Load);
             this.pnPo.ResumeLayout(false);
             this.pnPo.PerformLayout();
+            this.groupBox14.ResumeLayout(false);
+            this.groupBox14.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgPo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain2)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -346,5 +491,17 @@ namespace finance_project
         private System.Windows.Forms.Label lblPoDate;
         private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.GroupBox groupBox14;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.MaskedTextBox mskDate_bill;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtMoneyBook;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txtNote;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnEdit;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnCancle;
+        private System.Windows.Forms.DataGridView dgMain2;
     }
 }

@@ -342,6 +342,8 @@ namespace finance_project.Tests
 
                 Ui.Type(f, "txtKeyword", "0105500000001");
                 Ui.Call(f, "btnSearch_Click");
+                // The adder (the login's display name) is shown with his department and sub department.
+                Assert.Equal(new object[] { "นายสมชาย ใจดี", "กองกลาง", "งานการเงิน" }, GridTable(f, "dgParties").Rows[0].ItemArray.Skip(3).Take(3).ToArray());
                 Grid(f, "dgParties", "dgParties_CellClick");
                 Assert.Equal("บริษัท ทดสอบ จำกัด", Ui.Get<TextBox>(f, "txtParties_name").Text);
                 Assert.Equal("10200", Ui.Get<TextBox>(f, "txtzipcode").Text);

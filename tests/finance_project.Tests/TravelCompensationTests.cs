@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -457,24 +458,41 @@ namespace finance_project.Tests
         }
 
         [Fact]
-        public void CertificateInLieuOfReceiptPrintsTheBillLinesOfThePickedPo()
+        public void CertificateLinesAreEnteredEditedDeletedAndPrintedForThePickedPo()
         {
             Ui.Run(() =>
             {
                 SeedTravel();
-                SeedPo("1/2567", "03", 1680);
+                SeedPo("1/2567", "03", 3900);
                 SeedTrip("1/2567");
-                Db.Exec("DELETE FROM tb_bill_certific WHERE ref_project_id = @p", "@p", Seed.ProjectId);
-                Db.Exec("INSERT INTO tb_bill_certific (po_id_dept, ref_project_id, date_bill, detail_bill, money_bill) VALUES ('1/2567', @p, '11/03/2567', 'ค่ารถรับจ้าง', 350)", "@p", Seed.ProjectId);
                 var f = Ui.Show(new frmPrintBookJourney(Seed.Citizen, "", "", "", ""));
                 Ui.Call(f, "btnShowPnPo_Click");
                 ChoosePo(f, "dgPo", "dgPo_CellDoubleClick");
-                Assert.Equal("1,680.00", Ui.Get<Label>(f, "lblMoneyPo").Text);
+                Assert.Equal("3,900.00", Ui.Get<Label>(f, "lblMoneyPo").Text);
+                Action<string, string, string> line = (date, detail, money) =>
+                {
+                    Ui.Type(f, "mskDate_bill", date);
+                    Ui.Type(f, "txtNote", detail);
+                    Ui.Type(f, "txtMoneyBook", money);
+                    Ui.Call(f, "btnSave_Click");
+                };
+                line("10/03/2567", "ค่ารถรับจ้าง", "");
+                Assert.Equal("กรุณากรอกข้อมูลให้ครบ", Ui.Messages.Last());
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM tb_bill_certific").ToString());
+                line("10/03/2567", "ค่ารถรับจ้าง", "1000");
+                line("11/03/2567", "ค่าที่พัก", "2400");
+                line("12/03/2567", "ค่าอาหาร", "100");
+                ClickRow(f, "dgMain2", "dgMain2_CellClick", 0);
+                Ui.Type(f, "txtMoneyBook", "1500");
+                Ui.Call(f, "btnEdit_Click");
+                ClickRow(f, "dgMain2", "dgMain2_CellClick", 2);
+                Ui.Call(f, "btnDelete_Click");
+                Assert.Equal(2, Ui.Get<DataGridView>(f, "dgMain2").Rows.Count);
+
                 Ui.Call(f, "btnPrint_Click");
                 DataTable rows = Report(Opened<finance_project.frmReport.frmReportBillCertificate>());
-                Assert.Equal(1, rows.Rows.Count);
-                Assert.Equal("ค่ารถรับจ้าง", rows.Rows[0]["detail_bill"]);
-                Assert.Equal(350.0, rows.Rows[0]["money_bill"]);
+                Assert.Equal(new object[] { "10/03/2567", "ค่ารถรับจ้าง", 1500.0, "11/03/2567", "ค่าที่พัก", 2400.0 },
+                    rows.Rows.Cast<DataRow>().SelectMany(r => new[] { r["date_bill"], r["detail_bill"], r["money_bill"] }).ToArray());
                 Assert.Equal("นักวิชาการเงิน", rows.Rows[0]["ตำแหน่ง"]);
             });
         }
