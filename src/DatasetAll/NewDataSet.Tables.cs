@@ -282,11 +282,6 @@ public partial class NewDataSet {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptPuplicUtilityRow NewrptPuplicUtilityRow() {
-            return ((rptPuplicUtilityRow)(this.NewRow()));
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
             return new rptPuplicUtilityRow(builder);
         }
@@ -475,11 +470,6 @@ public partial class NewDataSet {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptReportPublicUtilityDetailRow NewrptReportPublicUtilityDetailRow() {
-            return ((rptReportPublicUtilityDetailRow)(this.NewRow()));
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
             return new rptReportPublicUtilityDetailRow(builder);
         }
@@ -575,11 +565,6 @@ public partial class NewDataSet {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptReportPublicUtilityDocRow NewrptReportPublicUtilityDocRow() {
-            return ((rptReportPublicUtilityDocRow)(this.NewRow()));
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
             return new rptReportPublicUtilityDocRow(builder);
         }
@@ -631,11 +616,6 @@ public partial class NewDataSet {
             get {
                 return this.columnpo_id_dept;
             }
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptTextPoRow NewrptTextPoRow() {
-            return ((rptTextPoRow)(this.NewRow()));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -855,11 +835,6 @@ public partial class NewDataSet {
             get {
                 return this.columndiscount;
             }
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptPD2Row NewrptPD2Row() {
-            return ((rptPD2Row)(this.NewRow()));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1153,11 +1128,6 @@ public partial class NewDataSet {
             get {
                 return this.columndepartment;
             }
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public rptPORow NewrptPORow() {
-            return ((rptPORow)(this.NewRow()));
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
