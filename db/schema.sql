@@ -911,8 +911,9 @@ CREATE TABLE tb_parties (
     -- Vendors. Column ORDER matters: frmParties.cs reads "SELECT * FROM tb_parties"
     -- by ordinal: [0] parties_id, [1] parties_name, [2] tax_id, [3] address,
     -- [4] add1, [5] moo, [6] soi, [7] road, [8] tumbol, [9] aumphur,
-    -- [10] province, [11] zipcode. New ids come from MAX(parties_id) + 1.
-    parties_id nvarchar(20) NOT NULL PRIMARY KEY,
+    -- [10] province, [11] zipcode. New ids come from MAX(parties_id) + 1, so the id is a
+    -- number (bigint: the other tables' parties_id columns joined with it hold up to 13 digits).
+    parties_id bigint NOT NULL PRIMARY KEY,
     parties_name nvarchar(255) NULL,
     tax_id nvarchar(20) NULL,
     address nvarchar(max) NULL,

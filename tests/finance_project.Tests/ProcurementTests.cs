@@ -347,6 +347,21 @@ namespace finance_project.Tests
                 Grid(f, "dgParties", "dgParties_CellClick");
                 Assert.Equal("บริษัท ทดสอบ จำกัด", Ui.Get<TextBox>(f, "txtParties_name").Text);
                 Assert.Equal("10200", Ui.Get<TextBox>(f, "txtzipcode").Text);
+
+                // Ids are numbers: with vendors 1 to 10 stored, the next is 11, not 10 again.
+                for (int i = 2; i <= 10; i++) { Db.Exec("INSERT INTO tb_parties (parties_id, parties_name) VALUES ('" + i + "', 'ร้าน " + i + "')"); }
+                Ui.Call(f, "btnAdd_Click");
+                Assert.Equal("11", Ui.Get<TextBox>(f, "txtParties_id").Text);
+                Ui.Type(f, "txtTax_id", "0105500000011");
+                Ui.Type(f, "txtParties_name", "ร้านที่สิบเอ็ด");
+                Ui.Type(f, "txtadd1", "11 ถนนทดสอบ");
+                Ui.Type(f, "txtzipcode", "10200");
+                Ui.Type(f, "lblFileName", file);
+                Ui.Call(f, "CheckFileDetail", file);
+                Ui.Call(f, "btnAdd_Click");
+                Assert.Equal("ร้านที่สิบเอ็ด", Db.Scalar("SELECT parties_name FROM tb_parties WHERE parties_id = '11'"));
+                Ui.Call(f, "btnAdd_Click");
+                Assert.Equal("12", Ui.Get<TextBox>(f, "txtParties_id").Text);
             });
         }
 

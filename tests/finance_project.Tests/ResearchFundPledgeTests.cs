@@ -132,7 +132,7 @@ namespace finance_project.Tests
             Db.Exec("DELETE FROM tb_rule_fund");
             Db.Exec("INSERT INTO tb_rule_fund (id, num_rule, detail, status) VALUES ('1', 'ข้อ 5', 'ค่าใช้จ่ายในการดำเนินงาน', '1')");
             Db.Exec("DELETE FROM tb_parties");
-            Db.Exec("INSERT INTO tb_parties (parties_id, parties_name, tax_id, status_approve) VALUES ('0000000001', 'ร้านเครื่องเขียน', '1234567890123', '1')");
+            Db.Exec("INSERT INTO tb_parties (parties_id, parties_name, tax_id, status_approve) VALUES ('1000000001', 'ร้านเครื่องเขียน', '1234567890123', '1')");
             Db.Exec("DELETE FROM type_check");
             foreach (string[] t in new[] { new[] { "01", "ประธานกรรมการ" }, new[] { "02", "กรรมการ" }, new[] { "03", "ผู้ตรวจรับพัสดุ" }, new[] { "04", "เลขานุการ" } })
             {
@@ -151,7 +151,7 @@ namespace finance_project.Tests
         {
             InsertPo("1/2567", "18", 5000m, "ซื้อวัสดุกองทุน", FundProject, FundActivity);
             Db.Exec("INSERT INTO tb_po_fund (po_id_dept, project_id, project_activities_id, subject, source, consider, fund_book_num, fund_date_book) VALUES ('1/2567', @p, @a, 'ขออนุมัติซื้อวัสดุ', 'กองทุนพัฒนา', 'เห็นควรอนุมัติ', 'ที่ 1/2567', '01/03/2567')", "@p", FundProject, "@a", FundActivity);
-            Db.Exec("INSERT INTO po_parties (po_id_dept, ref_project_id, ref_budget_id, ref_parties_id, project_activities_id) VALUES ('1/2567', @p, 'W', '0000000001', @a)", "@p", FundProject, "@a", FundActivity);
+            Db.Exec("INSERT INTO po_parties (po_id_dept, ref_project_id, ref_budget_id, ref_parties_id, project_activities_id) VALUES ('1/2567', @p, 'W', '1000000001', @a)", "@p", FundProject, "@a", FundActivity);
             Db.Exec("INSERT INTO tb_detail_fund (po_fund_id, detail, money_fact, po_id_dept, project_id, ref_num_rule) VALUES ('', 'กระดาษ A4', 3000, '1/2567', @p, '1')", "@p", FundProject);
         }
 
@@ -547,7 +547,7 @@ namespace finance_project.Tests
                 Assert.Equal("18", po.Rows[0]["type_po_id"]);
                 Assert.Equal(5000m, po.Rows[0]["money_po"]);
                 Assert.Equal("ขออนุมัติซื้อวัสดุ", Db.Scalar("SELECT subject FROM tb_po_fund WHERE po_id_dept = '1/2567'"));
-                Assert.Equal("0000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567'"));
+                Assert.Equal("1000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567'"));
 
                 frmDetailPo_fund detail = Opened<frmDetailPo_fund>();
                 Assert.Equal("1/2567", Ui.Get<Label>(detail, "lblPoIdDept").Text);
@@ -607,7 +607,7 @@ namespace finance_project.Tests
                 DataTable check = Db.Table("SELECT bill_id, parties_id FROM tb_detail_check_fund");
                 Assert.Single(check.Rows);
                 Assert.Equal("B-01", check.Rows[0]["bill_id"]);
-                Assert.Equal("0000000001", check.Rows[0]["parties_id"]);
+                Assert.Equal("1000000001", check.Rows[0]["parties_id"]);
                 Assert.Equal("1000000000009", Db.Scalar("SELECT citizen_id FROM tb_check_fund"));
                 Assert.Equal(Seed.Citizen, Db.Scalar("SELECT citizen_id FROM tb_check_sup_fund"));
 
@@ -866,7 +866,7 @@ namespace finance_project.Tests
                 Assert.Equal(4000m, po.Rows[0]["money_po"]);
                 Assert.Equal("ที่ 7/2567", Db.Scalar("SELECT book_id FROM tb_po_pledge WHERE ref_po_id_dept = '1/2567'"));
                 Assert.Equal(Seed.Citizen, Db.Scalar("SELECT agree FROM tb_po_pledge WHERE ref_po_id_dept = '1/2567'"));
-                Assert.Equal("0000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567'"));
+                Assert.Equal("1000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567'"));
 
                 Grid(f, "dgMain", "dgMain_CellClick");
                 Assert.Equal("1/2567", Ui.Get<TextBox>(f, "txtPoIdDept").Text);
