@@ -1,6 +1,6 @@
 namespace finance_project.frmReport
 {
-    partial class frmReportPublicUtilityDoc
+    partial class frmReportPoCoverDoc
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -170,7 +170,7 @@ namespace finance_project.frmReport
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // frmReportPublicUtilityDoc
+            // frmReportPoCoverDoc
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.LightGray;
@@ -181,11 +181,10 @@ namespace finance_project.frmReport
             this.Controls.Add(this.txtPoIdDept);
             this.Controls.Add(this.btnShowPnPo);
             this.Controls.Add(this.label42);
-            this.Name = "frmReportPublicUtilityDoc";
+            this.Name = "frmReportPoCoverDoc";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "พิมพ์ใบปิดใบสำคัญค่าสาธารณูปโภค";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmReportPublicUtilityDoc_Load);
+            this.Load += new System.EventHandler(this.frmReportPoCoverDoc_Load);
             this.pnPo.ResumeLayout(false);
             this.pnPo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgPo)).EndInit();
