@@ -423,6 +423,11 @@ namespace finance_project.Fundpo
             Close();
         }
 
+        private void btnCancle_Click(object sender, EventArgs e)
+        {
+            ClearData();
+        }
+
         /// <summary>
         /// Accepts anything double.Parse accepts, including thousands separators, so the "1,250.00"
         /// written by dgMain_CellClick passes. On failure the last character is dropped. Setting
@@ -804,6 +809,7 @@ namespace finance_project.Fundpo
             btnCancle.Text = "ยกเลิก";
             btnCancle.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnCancle.UseVisualStyleBackColor = true;
+            btnCancle.Click += new EventHandler(btnCancle_Click);
             // 
             // btnDelete
             // 
