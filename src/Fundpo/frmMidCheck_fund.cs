@@ -1901,14 +1901,16 @@ namespace finance_project.Fundpo
                     string sql;
                     int result;
                     // The delete runs at once, outside any transaction and before Save. Its WHERE
-                    // has no id_detail_fund, so it matches this person's rows for every line item
-                    // under the same set and project.
+                    // includes id_detail_fund, so it matches this person's rows for the current
+                    // line item only.
                     sql = "DELETE FROM tb_check_fund WHERE po_id_dept = @po_id_dept" +
                     " AND project_id = @project_id" +
+                    " AND id_detail_fund = @id_detail_fund" +
                     " AND citizen_id = @citizen_id";
                     System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn.dbcon);
                     cmd.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
                     cmd.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
+                    cmd.Parameters.AddWithValue("@id_detail_fund", lblId_detail_fund.Text);
                     cmd.Parameters.AddWithValue("@citizen_id", IdDelCheck ?? "");
                     result = cmd.ExecuteNonQuery();
                     // The row is also removed from the in-memory table, so a later Save or Edit
@@ -2036,13 +2038,15 @@ namespace finance_project.Fundpo
                     string sql;
                     int result;
                     // Same pattern as btnDelCheck_Click for tb_check_sup_fund: an immediate delete
-                    // by set, project and citizen id, with no line-item filter.
+                    // by set, project, line item and citizen id.
                     sql = "DELETE FROM tb_check_sup_fund WHERE po_id_dept = @po_id_dept" +
                     " AND project_id = @project_id" +
+                    " AND id_detail_fund = @id_detail_fund" +
                     " AND citizen_id = @citizen_id";
                     System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn.dbcon);
                     cmd.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
                     cmd.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
+                    cmd.Parameters.AddWithValue("@id_detail_fund", lblId_detail_fund.Text);
                     cmd.Parameters.AddWithValue("@citizen_id", IdDelCheck_sup ?? "");
                     result = cmd.ExecuteNonQuery();
                     dtCheck_sup.Rows.Find(IdDelCheck_sup).Delete();
@@ -2350,9 +2354,9 @@ namespace finance_project.Fundpo
                         sb.Append(" UPDATE tb_detail_check_fund SET");
                         sb.Append(" bill_id = @bill_id,bill_num = @bill_num,bill_date = @bill_date");
                         sb.Append(",date_receive = @date_receive");
-                        // The update is keyed by id_detail_fund, not id_detail_check, so it sets
-                        // these bill fields on every tb_detail_check_fund row of the line item.
-                        sb.Append(" WHERE id_detail_fund = @id_detail_fund");
+                        // The update is keyed by id_detail_check, so it sets these bill fields on
+                        // the selected tb_detail_check_fund row only.
+                        sb.Append(" WHERE id_detail_check = @id_detail_check");
 
                         System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand();
                         Command.CommandText = sb.ToString();
@@ -2363,9 +2367,9 @@ namespace finance_project.Fundpo
                         Command.Parameters.AddWithValue("@bill_num", txtbill_num.Text);
                         Command.Parameters.AddWithValue("@bill_date", mskDate_bill.Text);
                         Command.Parameters.AddWithValue("@date_receive", mskDateRecieve.Text);
-                        // id_del_check holds the id_detail_fund read from column 4 of dgMain2 in
+                        // id_del_sup holds the id_detail_check read from column 5 of dgMain2 in
                         // dgMain2_CellClick.
-                        Command.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                        Command.Parameters.AddWithValue("@id_detail_check", id_del_sup ?? "");
                         Result = Command.ExecuteNonQuery();
 
                         // The members of this line item are replaced as a whole: the old
