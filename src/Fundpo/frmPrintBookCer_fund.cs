@@ -472,7 +472,7 @@ namespace finance_project.Fundpo
         {
             // txtList is read-only and filled only by search_detail_check. A nonempty txtList
             // therefore means an item from dgMain was chosen and lblId_detail_fund is set.
-            if (lblPoIdDept.Text == "" || txtList.Text == "" || txtMoney_fund.Text == "" || txtDetail_book.Text == "" || txtNum_book.Text == "")  
+            if (lblPoIdDept.Text == "" || txtList.Text == "" || txtMoney_fund.Text == "" || txtMoneyBook.Text == "" || txtDetail_book.Text == "" || txtNum_book.Text == "")  
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -631,7 +631,7 @@ namespace finance_project.Fundpo
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (lblPoIdDept.Text == "" || txtList.Text == "" || txtMoney_fund.Text == "" 
+            if (lblPoIdDept.Text == "" || txtList.Text == "" || txtMoney_fund.Text == "" || txtMoneyBook.Text == ""
                 || txtDetail_book.Text == "" || txtNum_book.Text == "")
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
