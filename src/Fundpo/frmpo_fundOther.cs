@@ -1441,6 +1441,7 @@ namespace finance_project.Fundpo
             txtMoneyPo.Text = "";
             txtNameCurrent.Text = "";
             lblBorrowNo.Text = "";
+            lblPoIdDept.Text = "";
             dtCheck.Clear();
             btnEdit.Enabled = false;
             btnDel.Enabled = false;
@@ -1615,6 +1616,7 @@ namespace finance_project.Fundpo
 
         private void txt_own_po_name_TextChanged(object sender, System.EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 id_person = "own_pc";
@@ -1698,8 +1700,8 @@ namespace finance_project.Fundpo
                 {
                     if (id_person == "own_pc")
                     {
-                        own_id = id_current;
                         txt_own_po_name.Text = dg_showperson.CurrentRow.Cells[1].Value.ToString();
+                        own_id = id_current;
                         pn_showdata.Visible = false;
                     }
                     if (id_person == "sub_parties_name")
@@ -1781,7 +1783,7 @@ namespace finance_project.Fundpo
         private void btnSave_Click(object sender, System.EventArgs e)
         {
 
-            if (ProjectID == "" || mskDatePo.Text == "  /  /" || own_id == "" || txt_po_object.Text == "" || txtMoneyPo.Text == "" )
+            if (ProjectID == "" || mskDatePo.Text == "  /  /" || string.IsNullOrEmpty(own_id) || txt_po_object.Text == "" || txtMoneyPo.Text == "" )
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -1809,7 +1811,7 @@ namespace finance_project.Fundpo
                     {
                         QueryExpen qExp = new QueryExpen();
                         DataTable dt = new DataTable();
-                        dt = qExp.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dt = qExp.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dt.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + res + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1979,7 +1981,7 @@ namespace finance_project.Fundpo
             {
                 QueryExpen p1 = new QueryExpen();
                 DataTable dt = new DataTable();
-                dt = p1.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt = p1.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dt.Rows.Count > 0)
                 {
                     if (this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && this.cboExpenditure.SelectedValue.ToString() != "491")
@@ -1990,7 +1992,7 @@ namespace finance_project.Fundpo
                             this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object x11 = mData.ExcuteByScalar(sb.ToString());
-                        if (x11 != null)
+                        if (x11 != null && x11.ToString() != "")
                         { n1 = Convert.ToDouble(x11); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND user_update = '" + user_login + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2012,7 +2014,7 @@ namespace finance_project.Fundpo
                             this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         object x11 = mData.ExcuteByScalar(sb.ToString());
-                        if (x11 != null)
+                        if (x11 != null && x11.ToString() != "")
                         { n1 = Convert.ToDouble(x11); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND user_update = '" + user_login + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2033,7 +2035,7 @@ namespace finance_project.Fundpo
                             this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "'");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object x11 = mData.ExcuteByScalar(sb.ToString());
-                        if (x11 != null)
+                        if (x11 != null && x11.ToString() != "")
                         { n1 = Convert.ToDouble(x11); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND user_update = '" + user_login + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2054,7 +2056,7 @@ namespace finance_project.Fundpo
                             "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         object x11 = mData.ExcuteByScalar(sb.ToString());
-                        if (x11 != null)
+                        if (x11 != null && x11.ToString() != "")
                         { n1 = Convert.ToDouble(x11); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND user_update = '" + user_login + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2073,7 +2075,7 @@ namespace finance_project.Fundpo
                         sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                         object x11 = mData.ExcuteByScalar(sb.ToString());
-                        if (x11 != null)
+                        if (x11 != null && x11.ToString() != "")
                         { n1 = Convert.ToDouble(x11); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "'");
@@ -2095,7 +2097,7 @@ namespace finance_project.Fundpo
                         cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object xs1 = mData.ExcuteByScalar(sb.ToString());
-                    if (xs1 != null)
+                    if (xs1 != null && xs1.ToString() != "")
                     { total1 = Convert.ToDouble(xs1); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2116,7 +2118,7 @@ namespace finance_project.Fundpo
                         cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     object xs1 = mData.ExcuteByScalar(sb.ToString());
-                    if (xs1 != null)
+                    if (xs1 != null && xs1.ToString() != "")
                     { total1 = Convert.ToDouble(xs1); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2137,7 +2139,7 @@ namespace finance_project.Fundpo
                         cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     object xs1 = mData.ExcuteByScalar(sb.ToString());
-                    if (xs1 != null)
+                    if (xs1 != null && xs1.ToString() != "")
                     { total1 = Convert.ToDouble(xs1); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2158,7 +2160,7 @@ namespace finance_project.Fundpo
                         cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     object xs1 = mData.ExcuteByScalar(sb.ToString());
-                    if (xs1 != null)
+                    if (xs1 != null && xs1.ToString() != "")
                     { total1 = Convert.ToDouble(xs1); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" +
@@ -2178,7 +2180,7 @@ namespace finance_project.Fundpo
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + s1 + "'");
                     object xs1 = mData.ExcuteByScalar(sb.ToString());
-                    if (xs1 != null)
+                    if (xs1 != null && xs1.ToString() != "")
                     { total1 = Convert.ToDouble(xs1); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "'");
@@ -2250,8 +2252,8 @@ namespace finance_project.Fundpo
             if (dt_po_dept.Rows.Count >= 1)
             {
                 mskDatePo.Text = dt_po_dept.Rows[0]["po_date"].ToString();
-                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 txt_own_po_name.Text = dt_po_dept.Rows[0]["own_name"].ToString();
+                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 this.cboExpenditure.SelectedValue = dt_po_dept.Rows[0]["expenditure_id"].ToString();
                 expenditureId = dt_po_dept.Rows[0]["expenditure_id"].ToString();
                 this.cboExpenditure.Text = dt_po_dept.Rows[0]["expenditure_name"].ToString();
@@ -2316,11 +2318,11 @@ namespace finance_project.Fundpo
             {
                 double moneyResult = 0;
                 double res = DomoneyResult1();
-                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     moneyResult = res + Convert.ToDouble(moneypo);
                 }
-                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     moneyResult = res + Convert.ToDouble(moneypo);
                 }
@@ -2339,7 +2341,7 @@ namespace finance_project.Fundpo
                 {
                     QueryExpen qExp = new QueryExpen();
                     DataTable dt = new DataTable();
-                    dt = qExp.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dt = qExp.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dt.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
