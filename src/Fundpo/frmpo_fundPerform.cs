@@ -839,7 +839,7 @@ namespace finance_project.Fundpo
             {
                 QueryExpen expen = new QueryExpen();
                 DataTable chk = new DataTable();
-                chk = expen.ExpenByProjectIDANDCITIZENID(this.ProjectID, this.id_login);
+                chk = expen.ExpenByProjectIDANDCITIZENID(this.Project_actID, this.id_login);
                 if (chk.Rows.Count > 0)
                 {
                     if (this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4"
@@ -851,7 +851,7 @@ namespace finance_project.Fundpo
                                 + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         this.sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object result = this.mData.ExcuteByScalar(this.sb.ToString());
-                        if (result != null)
+                        if (result != null && result.ToString() != "")
                         {
                             moneyPo = Convert.ToDouble(result);
                         }
@@ -879,7 +879,7 @@ namespace finance_project.Fundpo
                                 + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         this.sb.Append(" AND ref_expenditure_id = '491' ");
                         object result = this.mData.ExcuteByScalar(this.sb.ToString());
-                        if (result != null)
+                        if (result != null && result.ToString() != "")
                         {
                             moneyPo = Convert.ToDouble(result);
                         }
@@ -906,7 +906,7 @@ namespace finance_project.Fundpo
                                 + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         this.sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object result = this.mData.ExcuteByScalar(this.sb.ToString());
-                        if (result != null)
+                        if (result != null && result.ToString() != "")
                         {
                             moneyPo = Convert.ToDouble(result);
                         }
@@ -933,7 +933,7 @@ namespace finance_project.Fundpo
                                 + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         this.sb.Append(" AND ref_expenditure_id = '590' ");
                         object result = this.mData.ExcuteByScalar(this.sb.ToString());
-                        if (result != null)
+                        if (result != null && result.ToString() != "")
                         {
                             moneyPo = Convert.ToDouble(result);
                         }
@@ -957,7 +957,7 @@ namespace finance_project.Fundpo
                             + this.Project_actID + "'" + " AND ref_expenditure_id = '" + this.cboExpenditure.SelectedValue.ToString()
                             + "'" + " AND citizen_id = '" + this.id_login + "' ");
                         object result = this.mData.ExcuteByScalar(this.sb.ToString());
-                        if (result != null)
+                        if (result != null && result.ToString() != "")
                         {
                             moneyPo = Convert.ToDouble(result);
                         }
@@ -986,7 +986,7 @@ namespace finance_project.Fundpo
                             + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     this.sb.Append(" AND expenditure_id NOT IN ('491')");
                     object valueExtra = this.mData.ExcuteByScalar(this.sb.ToString());
-                    if (valueExtra != null)
+                    if (valueExtra != null && valueExtra.ToString() != "")
                     {
                         money = Convert.ToDouble(valueExtra);
                     }
@@ -1013,7 +1013,7 @@ namespace finance_project.Fundpo
                             + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     this.sb.Append(" AND expenditure_id = '491'");
                     object valueExtra = this.mData.ExcuteByScalar(this.sb.ToString());
-                    if (valueExtra != null)
+                    if (valueExtra != null && valueExtra.ToString() != "")
                     {
                         money = Convert.ToDouble(valueExtra);
                     }
@@ -1040,7 +1040,7 @@ namespace finance_project.Fundpo
                             + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     this.sb.Append(" AND expenditure_id NOT IN ('590')");
                     object valueExtra = this.mData.ExcuteByScalar(this.sb.ToString());
-                    if (valueExtra != null)
+                    if (valueExtra != null && valueExtra.ToString() != "")
                     {
                         money = Convert.ToDouble(valueExtra);
                     }
@@ -1067,7 +1067,7 @@ namespace finance_project.Fundpo
                             + this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     this.sb.Append(" AND expenditure_id = '590'");
                     object valueExtra = this.mData.ExcuteByScalar(this.sb.ToString());
-                    if (valueExtra != null)
+                    if (valueExtra != null && valueExtra.ToString() != "")
                     {
                         money = Convert.ToDouble(valueExtra);
                     }
@@ -1091,7 +1091,7 @@ namespace finance_project.Fundpo
                     this.sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '"
                         + this.Project_actID + "'" + " AND expenditure_id = '" + EX1 + "'" + " ");
                     object valueExtra = this.mData.ExcuteByScalar(this.sb.ToString());
-                    if (valueExtra != null)
+                    if (valueExtra != null && valueExtra.ToString() != "")
                     {
                         money = Convert.ToDouble(valueExtra);
                     }
@@ -1164,7 +1164,7 @@ namespace finance_project.Fundpo
             {
                 QueryExpen expen = new QueryExpen();
                 DataTable chk = new DataTable();
-                chk = expen.ExpenByProjectIDANDCITIZENID(this.ProjectID, this.id_login);
+                chk = expen.ExpenByProjectIDANDCITIZENID(this.Project_actID, this.id_login);
                 if (chk.Rows.Count > 0)
                 {
                     MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + moneyResult + " บาท",
@@ -1216,7 +1216,7 @@ namespace finance_project.Fundpo
                 this.sb.Append("', @money_po");
                 this.sb.Append(", '" + cd.ShortDate + "', '" + cd.ShortTime + "', '" + this.user_login);
                 this.sb.Append("', '" + this.SqlText(this.txtSubDept.Text) + "', '" + this.SqlText(this.txtDept.Text) + "', '" + this.SuppliesID);
-                this.sb.Append("', '" + this.AgreeID + "', '" + barCodeId + "', '" + this.txtBorrowNo.Text);
+                this.sb.Append("', '" + this.AgreeID + "', '" + barCodeId + "', '" + this.SqlText(this.txtBorrowNo.Text));
                 this.sb.Append("', '" + this.ApproveID + "', '" + this.AgreeID + "'");
                 this.sb.Append(", '" + this.SqlText(this.txtActivities.Text) + "'");
                 this.sb.Append(")");
@@ -1496,6 +1496,8 @@ namespace finance_project.Fundpo
         private void search_po(string PoIdDept)
         {
             this.ClearText2();
+            this.PartiesID = "";
+            this.txtPartiesName.Clear();
             SelectPoById_fund sPo = new SelectPoById_fund(this.ProjectID, PoIdDept);
                 if (sPo.PoIdDept != "")
                 {
@@ -1577,12 +1579,12 @@ namespace finance_project.Fundpo
             double moneyForCheck = 0;
             moneyForCheck = this.DomoneyResult1();
             if (this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4"
-                && this.cboExpenditure.SelectedValue.ToString() != "491")
+                && this.cboExpenditure.SelectedValue.ToString() != "491" && this.expenditureId.StartsWith("4") && this.expenditureId != "491")
             {
                 resultMoney = moneyForCheck + Convert.ToDouble(this.moneypo);
             }
             else if (this.cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5"
-                && this.cboExpenditure.SelectedValue.ToString() != "590")
+                && this.cboExpenditure.SelectedValue.ToString() != "590" && this.expenditureId.StartsWith("5") && this.expenditureId != "590")
             {
                 resultMoney = moneyForCheck + Convert.ToDouble(this.moneypo);
             }
@@ -1606,7 +1608,7 @@ namespace finance_project.Fundpo
             {
                 QueryExpen expen = new QueryExpen();
                 DataTable chk = new DataTable();
-                chk = expen.ExpenByProjectIDANDCITIZENID(this.ProjectID, this.id_login);
+                chk = expen.ExpenByProjectIDANDCITIZENID(this.Project_actID, this.id_login);
                 if (chk.Rows.Count > 0)
                 {
                     MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้",
@@ -1659,7 +1661,7 @@ namespace finance_project.Fundpo
                 this.sb.Append(", last_date = '" + cd.ShortDate + "', last_time = '" + cd.ShortTime + "'");
                 this.sb.Append(", user_update = '" + this.user_login + "', own_sub_dept = '" + this.SqlText(this.txtSubDept.Text) + "'");
                 this.sb.Append(", own_dept = '" + this.SqlText(this.txtDept.Text) + "', supplies_id = '" + this.SuppliesID + "'");
-                this.sb.Append(", no2 = '" + this.txtBorrowNo.Text + "'");
+                this.sb.Append(", no2 = '" + this.SqlText(this.txtBorrowNo.Text) + "'");
                 this.sb.Append(" WHERE po_id_dept = '" + this.PoIdEdit + "' AND project_id = '" + this.ProjectID + "' AND project_activities_id = '" + this.Project_actID + "'");
 
                 SqlCommand cmd0 = new SqlCommand();
@@ -1693,6 +1695,8 @@ namespace finance_project.Fundpo
                 cmd3.Transaction = this.tr;
                 int results = cmd3.ExecuteNonQuery();
 
+                if (!string.IsNullOrEmpty(this.PartiesID))
+                {
                 this.sb.Remove(0, this.sb.Length);
                 this.sb.Append("DELETE FROM po_parties WHERE po_id_dept = '" + this.PoIdEdit + "'");
                 this.sb.Append(" AND ref_project_id = '" + this.ProjectID + "' AND project_activities_id = '" + this.Project_actID + "'");
@@ -1716,6 +1720,7 @@ namespace finance_project.Fundpo
                 com2.Connection = this.conn.dbcon;
                 com2.Transaction = this.tr;
                 int result32 = com2.ExecuteNonQuery();
+                }
 
                 this.sb.Remove(0, this.sb.Length);
                 this.sb.Append(" UPDATE po_cutter_faculty SET expenditure_id = '"
