@@ -20,7 +20,14 @@ namespace finance_project.MyClass
              conn.dbcon.Open();
              // Data loads only here, so dtBudget reflects ref_budget as it was when this instance
              // was created.
-             SelectData();
+             try
+             {
+                 SelectData();
+             }
+             finally
+             {
+                 conn.dbcon.Close();
+             }
          }
 
         private void SelectData()
