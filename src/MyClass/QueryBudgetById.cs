@@ -29,7 +29,14 @@ namespace finance_project.MyClass
             conn.dbcon.Open();
 
             this.BudgetId = sbudget_id;
-            this.SelectData();
+            try
+            {
+                this.SelectData();
+            }
+            finally
+            {
+                conn.dbcon.Close();
+            }
         }
 
         private void SelectData()
