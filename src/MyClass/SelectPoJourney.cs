@@ -110,6 +110,7 @@ namespace finance_project.MyClass
             sb.Append(", project_main.money, po_main.approve_date,po_main.no2");
             sb.Append(", tb_detail_journey.date_book,tb_detail_journey.with_journey,tb_detail_journey.type_add_go,ref_type_address.type_add_name");
             sb.Append(", tb_detail_journey.date_go,tb_detail_journey.time_go,tb_detail_journey.type_add_back,tb_detail_journey.date_back,tb_detail_journey.time_back");
+            sb.Append(", ref_type_address_back.type_add_name AS type_add_nameback");
             sb.Append(", tb_detail_journey.total_date,tb_detail_journey.total_time,tb_detail_journey.type_paid,tb_detail_journey.detail_allovance,tb_detail_journey.total_money_allovance");
             sb.Append(", tb_detail_journey.detail_rent,tb_detail_journey.total_money_rent,tb_detail_journey.total_money_vehicle,tb_detail_journey.total_money_other");
             sb.Append(", tb_detail_journey.evidence,tb_detail_journey.detail_other,tb_detail_journey.position,tb_detail_journey.department,tb_po_current.name_current");
@@ -124,13 +125,14 @@ namespace finance_project.MyClass
             sb.Append(" po_main.ref_budget = ref_budget.budget_id LEFT OUTER JOIN tb_detail_journey ON");
             sb.Append(" po_main.project_id = tb_detail_journey.ref_project_id AND po_main.po_id_dept = tb_detail_journey.po_id_dept");
             sb.Append(" AND po_main.ref_budget = tb_detail_journey.ref_budget_id LEFT OUTER JOIN ref_type_address ON");
-            sb.Append(" tb_detail_journey.type_add_go = ref_type_address.type_add_id AND tb_detail_journey.type_add_back = ref_type_address.type_add_id ");
+            sb.Append(" tb_detail_journey.type_add_go = ref_type_address.type_add_id LEFT OUTER JOIN ref_type_address AS ref_type_address_back ON");
+            sb.Append(" tb_detail_journey.type_add_back = ref_type_address_back.type_add_id ");
             // tb_po_current is optional; without a matching row, name_current is NULL and
             // Namecurrent ends up empty.
             sb.Append(" LEFT OUTER JOIN tb_po_current ON po_main.po_id_dept = tb_po_current.ref_po_id_dept AND po_main.project_id = tb_po_current.ref_project_id");
             sb.Append(" WHERE (po_main.project_id = '" + SqlText(project_id) + "')");
-            sb.Append(" AND (po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
-            sb.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "')");
+            sb.Append(" AND ((po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
+            sb.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "'))");
 
             manageData mData = new manageData();
             System.Data.DataTable tablePo = new System.Data.DataTable();
@@ -168,7 +170,7 @@ namespace finance_project.MyClass
                 date_go = tablePo.Rows[0]["date_go"].ToString();
                 time_go = tablePo.Rows[0]["time_go"].ToString();
                 type_add_back = tablePo.Rows[0]["type_add_back"].ToString();
-                type_add_nameback = tablePo.Rows[0]["type_add_name"].ToString();
+                type_add_nameback = tablePo.Rows[0]["type_add_nameback"].ToString();
                 date_back = tablePo.Rows[0]["date_back"].ToString();
                 time_back = tablePo.Rows[0]["time_back"].ToString();
                 total_date = tablePo.Rows[0]["total_date"].ToString();
@@ -263,7 +265,7 @@ namespace finance_project.MyClass
         public string dateGo { get { return date_go; } }
         public string timeGo { get { return time_go; } }
         public string typeAddBack { get { return type_add_back; } }
-        public string typeAddNameBack { get { return type_add_name; } }
+        public string typeAddNameBack { get { return type_add_nameback; } }
         public string dateBack { get { return date_back; } }
         public string timeBack { get { return time_back; } }
 
