@@ -151,8 +151,10 @@ namespace finance_project.MyClass
                     supplies_name = dt.Rows[0]["SuppliesName"].ToString();
                     agree_id = dt.Rows[0]["agree_pc"].ToString();
                     agree_name = dt.Rows[0]["AgreeName"].ToString();
+                    num_date_send = dt.Rows[0]["num_date_send"] == DBNull.Value ? 0 : Convert.ToInt32(dt.Rows[0]["num_date_send"]);
+                    date_send = dt.Rows[0]["date_send"].ToString();
                     order_date = dt.Rows[0]["order_date"].ToString();
-                    money_project = Convert.ToDouble(dt.Rows[0]["money"].ToString());
+                    money_project = dt.Rows[0]["money"] == DBNull.Value ? 0 : Convert.ToDouble(dt.Rows[0]["money"].ToString());
                     approve_date = dt.Rows[0]["approve_date"].ToString();
                     agree_po = dt.Rows[0]["agree_po"].ToString();
                     agree_po_name = dt.Rows[0]["AgreePoName"].ToString();
@@ -186,6 +188,8 @@ namespace finance_project.MyClass
                     supplies_name = "";
                     agree_id = "";
                     agree_name = "";
+                    num_date_send = 0;
+                    date_send = "";
                     order_date = "";
                     money_project = 0;
                     approve_date = "";
