@@ -19,7 +19,8 @@ namespace finance_project.MyClass
                 conn.dbcon.Close();
                 return i;
             }catch {
-                // Any exception gives 0, the same result as a statement that affects no rows.
+                // Any exception closes the connection and gives 0, the same result as a statement that affects no rows.
+                conn.dbcon.Close();
                 return 0;
             }
         }
