@@ -132,6 +132,7 @@ namespace finance_project
                 // COUNT returns one row, so the scalar is a number and any value of 1 or more
                 // blocks the save.
                 int dupplicate = Convert.ToInt32(obbb);
+                bool saved = false;
                 if (dupplicate >= 1)
                 {
                     MessageBox.Show("รหัสชุดเบิกนี้ถูกบันทึกแล้ว ไม่สามารถบันทึกซ้ำได้", "คำแนะนำ",
@@ -149,11 +150,11 @@ namespace finance_project
                         QueryExpen form_queryExpen = new QueryExpen();
                         DataTable dtBudgetID = new DataTable();
 
-                        // Only the wording differs here. If this login has rows for the project,
+                        // Only the wording differs here. If this login has rows for the activity,
                         // the message speaks of the remaining or assigned allowance; otherwise it
                         // speaks of the balance left in the money category. Both paths refuse the
                         // save.
-                        dtBudgetID = form_queryExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dtBudgetID = form_queryExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dtBudgetID.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + _MoneyResult + " บาท",
@@ -409,6 +410,7 @@ namespace finance_project
                             if (rs0 > 0 && resultpain >= 0 && resultmid >= 0 && resultparties >= 0 && resultpo_id > 0)
                             {
                                 tr.Commit();
+                                saved = true;
                                 txtPoIdDept.Text = id_po2;
                                 sb.Remove(0, sb.Length);
                                 sb.Append("บันทึกขัอมูลเรียบร้อยแล้ว\n");
@@ -429,12 +431,17 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            // Any exception thrown after BeginTransaction, including a constraint
+                            // Any exception thrown before the commit, including a constraint
                             // failure, undoes all rows written so far.
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
+                }
+
+                if (!saved)
+                {
+                    return;
                 }
 
                 // This is the union of both t_id groups above. A blank or unlisted t_id never
