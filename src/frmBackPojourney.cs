@@ -312,10 +312,17 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    // On any failure the update is rolled back and the database message is shown
-                    // to the user.
-                    tr.Rollback();
-                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    // On a failure before the commit the update is rolled back and the database
+                    // message is shown to the user; after the commit only the message is shown.
+                    if (tr.Connection != null)
+                    {
+                        tr.Rollback();
+                        MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                    else
+                    {
+                        MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
                 }
             }
         }
@@ -509,8 +516,15 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
-                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    if (tr.Connection != null)
+                    {
+                        tr.Rollback();
+                        MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                    else
+                    {
+                        MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
                 }
             }
         }
@@ -562,8 +576,15 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
-                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    if (tr.Connection != null)
+                    {
+                        tr.Rollback();
+                        MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                    else
+                    {
+                        MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
                 }
             }
 
