@@ -1034,13 +1034,19 @@ namespace finance_project
                             new frmPrintPoPage(this.txtProjectID.Text, this.po_id_dept, this.id_login, this.lblProject_act_id.Text).ShowDialog();
                             Data_arg2 args = new Data_arg2("1");
                             // Subscribers receive "1" only after a successful commit.
-                            this.d(this, args);
+                            if (this.d != null)
+                            {
+                                this.d(this, args);
+                            }
                             base.Close();
                         }
                     }
                     catch (Exception exception)
                     {
-                        this.tr.Rollback();
+                        if (this.tr.Connection != null)
+                        {
+                            this.tr.Rollback();
+                        }
                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + exception.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
