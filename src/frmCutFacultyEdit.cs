@@ -78,6 +78,7 @@ namespace finance_project
             sb.Append(" OR (po_main.status_work_id IN('1','3')) AND (tb_account_project.account_type = '2')");
             sb.Append(" AND tb_account_project.citizen_id = '" + id_login + "'");
             sb.Append(" AND po_main.ref_budget = '" + (cbo_budget.GetBudgetType) + "'");
+            sb.Append(" AND project_main.yr_id = '" + (cboYear.GetYearValue) + "'");
             if (txtKeyword.Text != "")
             {
                 sb.Append(" AND po_main.barcode_id1 LIKE '" + keyword + "%'");
