@@ -428,7 +428,7 @@ namespace finance_project
             {
                 dtShowPerson.Columns.Add(new DataColumn("รหัสหลักผู้ขาย", typeof(string)));
                 dtShowPerson.Columns.Add(new DataColumn("รายละเอียด", typeof(string)));
-                sb.Append("SELECT tax_id, parties_name FROM tb_parties");
+                sb.Append("SELECT parties_id, parties_name FROM tb_parties");
                 sb.Append(" WHERE tax_id LIKE @keyword");
                 keywordValue = "%" + keyword1 + "%";
             }
@@ -1104,7 +1104,7 @@ namespace finance_project
                                 // Vendor ids are the last 10 characters of the list text, so every
                                 // item must end with a 10-character id. For an item of length 25
                                 // this reads Substring(15, 10). Items added from the lookup grid
-                                // carry tb_parties.tax_id in this position, while loaded items
+                                // carry tb_parties.parties_id in this position, as loaded items
                                 // carry po_parties.ref_parties_id.
                                 string resultPa = list_parties.Items[i].ToString().Substring(resultLenPa, 10);
                                 sb.Remove(0, sb.Length);
@@ -1169,6 +1169,53 @@ namespace finance_project
                             }
                         }
 
+                        //keep each stored inspector's type_check_id for the re-insert below
+                        Dictionary<string, object> checkTypes = new Dictionary<string, object>();
+                        SqlCommand cmdCheckTypes = new SqlCommand("SELECT check_id, type_check_id FROM po_mid_check WHERE po_id_dept=@po_id_dept AND ref_project_id=@project_id", conn.dbcon, tr);
+                        cmdCheckTypes.Parameters.AddWithValue("@po_id_dept", txtPoIdDept2.Text);
+                        cmdCheckTypes.Parameters.AddWithValue("@project_id", param_text(ProjectID));
+                        using (SqlDataReader drCheckTypes = cmdCheckTypes.ExecuteReader())
+                        {
+                            while (drCheckTypes.Read()) { checkTypes[drCheckTypes["check_id"].ToString()] = drCheckTypes["type_check_id"]; }
+                        }
+
+                        //delete po_mid_check
+                        string strCheckDel = "DELETE FROM po_mid_check WHERE po_id_dept=@po_id_dept AND ref_project_id=@project_id";
+                        SqlCommand cmdCheckDel = new SqlCommand();
+                        cmdCheckDel.CommandText = strCheckDel;
+                        cmdCheckDel.CommandType = CommandType.Text;
+                        cmdCheckDel.Connection = conn.dbcon;
+                        cmdCheckDel.Transaction = tr;
+                        cmdCheckDel.Parameters.AddWithValue("@po_id_dept", txtPoIdDept2.Text);
+                        cmdCheckDel.Parameters.AddWithValue("@project_id", param_text(ProjectID));
+                        int rowCheckDel = cmdCheckDel.ExecuteNonQuery();
+
+                        //insert po_mid_check
+                        for (int i = 0; i < list_check.Items.Count; i++)
+                        {
+                            int countLenCh = list_check.Items[i].ToString().Length;
+                            string resultCheck = list_check.Items[i].ToString().Substring(countLenCh - 13, 13);
+                            sb.Remove(0, sb.Length);
+                            sb.Append("INSERT INTO po_mid_check(po_id_dept, ref_project_id, ref_budget_id, check_id, last_date, last_time, user_update,type_check_id,project_activities_id)");
+                            sb.Append(" VALUES(@po_id_dept,@project_id,@budget_id,@check_id");
+                            sb.Append(",@last_date,@last_time,@user_update,@type_check_id,@project_activities_id)");
+                            SqlCommand cmdInsertPoMidCheck = new SqlCommand();
+                            cmdInsertPoMidCheck.CommandText = sb.ToString();
+                            cmdInsertPoMidCheck.CommandType = CommandType.Text;
+                            cmdInsertPoMidCheck.Connection = conn.dbcon;
+                            cmdInsertPoMidCheck.Transaction = tr;
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@po_id_dept", txtPoIdDept2.Text);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@project_id", ProjectID);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@budget_id", ProjectID.Substring(2, 1));
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@check_id", resultCheck);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@last_date", last_date);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@last_time", last_time);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@user_update", param_text(id_login));
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@type_check_id", checkTypes.ContainsKey(resultCheck) ? checkTypes[resultCheck] : DBNull.Value);
+                            cmdInsertPoMidCheck.Parameters.AddWithValue("@project_activities_id", param_text(ProjectActID));
+                            row9 = cmdInsertPoMidCheck.ExecuteNonQuery();
+                        }
+
                         //po_cutter_faculty
                         sb.Remove(0, sb.Length);
                         // po_cutter_faculty gets the same category and amount as po_main, so both
@@ -1204,7 +1251,7 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
