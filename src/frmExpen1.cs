@@ -533,12 +533,13 @@ namespace finance_project
             dr6_new["status"] = "6";
             dt_result.Rows.Add(dr6_new);
             sb.Remove(0, sb.Length);
-            sb.Append("SELECT tb_account_project.project_id, project_main.project_name");
+            sb.Append("SELECT tb_account_project.project_id, tb_account_project.project_activities_id, project_main.project_name");
             sb.Append(" FROM tb_account_project INNER JOIN project_main ON tb_account_project.project_id = project_main.project_id");
             sb.Append(" WHERE dbo.tb_account_project.citizen_id = @citizen_id");
             sb.Append(" AND SUBSTRING(tb_account_project.project_id,1,2)=@yr_id");
             // Requested projects are those with status_use '2'. They are filtered by year only,
-            // stand outside the budget tree, and carry status "5" like activities.
+            // stand outside the budget tree, and carry status "5" and their activity code like
+            // activities.
             sb.Append(" AND tb_account_project.status_show IN('0','1') AND tb_account_project.status_use = '2'");
             sb.Append(" ORDER BY project_id ASC");
             conn.dbcon.Open();
@@ -553,6 +554,7 @@ namespace finance_project
                 DataRow dr7 = dt_result.NewRow();
                 dr7[0] = "         โครงการ : " + project_id + "  " + project_name;
                 dr7["รหัสโครงการ"] = project_id;
+                dr7["รหัสกิจกรรม"] = reader7["project_activities_id"].ToString();
                 dr7["status"] = "5";
                 dt_result.Rows.Add(dr7);
             }
