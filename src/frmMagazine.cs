@@ -417,7 +417,7 @@ namespace finance_project
             {
                 QueryExpen Qe = new QueryExpen();
                 DataTable dtCi = new DataTable();
-                dtCi = Qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);  //Query ตรวจสอบ Citizen ID
+                dtCi = Qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);  //Query ตรวจสอบ Citizen ID
                 if (dtCi.Rows.Count > 0)
                 {
                     if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
@@ -427,7 +427,7 @@ namespace finance_project
                         sb.Append("AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         Object dd = mData.ExcuteByScalar(sb.ToString());
-                        if (dd != null) { result1 = Convert.ToDouble(dd); }
+                        if (dd != null && dd.ToString() != "") { result1 = Convert.ToDouble(dd); }
 
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID
@@ -448,7 +448,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '491' ");
 
                         Object dd = mData.ExcuteByScalar(sb.ToString());
-                        if (dd != null) { result1 = Convert.ToDouble(dd); }
+                        if (dd != null && dd.ToString() != "") { result1 = Convert.ToDouble(dd); }
 
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID
@@ -469,7 +469,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
 
                         Object dd = mData.ExcuteByScalar(sb.ToString());
-                        if (dd != null) { result1 = Convert.ToDouble(dd); }
+                        if (dd != null && dd.ToString() != "") { result1 = Convert.ToDouble(dd); }
 
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID
@@ -491,7 +491,7 @@ namespace finance_project
                             + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         Object dd = mData.ExcuteByScalar(sb.ToString());
-                        if (dd != null) { result1 = Convert.ToDouble(dd); }
+                        if (dd != null && dd.ToString() != "") { result1 = Convert.ToDouble(dd); }
 
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" 
@@ -512,7 +512,7 @@ namespace finance_project
                             + "'" + " AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() 
                             + "' AND citizen_id = '" + id_login + "' ");
                         Object dd = mData.ExcuteByScalar(sb.ToString());
-                        if (dd != null) { result1 = Convert.ToDouble(dd); }
+                        if (dd != null && dd.ToString() != "") { result1 = Convert.ToDouble(dd); }
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID 
                             + "'" +" AND expenditure_id = '" + cboExpenditure.SelectedValue.ToString() 
@@ -535,7 +535,7 @@ namespace finance_project
                         + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object dd = mData.ExcuteByScalar(sb.ToString());
-                    if (dd != null) { result = Convert.ToDouble(dd); }
+                    if (dd != null && dd.ToString() != "") { result = Convert.ToDouble(dd); }
               
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
@@ -555,7 +555,7 @@ namespace finance_project
                         + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     object dd = mData.ExcuteByScalar(sb.ToString());
-                    if (dd != null) { result = Convert.ToDouble(dd); }
+                    if (dd != null && dd.ToString() != "") { result = Convert.ToDouble(dd); }
 
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
@@ -575,7 +575,7 @@ namespace finance_project
                         + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     object dd = mData.ExcuteByScalar(sb.ToString());
-                    if (dd != null) { result = Convert.ToDouble(dd); }
+                    if (dd != null && dd.ToString() != "") { result = Convert.ToDouble(dd); }
 
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
@@ -595,7 +595,7 @@ namespace finance_project
                         + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     object dd = mData.ExcuteByScalar(sb.ToString());
-                    if (dd != null) { result = Convert.ToDouble(dd); }
+                    if (dd != null && dd.ToString() != "") { result = Convert.ToDouble(dd); }
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
@@ -614,7 +614,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + expenID + "'");
                     object dd = mData.ExcuteByScalar(sb.ToString());
-                    if (dd != null) { result = Convert.ToDouble(dd); }
+                    if (dd != null && dd.ToString() != "") { result = Convert.ToDouble(dd); }
 
                     sb.Remove(0, sb.Length);
                     sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_activities_id = '" + Project_actID + "'");
@@ -714,7 +714,7 @@ namespace finance_project
 
             //ตรวจสอบรหัส
             sb.Remove(0, sb.Length);
-            sb.Append("SELECT COUNT(po_id_dept) FROM po_main WHERE po_id_dept = '" + txtPoIdDept.Text + "'");
+            sb.Append("SELECT COUNT(po_id_dept) FROM po_main WHERE po_id_dept = '" + SqlText(txtPoIdDept.Text) + "'");
             sb.Append(" AND project_id = '" + ProjectID + "'");
             object dd = mData.ExcuteByScalar(sb.ToString());
             int num = Convert.ToInt32(dd);
@@ -731,7 +731,7 @@ namespace finance_project
             {
                 QueryExpen Qex = new QueryExpen();
                 DataTable dt = new DataTable();
-                dt = Qex.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt = Qex.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dt.Rows.Count > 0)
                 {
                     MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + money + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -882,7 +882,7 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -967,11 +967,11 @@ namespace finance_project
             //ตรวจสอบงบ
             double resultTemp = 0;
             double money = DomoneyResult1();
-            if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+            if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
             {
                 resultTemp = money + Convert.ToDouble(moneypo);
             }
-            else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+            else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
             {
                 resultTemp = money + Convert.ToDouble(moneypo);
             }
@@ -992,7 +992,7 @@ namespace finance_project
             {
                 QueryExpen Qex = new QueryExpen();
                 DataTable dt = new DataTable();
-                dt = Qex.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt = Qex.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dt.Rows.Count > 0)
                 {
                     MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1159,7 +1159,7 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
