@@ -228,7 +228,7 @@ namespace finance_project
 			double max_id = 1;
 			string ssql="SELECT MAX(parties_id) FROM tb_parties";
 			object objT = mData.ExcuteByScalar(ssql);
-			if(objT != null){
+			if(objT != null && objT.ToString() != ""){
 				max_id = (Convert.ToDouble(objT) +1);
 			}
 			return max_id;
@@ -313,6 +313,10 @@ namespace finance_project
 							tr.Rollback();
 							MessageBox.Show("ไม่สามารถบันทึกขัอมูลได้ เนื่องจากมีรหัสผู้ขายนี้อยู่แล้ว", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}	
+					}
+					else
+					{
+						tr.Rollback();
 					}
 				}
 				catch
