@@ -119,14 +119,13 @@ namespace finance_project
             else
             {
                 // Only the login id equal to this fixed value skips the approval lock. Every other
-                // user is stopped when the stored status_approve is "1". If no row matches both id
-                // and tax id, nothing blocks the edit.
+                // user is stopped when the stored status_approve is "1". If no row matches the id,
+                // nothing blocks the edit.
                 if (this.IdLogin != "0000000000000")
                 {
                     // sb is one shared builder, emptied before each statement it builds.
                     this.sb.Remove(0, this.sb.Length);
                     this.sb.Append("SELECT status_approve FROM tb_parties WHERE parties_id = '" + this.txtParties_id.Text.Replace("'", "''") + "'");
-                    this.sb.Append(" AND tax_id = '" + this.txtTax_id.Text.Replace("'", "''") + "'");
                     table = new DataTable();
                     table = this.mData.SelectByDataTable(this.sb.ToString());
                     if (table.Rows.Count > 0)
@@ -799,6 +798,7 @@ namespace finance_project
                                 {
                                     MessageBox.Show("ชื่อไฟล์ ต้องยาวไม่เกิน 50 ตัวอักษร", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     this.btnBrowse.Focus();
+                                    this.tr.Rollback();
                                     return;
                                 }
                             }
@@ -864,6 +864,10 @@ namespace finance_project
                                 this.tr.Rollback();
                                 MessageBox.Show("ไม่สามารถบันทึกขัอมูลได้ เนื่องจากมีรหัสผู้ขายนี้อยู่แล้ว", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
+                        }
+                        else
+                        {
+                            this.tr.Rollback();
                         }
                     }
                     catch
