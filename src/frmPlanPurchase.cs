@@ -117,7 +117,7 @@ namespace finance_project
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtProjectID.Text == "")
+            if (txtProjectID.Text == "" || cboExpen.SelectedValue == null)
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
