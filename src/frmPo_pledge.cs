@@ -515,7 +515,7 @@ namespace finance_project
             {
                 QueryExpen q = new QueryExpen();
                 DataTable dtbq = new DataTable();
-                dtbq = q.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dtbq = q.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dtbq.Rows.Count > 0)
                 {
                     if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491")
@@ -525,7 +525,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object dp = mData.ExcuteByScalar(sb.ToString());
-                        if (dp != null)
+                        if (dp != null && dp.ToString() != "")
                         {
                             money_result = Convert.ToDouble(dp);
                         }
@@ -547,7 +547,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         object dp = mData.ExcuteByScalar(sb.ToString());
-                        if (dp != null)
+                        if (dp != null && dp.ToString() != "")
                         {
                             money_result = Convert.ToDouble(dp);
                         }
@@ -569,7 +569,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object dp = mData.ExcuteByScalar(sb.ToString());
-                        if (dp != null)
+                        if (dp != null && dp.ToString() != "")
                         {
                             money_result = Convert.ToDouble(dp);
                         }
@@ -591,7 +591,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         object dp = mData.ExcuteByScalar(sb.ToString());
-                        if (dp != null)
+                        if (dp != null && dp.ToString() != "")
                         {
                             money_result = Convert.ToDouble(dp);
                         }
@@ -612,7 +612,7 @@ namespace finance_project
                        sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                         object dp = mData.ExcuteByScalar(sb.ToString());
-                        if (dp != null)
+                        if (dp != null && dp.ToString() != "")
                         {
                             money_result = Convert.ToDouble(dp);
                         }
@@ -635,7 +635,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object db = mData.ExcuteByScalar(sb.ToString());
-                    if (db != null)
+                    if (db != null && db.ToString() != "")
                     {
                         dMoneyOld = Convert.ToDouble(db);
                     }
@@ -657,7 +657,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' AND  expenditure_id = '491'");
                     object db = mData.ExcuteByScalar(sb.ToString());
-                    if (db != null)
+                    if (db != null && db.ToString() != "")
                     {
                         dMoneyOld = Convert.ToDouble(db);
                     }
@@ -679,7 +679,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' AND expenditure_id NOT IN ('590')");
                     object db = mData.ExcuteByScalar(sb.ToString());
-                    if (db != null)
+                    if (db != null && db.ToString() != "")
                     {
                         dMoneyOld = Convert.ToDouble(db);
                     }
@@ -701,7 +701,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' AND   expenditure_id = '590'");
                     object db = mData.ExcuteByScalar(sb.ToString());
-                    if (db != null)
+                    if (db != null && db.ToString() != "")
                     {
                         dMoneyOld = Convert.ToDouble(db);
                     }
@@ -724,7 +724,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + cdd + "'");
                     object db = mData.ExcuteByScalar(sb.ToString());
-                    if (db != null)
+                    if (db != null && db.ToString() != "")
                     {
                         dMoneyOld = Convert.ToDouble(db);
                     }
@@ -786,7 +786,7 @@ namespace finance_project
                     {
                         QueryExpen q = new QueryExpen();
                         DataTable dtbq = new DataTable();
-                        dtbq = q.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dtbq = q.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
 
                         if (dtbq.Rows.Count > 0)
                         {
@@ -918,7 +918,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1178,11 +1178,11 @@ namespace finance_project
             {
                 double Result = 0;
                 double MoneyResult11 = DomoneyResult1();
-                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491")
+                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     Result = MoneyResult11 + Convert.ToDouble(moneypo);
                 }
-                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590")
+                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     Result = MoneyResult11 + Convert.ToDouble(moneypo);
                 }
@@ -1202,7 +1202,7 @@ namespace finance_project
                 {
                     QueryExpen q = new QueryExpen();
                     DataTable dtbq = new DataTable();
-                    dtbq = q.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dtbq = q.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
 
                     if (dtbq.Rows.Count > 0)
                     {
@@ -1329,7 +1329,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
