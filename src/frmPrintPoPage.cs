@@ -662,7 +662,7 @@ namespace finance_project
                     sb.Append(" AND po_id_dept = @po_id_dept");
                     sb.Append(" AND project_activities_id = @project_activities_id");
                     DataTable dtt1 = new DataTable();
-                    dtt1 = SelectPoTable(sb.ToString(), ProjectID, ipo_id_dept, ProjectActID);
+                    dtt1 = SelectPoTable(sb.ToString(), ProjectID, ipo_id_dept, dr["project_activities_id"].ToString());
                     if (dtt1.Rows[0][0].ToString() != "0")
                     {
                         myDr["จำนวนรายละเอียด"] = dtt1.Rows[0][0].ToString();
@@ -1143,8 +1143,11 @@ namespace finance_project
                 newrow[2] = dr["budget_sname"].ToString();
                 newrow[3] = dr["project_name"].ToString();
                 newrow[4] = dr["expenditure_name"].ToString();
-                double sum_money = Convert.ToDouble(dr["money_po"].ToString());
-                newrow[5] = sum_money.ToString("#,##0.00");
+                if (dr["money_po"].ToString() != "")
+                {
+                    double sum_money = Convert.ToDouble(dr["money_po"].ToString());
+                    newrow[5] = sum_money.ToString("#,##0.00");
+                }
                 newrow[6] = dr["po_date"].ToString();
                 newrow[7] = dr["ref_budget"].ToString();
                 newrow[8] = dr["project_id"].ToString();
