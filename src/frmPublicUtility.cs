@@ -480,7 +480,7 @@ namespace finance_project
 			{
 				QueryExpen qe = new QueryExpen();
 				DataTable dt = new DataTable();
-				dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+				dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
 				if(dt.Rows.Count > 0)
 				{
 					if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
@@ -490,7 +490,7 @@ namespace finance_project
 						sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
 						object obj_sum_paid = mData.ExcuteByScalar(sb.ToString());
-						if(obj_sum_paid != null)
+						if(obj_sum_paid != null && obj_sum_paid.ToString() != "")
 						{
 							money_paid = Convert.ToDouble(obj_sum_paid);  
 						}
@@ -512,7 +512,7 @@ namespace finance_project
 						sb.Append(" AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id = '491' ");
 						object obj_sum_paid = mData.ExcuteByScalar(sb.ToString());
-						if(obj_sum_paid != null)
+						if(obj_sum_paid != null && obj_sum_paid.ToString() != "")
 						{
 							money_paid = Convert.ToDouble(obj_sum_paid);  
 						}
@@ -533,7 +533,7 @@ namespace finance_project
 						sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
 						object obj_sum_paid = mData.ExcuteByScalar(sb.ToString());
-						if(obj_sum_paid != null)
+						if(obj_sum_paid != null && obj_sum_paid.ToString() != "")
 						{
 							money_paid = Convert.ToDouble(obj_sum_paid);  
 						}
@@ -556,7 +556,7 @@ namespace finance_project
 						sb.Append(" AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id = '590' ");
 						object obj_sum_paid = mData.ExcuteByScalar(sb.ToString());
-						if(obj_sum_paid != null)
+						if(obj_sum_paid != null && obj_sum_paid.ToString() != "")
 						{
 							money_paid = Convert.ToDouble(obj_sum_paid);  
 						}
@@ -578,7 +578,7 @@ namespace finance_project
 						sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
 						sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
 						object obj_sum_paid = mData.ExcuteByScalar(sb.ToString());
-						if(obj_sum_paid != null)
+						if(obj_sum_paid != null && obj_sum_paid.ToString() != "")
 						{
 							money_paid = Convert.ToDouble(obj_sum_paid);  
 						}
@@ -603,7 +603,7 @@ namespace finance_project
 					sb.Append(" AND expenditure_id NOT IN ('491')");
 					object obj_sum_money = mData.ExcuteByScalar(sb.ToString());
 			
-					if(obj_sum_money != null)
+					if(obj_sum_money != null && obj_sum_money.ToString() != "")
 					{
 						money_granted = Convert.ToDouble(obj_sum_money);
 					}
@@ -630,7 +630,7 @@ namespace finance_project
 					sb.Append(" AND expenditure_id = '491'");
 					object obj_sum_money = mData.ExcuteByScalar(sb.ToString());
 			
-					if(obj_sum_money != null)
+					if(obj_sum_money != null && obj_sum_money.ToString() != "")
 					{
 						money_granted = Convert.ToDouble(obj_sum_money);
 					}
@@ -653,7 +653,7 @@ namespace finance_project
 					sb.Append(" AND expenditure_id NOT IN ('590')");
 					object obj_sum_money = mData.ExcuteByScalar(sb.ToString());
 			
-					if(obj_sum_money != null)
+					if(obj_sum_money != null && obj_sum_money.ToString() != "")
 					{
 						money_granted = Convert.ToDouble(obj_sum_money);
 					}
@@ -678,7 +678,7 @@ namespace finance_project
 					sb.Append(" AND expenditure_id = '590'");
 					object obj_sum_money = mData.ExcuteByScalar(sb.ToString());
 			
-					if(obj_sum_money != null)
+					if(obj_sum_money != null && obj_sum_money.ToString() != "")
 					{
 						money_granted = Convert.ToDouble(obj_sum_money);
 					}
@@ -701,7 +701,7 @@ namespace finance_project
 					sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
 					sb.Append(" AND expenditure_id = '" + str_moneyGrant + "'");
 					object obj_sum_money = mData.ExcuteByScalar(sb.ToString());
-					if(obj_sum_money != null)
+					if(obj_sum_money != null && obj_sum_money.ToString() != "")
 					{
 						money_granted = Convert.ToDouble(obj_sum_money);
 					}
@@ -815,7 +815,7 @@ namespace finance_project
 					{
 						QueryExpen qe = new QueryExpen();
 						DataTable dt = new DataTable();
-						dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+						dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
 						if(dt.Rows.Count > 0)
 						{
 							MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + money_result +" บาท",
@@ -968,7 +968,7 @@ namespace finance_project
 								}
 							}catch(Exception ex)
 							{
-								tr.Rollback();
+								if(tr.Connection != null) tr.Rollback();
 								MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message,"",
 									MessageBoxButtons.OK,MessageBoxIcon.Error);
 							}
@@ -1057,10 +1057,10 @@ namespace finance_project
 				double money_result = 0;
 				
 				double money_result1 = DomoneyResult1();
-				if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+				if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
 				{
 					money_result = money_result1 + Convert.ToDouble(moneypo);
-				}else if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+				}else if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
 				{
 					money_result = money_result1 + Convert.ToDouble(moneypo);
 				}else{
@@ -1079,7 +1079,7 @@ namespace finance_project
 				{
 					QueryExpen qe = new QueryExpen();
 					DataTable dt = new DataTable();
-					dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+					dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
 					if(dt.Rows.Count > 0)
 					{
 						MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้",
@@ -1248,7 +1248,7 @@ namespace finance_project
 							}
 						}catch(Exception ex)
 						{
-							tr.Rollback();
+							if(tr.Connection != null) tr.Rollback();
 							MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message,"",
 								MessageBoxButtons.OK,MessageBoxIcon.Error);
 						}
@@ -1397,7 +1397,7 @@ namespace finance_project
 			{
 				if(txtMoneyPo.Text != "")
 				{
-					if(Convert.ToDouble(txtMoneyPo.Text) > Convert.ToDouble(txtMoneyOnhand.Text))
+					if(txtMoneyOnhand.Text != "" && Convert.ToDouble(txtMoneyPo.Text) > Convert.ToDouble(txtMoneyOnhand.Text))
 					{
 						MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือ","คำแนะนำ",
 							MessageBoxButtons.OK,MessageBoxIcon.Warning);
