@@ -582,6 +582,13 @@ namespace finance_project
             {
                 double rate;
                 double moneypay;
+                double money_po = Convert.ToDouble(lblMoneyPo.Text);
+                double total_money = Convert.ToDouble(txtMoney2.Text) - MoneyEdit + Convert.ToDouble(lbltotal_money_public.Text);
+                if (Math.Round(total_money, 2) > Math.Round(money_po, 2))
+                {
+                    MessageBox.Show("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 // On edit, a mobile claim is held to the same rate limit as on add.
                 if (radTel2.Checked == true)
                 {
@@ -613,7 +620,7 @@ namespace finance_project
                     sb.Append(", money_pay = @money_pay, location_use = @location_use");
                     sb.Append(", last_date = @last_date, last_time = @last_time");
                     sb.Append(", user_update = @user_update,public_date_start = @date_start," +
-                        "public_date_end= @date_end");
+                        "public_date_end= @date_end, rates = @rates");
                     // id_del is the row clicked in dgMain. The edit button is enabled only while
                     // it is set.
                     sb.Append(" WHERE id = @id");
@@ -631,6 +638,7 @@ namespace finance_project
                     cmd.Parameters.AddWithValue("@user_update", id_login ?? "");
                     cmd.Parameters.AddWithValue("@date_start", mskDateStart.Text);
                     cmd.Parameters.AddWithValue("@date_end", mskDateEnd.Text);
+                    cmd.Parameters.AddWithValue("@rates", txtRate.Text);
                     cmd.Parameters.AddWithValue("@id", id_del);
 
                     int i = ExecuteCommand(cmd);
@@ -915,7 +923,7 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -974,7 +982,7 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
