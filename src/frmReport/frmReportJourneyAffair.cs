@@ -119,9 +119,10 @@ namespace finance_project.frmReport
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            // An activity must be selected, because SelectedValue is read with ToString. The typed
-            // claim number is passed together with the year and activity.
-            ShowReport(cboYear.GetYearValue, cboActivity.SelectedValue.ToString(), txtPoIdDept.Text);
+            // With no activity selected an empty id is passed, which the query matches against every
+            // project. The typed claim number is passed together with the year and activity.
+            string activity_id = cboActivity.SelectedValue == null ? "" : cboActivity.SelectedValue.ToString();
+            ShowReport(cboYear.GetYearValue, activity_id, txtPoIdDept.Text);
         }
 
         private void ShowReport(string yr_id, string activity_id, string po_id_dept)
@@ -162,7 +163,7 @@ namespace finance_project.frmReport
                 dr[14] = dataPo["type_add_name"].ToString();//เดินทางจาก
                 dr[15] = cDate.SelectLongTextDate(dataPo["date_go"].ToString());//วันที่ ไป
                 dr[16] = dataPo["time_go"].ToString();//เวลาที่ ไป
-                dr[17] = dataPo["type_add_name"].ToString();//เดินทางกลับ
+                dr[17] = dataPo["type_add_nameback"].ToString();//เดินทางกลับ
                 dr[18] = cDate.SelectLongTextDate(dataPo["date_back"].ToString());//วันที่ กลับ
                 dr[19] = dataPo["time_back"].ToString();//เวลาที่ กลับ
                 dr[20] = dataPo["total_date"].ToString();//จำนวนวัน
