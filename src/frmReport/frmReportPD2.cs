@@ -346,8 +346,11 @@ namespace finance_project.frmReport
                 row[4] = dr["expenditure_name"].ToString();     //หมวดรายจ่าย
                 // The amount is shown as text with separators, e.g. 12500 becomes "12,500.00".
                 // Because the column is a string, sorting it in the grid sorts as text.
-                double po = Convert.ToDouble(dr["money_po"].ToString());
-                row[5] = po.ToString("#,##0.00");   //จำนวนเงิน
+                if (dr["money_po"].ToString() != "")
+                {
+                    double po = Convert.ToDouble(dr["money_po"].ToString());
+                    row[5] = po.ToString("#,##0.00");   //จำนวนเงิน
+                }
                 row[6] = dr["po_date"].ToString();   //วันที่สั่งซื้อ
                 row[7] = dr["ref_budget"].ToString();   //รหัสงบ
                 row[8] = dr["project_id"].ToString();   //รหัสโครงการ
@@ -490,10 +493,10 @@ namespace finance_project.frmReport
             // against ref_y.yr_id.
             sb.Append(" SUBSTRING(po_main.project_id, 1, 2) = ref_y.yr_id LEFT OUTER JOIN po_parties ON");
             sb.Append(" po_detail.ref_project_id = po_parties.ref_project_id");
-            sb.Append(" AND po_detail.po_id_dept = po_parties.po_id_dept INNER JOIN tb_parties ON");
+            sb.Append(" AND po_detail.po_id_dept = po_parties.po_id_dept LEFT OUTER JOIN tb_parties ON");
             sb.Append(" po_parties.ref_parties_id = tb_parties.parties_id LEFT OUTER JOIN po_mid_commit ON");
             sb.Append(" po_detail.ref_project_id = po_mid_commit.ref_project_id");
-            sb.Append(" AND po_detail.po_id_dept = po_mid_commit.po_id_dept INNER JOIN tb_person ON");
+            sb.Append(" AND po_detail.po_id_dept = po_mid_commit.po_id_dept LEFT OUTER JOIN tb_person ON");
             sb.Append(" po_mid_commit.commit_id = tb_person.CITIZEN_ID LEFT OUTER JOIN tb_prefix ON");
             sb.Append(" tb_person.PREFIX_ID = tb_prefix.PREFIX_ID LEFT OUTER JOIN tb_unit ON");
             sb.Append(" po_detail.ref_unit_id = tb_unit.id_unit");
