@@ -215,7 +215,7 @@ namespace finance_project.frmReport
             sql.Append(" AND project_main.yr_id = ref_product.yr_id INNER JOIN");
             sql.Append(" ref_expenditure ON po_main.expenditure_id = ref_expenditure.expenditure_id LEFT OUTER JOIN");
             sql.Append(" po_mid_commit ON po_main.project_id = po_mid_commit.ref_project_id");
-            sql.Append(" AND po_main.po_id_dept = po_mid_commit.po_id_dept INNER JOIN");
+            sql.Append(" AND po_main.po_id_dept = po_mid_commit.po_id_dept LEFT OUTER JOIN");
             sql.Append(" tb_person ON po_mid_commit.commit_id = tb_person.CITIZEN_ID LEFT OUTER JOIN");
             sql.Append(" tb_prefix ON tb_person.PREFIX_ID = tb_prefix.PREFIX_ID");
             sql.Append(" ON tb_person_1.CITIZEN_ID = po_main.approve_pc LEFT OUTER JOIN");
@@ -223,11 +223,11 @@ namespace finance_project.frmReport
             sql.Append(" tb_person_2.CITIZEN_ID = po_main.agree_po LEFT OUTER JOIN");
             sql.Append(" tb_prefix AS tb_prefix_2 ON tb_person_2.PREFIX_ID = tb_prefix_2.PREFIX_ID INNER JOIN");
             sql.Append(" ref_group_expenditure ON ref_expenditure.group_expenditrue_id = ref_group_expenditure.id_group_expenditure");
-            // AND binds before OR, so this reads as (project and po_id_dept) OR barcode: a row
-            // whose barcode_id1 equals po_id_dept matches whatever its project_id is.
+            // The po_id_dept and barcode branches are bracketed together, so a row matches by
+            // either value only within the given project_id.
             sql.Append(" WHERE (po_main.project_id = '" + SqlText(project_id) + "')");
-            sql.Append(" AND (po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
-            sql.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "')");
+            sql.Append(" AND ((po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
+            sql.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "'))");
             SqlDataReader dr = mData.SelectByDataReader(sql.ToString());
             while (dr.Read())
             {
