@@ -100,10 +100,13 @@ namespace finance_project.frmReport
             sb.Append(" ORDER BY V_ReportPayTelePhone.id_phone,V_ReportPayTelePhone.publicutility_year,V_ReportPayTelePhone.publicutility_month ASC");
 
             conn.dbcon.Open();
+            SqlDataReader dr = null;
+            try
+            {
             SqlCommand cmdb = new SqlCommand(sb.ToString(), conn.dbcon);
             cmdb.Parameters.AddWithValue("@year_budget", System.Convert.ToString(cboYearBudget.GetYearValue));
             cmdb.Parameters.AddWithValue("@dept_id", System.Convert.ToString(cboDept.GetDept));
-            SqlDataReader dr = cmdb.ExecuteReader();
+            dr = cmdb.ExecuteReader();
 
             while (dr.Read())
             {
@@ -124,8 +127,15 @@ namespace finance_project.frmReport
                 dt_payphone.Rows.Add(dr2);
             }
             this.Cursor = Cursors.Default;
-            dr.Close();
-            conn.dbcon.Close();
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+                conn.dbcon.Close();
+            }
 
             // When nothing matches, the viewer keeps showing the previous report behind the
             // warning.
