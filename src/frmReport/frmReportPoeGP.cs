@@ -76,8 +76,11 @@ namespace finance_project.frmReport
 
                 // The amount is stored as formatted text for display, so 1234.5 shows as
                 // "1,234.50" with the current culture's separators.
-                double d = Convert.ToDouble(dr["money_po"].ToString());
-                dr_add[5] = d.ToString("#,##0.00");
+                if (dr["money_po"].ToString() != "")
+                {
+                    double d = Convert.ToDouble(dr["money_po"].ToString());
+                    dr_add[5] = d.ToString("#,##0.00");
+                }
 
                 dr_add[6] = dr["po_date"].ToString();
                 dr_add[7] = dr["ref_budget"].ToString();
@@ -216,8 +219,8 @@ namespace finance_project.frmReport
             sbSql.Append(" tb_prefix AS tb_prefix_1 ON tb_person_1.PREFIX_ID = tb_prefix_1.PREFIX_ID LEFT OUTER JOIN");
             sbSql.Append(" tb_book_egp ON po_main.project_id = tb_book_egp.ref_project_id AND po_main.po_id_dept = tb_book_egp.po_id_dept");
             sbSql.Append(" WHERE (po_main.project_id = '" + SqlText(project_id) + "')");
-            sbSql.Append(" AND (po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
-            sbSql.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "')");
+            sbSql.Append(" AND ((po_main.po_id_dept = '" + SqlText(po_id_dept) + "')");
+            sbSql.Append(" OR (po_main.barcode_id1 = '" + SqlText(po_id_dept) + "'))");
 
             SqlDataReader dr = mData.SelectByDataReader(sbSql.ToString());
             while (dr.Read())
