@@ -94,9 +94,12 @@ namespace finance_project.frmReport
                 row[2] = reader["budget_sname"].ToString();
                 row[3] = reader["project_name"].ToString();
                 row[4] = reader["expenditure_name"].ToString();
-                double num = Convert.ToDouble(reader["money_po"].ToString());
-                // The grid stores the amount as formatted text, e.g. 1234.5 becomes "1,234.50".
-                row[5] = num.ToString("#,##0.00");
+                if (reader["money_po"] != DBNull.Value)
+                {
+                    double num = Convert.ToDouble(reader["money_po"].ToString());
+                    // The grid stores the amount as formatted text, e.g. 1234.5 becomes "1,234.50".
+                    row[5] = num.ToString("#,##0.00");
+                }
                 row[6] = reader["po_date"].ToString();
                 row[7] = reader["ref_budget"].ToString();
                 row[8] = reader["project_id"].ToString();
