@@ -340,7 +340,7 @@ namespace finance_project.frmReport
 
             if (dmy != "")
             {
-                sb.Append(" AND REPLACE(CONVERT(date, po_cutter2.date_cutter, 103), '-', '') <= '" + SqlText(dmy) + "'");
+                sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= '" + SqlText(dmy) + "'");
             }
             object o = mData.ExcuteByScalar(sb.ToString());
             double pay = 0;
@@ -367,7 +367,7 @@ namespace finance_project.frmReport
 
             if (dmy != "")
             {
-                sb.Append("AND CONVERT(varchar, po_main.po_date) <= '" + SqlText(dmy) + "'");
+                sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= '" + SqlText(dmy) + "'");
             }
             object o = mData.ExcuteByScalar(sb.ToString());
             double pay = 0;
@@ -394,7 +394,7 @@ namespace finance_project.frmReport
 
             if (dmy != "")
             {
-                sb.Append(" AND REPLACE(CONVERT(date, po_cutter2.date_cutter, 103), '-', '') <= '" + SqlText(dmy) + "'");
+                sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= '" + SqlText(dmy) + "'");
             }
             object o = mData.ExcuteByScalar(sb.ToString());
             double pay = 0;
@@ -421,7 +421,7 @@ namespace finance_project.frmReport
 
             if (dmy != "")
             {
-                sb.Append(" AND REPLACE(CONVERT(date, po_cutter2.date_cutter, 103), '-', '') <= '" + SqlText(dmy) + "'");
+                sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= '" + SqlText(dmy) + "'");
             }
             object o = mData.ExcuteByScalar(sb.ToString());
             double pay = 0;
@@ -451,7 +451,7 @@ namespace finance_project.frmReport
 
             if (dmy != "")
             {
-                sb.Append(" AND REPLACE(CONVERT(date, po_cutter2.date_cutter, 103), '-', '') <= '" + SqlText(dmy) + "'");
+                sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= '" + SqlText(dmy) + "'");
             }
             object o = mData.ExcuteByScalar(sb.ToString());
             double pay = 0;
