@@ -568,6 +568,7 @@ namespace finance_project
             }
             catch
             {
+                conn.dbcon.Close();
                 // Any failure above ends here with this single message. dtPo keeps whatever rows
                 // were added before the failure.
                 MessageBox.Show("Error No Record", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
