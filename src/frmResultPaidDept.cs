@@ -714,8 +714,11 @@ namespace finance_project
                 SqlCommand cmd_plan2 = new SqlCommand(sb.ToString(), conn.dbcon);
                 AddParameters(cmd_plan2, ref_plan_id);
                 SqlDataReader rd_plan2 = cmd_plan2.ExecuteReader();
-                rd_plan2.Read();
-                double total_sumplan = Convert.ToDouble(rd_plan2[0]);
+                double total_sumplan = 0;
+                if (rd_plan2.Read() && !Convert.IsDBNull(rd_plan2[0]))
+                {
+                    total_sumplan = Convert.ToDouble(rd_plan2[0]);
+                }
                 conn.dbcon.Close();
 
                 drow3["รวม"] = total_sumplan.ToString("#,##0.00");
@@ -830,8 +833,11 @@ namespace finance_project
                     SqlCommand cmd_product2 = new SqlCommand(sb.ToString(), conn.dbcon);
                     AddParameters(cmd_product2, ref_plan_id, ref_product);
                     SqlDataReader rd_product2 = cmd_product2.ExecuteReader();
-                    rd_product2.Read();
-                    double total_sumproduct = Convert.ToDouble(rd_product2[0]);
+                    double total_sumproduct = 0;
+                    if (rd_product2.Read() && !Convert.IsDBNull(rd_product2[0]))
+                    {
+                        total_sumproduct = Convert.ToDouble(rd_product2[0]);
+                    }
                     conn.dbcon.Close();
 
                     drow5["รวม"] = total_sumproduct.ToString("#,##0.00");
@@ -947,8 +953,11 @@ namespace finance_project
                         SqlCommand cmd_mainWork2 = new SqlCommand(sb.ToString(), conn.dbcon);
                         AddParameters(cmd_mainWork2, ref_plan_id, ref_product, ref_mainWork);
                         SqlDataReader rd_mainWork2 = cmd_mainWork2.ExecuteReader();
-                        rd_mainWork2.Read();
-                        double total_summainwork = Convert.ToDouble(rd_mainWork2[0]);
+                        double total_summainwork = 0;
+                        if (rd_mainWork2.Read() && !Convert.IsDBNull(rd_mainWork2[0]))
+                        {
+                            total_summainwork = Convert.ToDouble(rd_mainWork2[0]);
+                        }
                         conn.dbcon.Close();
 
                         drow7["รวม"] = total_summainwork.ToString("#,##0.00");
@@ -1081,8 +1090,11 @@ namespace finance_project
                             SqlCommand cmd_sum_activity = new SqlCommand(query, conn.dbcon);
                             AddParameters(cmd_sum_activity, ref_plan_id, ref_product, ref_mainWork, ref_activity);
                             SqlDataReader rd_sum_activity = cmd_sum_activity.ExecuteReader();
-                            rd_sum_activity.Read();
-                            double total_sumactivity = Convert.ToDouble(rd_sum_activity[0]);
+                            double total_sumactivity = 0;
+                            if (rd_sum_activity.Read() && !Convert.IsDBNull(rd_sum_activity[0]))
+                            {
+                                total_sumactivity = Convert.ToDouble(rd_sum_activity[0]);
+                            }
                             conn.dbcon.Close();
 
                             drow8["รวม"] = total_sumactivity.ToString("#,##0.00");
@@ -1875,7 +1887,7 @@ namespace finance_project
                         {
                             if (dt_sum_all_pp2.Rows.Count >= 1)
                             {
-                                if (dt_sumdept2.Rows[j]["ref_group_expenditure_id"].ToString() == dt_sum_all_pp2.Rows[k]["ref_id_group_expenditure"].ToString())
+                                if (dt_sumdept2.Rows[j]["ref_group_expenditure_id"].ToString().Substring(0, 1) == dt_sum_all_pp2.Rows[k]["ref_id_group_expenditure"].ToString())
                                 {
                                     total = total - Convert.ToDouble(dt_sum_all_pp2.Rows[k]["money1"]);
                                 }
@@ -1949,7 +1961,7 @@ namespace finance_project
                         {
                             if (dt_sum_all_pp2.Rows.Count >= 1)
                             {
-                                if (dt_sumdept2.Rows[j]["ref_group_expenditure_id"].ToString() == dt_sum_all_pp2.Rows[k]["ref_id_group_expenditure"].ToString())
+                                if (dt_sumdept2.Rows[j]["ref_group_expenditure_id"].ToString().Substring(0, 1) == dt_sum_all_pp2.Rows[k]["ref_id_group_expenditure"].ToString())
                                 {
                                     double repore_money = Convert.ToDouble(dt_sum_all_pp2.Rows[k]["money1"]) * 100 / money;
                                     repore_money = 100 - repore_money;
