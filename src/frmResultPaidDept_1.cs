@@ -1116,7 +1116,7 @@ namespace finance_project
                                         conn.dbcon.Close();
                                         double sumItem = 0;
                                         object objSumItem = SelectScalar(sb.ToString(), args);
-                                        if (objSumItem != null)
+                                        if (objSumItem != null && objSumItem.ToString() != "")
                                         {
                                             sumItem = Convert.ToDouble(objSumItem.ToString());
                                         }
@@ -1250,7 +1250,7 @@ namespace finance_project
                                     conn.dbcon.Close();
                                     double sumPo5 = 0;
                                     object objSumPo5 = SelectScalar(sb.ToString(), args);
-                                    if (objSumPo5 != null)
+                                    if (objSumPo5 != null && objSumPo5.ToString() != "")
                                     {
                                         sumPo5 = Convert.ToDouble(objSumPo5.ToString());
                                     }
@@ -1431,7 +1431,7 @@ namespace finance_project
             // Sums all requests of the user's project activities for the selected year and budget
             // type. The LEFT OUTER JOIN keeps requests whose expenditure_id has no ref_expenditure
             // row.
-            sb.Append(" SELECT ref_expenditure.group_expenditrue_id, po_main.expenditure_id, SUM(po_main.money_po) AS money1");
+            sb.Append(" SELECT SUBSTRING(po_main.expenditure_id,1,3) AS expenditure_id, SUM(po_main.money_po) AS money1");
             sb.Append(" FROM po_main INNER JOIN tb_account_project ON po_main.project_id = tb_account_project.project_id AND ");
             sb.Append(" po_main.project_activities_id = tb_account_project.project_activities_id LEFT OUTER JOIN");
             sb.Append(" ref_expenditure ON po_main.expenditure_id = ref_expenditure.expenditure_id");
@@ -1439,7 +1439,7 @@ namespace finance_project
             sb.Append(" AND SUBSTRING(tb_account_project.project_id, 3, 1) = @budget_type");
             sb.Append(" AND SUBSTRING(tb_account_project.project_id, 1, 2) = @yr");
             sb.Append(" AND (tb_account_project.status_show = '1')");
-            sb.Append(" GROUP BY ref_expenditure.group_expenditrue_id, po_main.expenditure_id");
+            sb.Append(" GROUP BY SUBSTRING(po_main.expenditure_id,1,3)");
             DataTable dtSumPo = new DataTable();
             dtSumPo = SelectTable(sb.ToString(), args);
             double strRs = 0;
