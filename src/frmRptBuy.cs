@@ -397,12 +397,17 @@ namespace finance_project
                     // ref_project_id starts with the year value.
                     sb.Append(" AND (po_detail.ref_project_id LIKE @year + '%')");
                     sb.Append(" AND (po_detail.gpsc_id = @gpsc)");
+                    if (txtKeyword.Text != "")
+                    {
+                        sb.Append(" AND po_detail.sub_detail1 LIKE '%' + @keyword + '%'");
+                    }
                     conn3 = new db_connect();
                     conn3.dbcon.Open();
                     SqlCommand cmd2 = new SqlCommand(sb.ToString(), conn3.dbcon);
                     cmd2.Parameters.AddWithValue("@dept", dept);
                     cmd2.Parameters.AddWithValue("@year", cboYear.GetYearValue + "");
                     cmd2.Parameters.AddWithValue("@gpsc", gpsc);
+                    cmd2.Parameters.AddWithValue("@keyword", txtKeyword.Text);
                     SqlDataReader dr2 = cmd2.ExecuteReader();
                     while (dr2.Read())
                     {
