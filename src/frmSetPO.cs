@@ -280,6 +280,11 @@ namespace finance_project
             {
                 txtCut.Text = sel.CutMoney.ToString("#,##0.##");
             }
+            else
+            {
+                txtCut.Text = "";
+                CalMoney();
+            }
             // This comes last so a stored non-zero result replaces what CalMoney produced from the
             // lines above.
             if (sel.ResultMoney!=0)
