@@ -32,8 +32,9 @@ namespace finance_project
         }
 
         /// <summary>
-        /// Keys start empty. Print and edit are guarded only by txtPoIdDept text, which is filled
-        /// together with these keys.
+        /// Keys start empty. Before a PO loads, Print is guarded by txtPoIdDept text, which is filled
+        /// together with these keys. Loading a PO disables Print and EditSave; btnEdit re-enables
+        /// one of them.
         /// </summary>
         private void frmSetPo_eGP_Load(object sender, EventArgs e)
         {
@@ -197,6 +198,8 @@ namespace finance_project
             btnApprovePo.Enabled = false;
             txtBookContract.Enabled = false;
             txtBookPd.Enabled = false;
+            btnPrint.Enabled = false;
+            btnEditSave.Enabled = false;
             // Entry fields stay locked after a PO loads until staff press Edit. The designer
             // starts btnEdit disabled, so Edit is reachable only after a PO is chosen.
             btnEdit.Enabled = true;
