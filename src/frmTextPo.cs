@@ -1977,7 +1977,7 @@ namespace finance_project
             {
                 MyClass.QueryExpen expen = new MyClass.QueryExpen();
                 DataTable dtExpen = new DataTable();
-                dtExpen = expen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login); //ค้นหาหมวดเงิน ของ ผู้รับเบิก
+                dtExpen = expen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login); //ค้นหาหมวดเงิน ของ ผู้รับเบิก
                 if (dtExpen.Rows.Count > 0)
                 {
                     if ((cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4") && (cboExpenditure.SelectedValue.ToString() != "491") )
@@ -1987,7 +1987,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                             sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object a1 = mData.ExcuteByScalar(sb.ToString());
-                        if (a1 != null)
+                        if (a1 != null && a1.ToString() != "")
                         {
                             moneyAct = Convert.ToDouble(a1);
                         }
@@ -2009,7 +2009,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                             sb.Append(" AND ref_expenditure_id = '491' ");
                         object a1 = mData.ExcuteByScalar(sb.ToString());
-                        if (a1 != null)
+                        if (a1 != null && a1.ToString() != "")
                         {
                             moneyAct = Convert.ToDouble(a1);
                         }
@@ -2031,7 +2031,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                             sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object a1 = mData.ExcuteByScalar(sb.ToString());
-                        if (a1 != null)
+                        if (a1 != null && a1.ToString() != "")
                         {
                             moneyAct = Convert.ToDouble(a1);
                         }
@@ -2053,7 +2053,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                             sb.Append(" AND ref_expenditure_id = '590' ");
                         object a1 = mData.ExcuteByScalar(sb.ToString());
-                        if (a1 != null)
+                        if (a1 != null && a1.ToString() != "")
                         {
                             moneyAct = Convert.ToDouble(a1);
                         }
@@ -2074,7 +2074,7 @@ namespace finance_project
                         sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                         object a1 = mData.ExcuteByScalar(sb.ToString());
-                        if (a1 != null)
+                        if (a1 != null && a1.ToString() != "")
                         {
                             moneyAct = Convert.ToDouble(a1);
                         }
@@ -2098,7 +2098,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND expenditure_id NOT IN ('491')");
                     object expenseTwo = mData.ExcuteByScalar(sb.ToString());
-                    if (expenseTwo != null)
+                    if (expenseTwo != null && expenseTwo.ToString() != "")
                     {
                         expenTwo = Convert.ToDouble(expenseTwo);
                     }
@@ -2120,7 +2120,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND expenditure_id = '491'");
                     object expenedTwo = mData.ExcuteByScalar(sb.ToString());
-                    if (expenedTwo != null)
+                    if (expenedTwo != null && expenedTwo.ToString() != "")
                     {
                         expenTwo = Convert.ToDouble(expenedTwo);
                     }
@@ -2142,7 +2142,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND expenditure_id NOT IN ('590')");
                     object expenseTwo = mData.ExcuteByScalar(sb.ToString());
-                    if (expenseTwo != null)
+                    if (expenseTwo != null && expenseTwo.ToString() != "")
                     {
                         expenTwo = Convert.ToDouble(expenseTwo);
                     }
@@ -2164,7 +2164,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND expenditure_id = '590'");
                     object expenedTwo = mData.ExcuteByScalar(sb.ToString());
-                    if (expenedTwo != null)
+                    if (expenedTwo != null && expenedTwo.ToString() != "")
                     {
                         expenTwo = Convert.ToDouble(expenedTwo);
                     }
@@ -2186,7 +2186,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + dd + "'");
                     object expenedTwo = mData.ExcuteByScalar(sb.ToString());
-                    if (expenedTwo != null)
+                    if (expenedTwo != null && expenedTwo.ToString() != "")
                     {
                         expenTwo = Convert.ToDouble(expenedTwo);
                     }
@@ -2268,7 +2268,7 @@ namespace finance_project
             }
             else
             {
-                if (AgreeID == "" || ApproveID == "" || SuppliesID == "" || PartiesID == "" )
+                if (AgreeID == "" || ApproveID == "" || SuppliesID == "" || String.IsNullOrEmpty(PartiesID) )
                 {
                     MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -2479,7 +2479,7 @@ namespace finance_project
                                         }
                                         catch (Exception ex)
                                         {
-                                            tr.Rollback();
+                                            if (tr.Connection != null) tr.Rollback();
                                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                     }
@@ -2489,7 +2489,7 @@ namespace finance_project
                                 {
                                     MyClass.QueryExpen QExpen = new finance_project.MyClass.QueryExpen();
                                     DataTable DtExpen = new DataTable();
-                                    DtExpen = QExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                                    DtExpen = QExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                                     if (DtExpen.Rows.Count > 0)
                                     {
                                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + expenTotal + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2561,6 +2561,8 @@ namespace finance_project
             btnDel.Enabled = false;
             btnSave.Enabled = true;
             txtPartiesName.Clear();
+            PartiesID = "";
+            dtCheck.Clear();
         }
         #endregion
         private void btn_edit_Click(object sender, System.EventArgs e)
@@ -2612,12 +2614,20 @@ namespace finance_project
                                 if ( (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" ) && cboExpenditure.SelectedValue.ToString() != "491" )
                                 {
                                     // ถ้าเป็น 4 ลบของเดิมออกมา
-                                    p1 = expenTotal + Convert.ToDouble(moneypo);
+                                    p1 = expenTotal;
+                                    if (expenditureId.StartsWith("4") && expenditureId != "491")
+                                    {
+                                        p1 = expenTotal + Convert.ToDouble(moneypo);
+                                    }
                                 }
                                 else if ((cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5") && cboExpenditure.SelectedValue.ToString() != "590")
                                 {
                                     // ถ้าเป็น 5 ลบของเดิมออกมา
-                                    p1 = expenTotal + Convert.ToDouble(moneypo);
+                                    p1 = expenTotal;
+                                    if (expenditureId.StartsWith("5") && expenditureId != "590")
+                                    {
+                                        p1 = expenTotal + Convert.ToDouble(moneypo);
+                                    }
                                 }
                                 else
                                 {
@@ -2638,7 +2648,7 @@ namespace finance_project
                                 {
                                     MyClass.QueryExpen QExpen = new finance_project.MyClass.QueryExpen();
                                     DataTable DtExpen = new DataTable();
-                                    DtExpen = QExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                                    DtExpen = QExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                                     if (DtExpen.Rows.Count > 0)
                                     {
                                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2849,7 +2859,7 @@ namespace finance_project
                                         }
                                         catch (Exception ex)
                                         {
-                                            tr.Rollback();
+                                            if (tr.Connection != null) tr.Rollback();
                                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                     }
@@ -2933,6 +2943,13 @@ namespace finance_project
 
                 #region -- CheckTable --
                 dtCheck.Clear();
+                if (dtCheck.Columns.Count == 0)
+                {
+                    dtCheck.Columns.Add("type_check_id", typeof(string));
+                    dtCheck.Columns.Add("check_id", typeof(string));
+                    dtCheck.Columns.Add("CheckName", typeof(string));
+                    dtCheck.Columns.Add("type_check_name", typeof(string));
+                }
                 DataTable dtCheck1 = new DataTable();
                 MyClass.SelectCheckById check = new finance_project.MyClass.SelectCheckById();
                 dtCheck1 = check.CheckTable(ProjectID, PoIdDept);
@@ -2945,6 +2962,7 @@ namespace finance_project
                     CheckIDMid = dr1["check_id"].ToString();
                     CheckNameMid = dr1["CheckName"].ToString();
                     TypeCheckNameMid = dr1["type_check_name"].ToString();
+                    dtCheck.Rows.Add(TypeCheckIDMid, CheckIDMid, CheckNameMid, TypeCheckNameMid);
                 }
                 #endregion
                
