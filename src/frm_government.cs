@@ -137,6 +137,8 @@ namespace finance_project
                 cmd.Parameters.AddWithValue("@keyword", "%" + txtKeyword.Text + "%");
             }
             SqlDataReader dr = cmd.ExecuteReader();
+            try
+            {
             while (dr.Read())
             {
                 DataRow dr1 = dtPanel_po.NewRow();
@@ -151,6 +153,11 @@ namespace finance_project
                 dr1[7] = dr["ref_budget"].ToString();
                 dr1[8] = dr["project_id"].ToString();
                 dtPanel_po.Rows.Add(dr1);
+            }
+            }
+            finally
+            {
+                dr.Close();
             }
             dgJorney_po.DataSource = dtPanel_po;
             // The reader is closed before any other command runs, since a SqlConnection allows one
@@ -215,6 +222,8 @@ namespace finance_project
             cmd.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
             cmd.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
             SqlDataReader dr = cmd.ExecuteReader();
+            try
+            {
             while (dr.Read())
             {
                 DataRow dr1 = dtJorney.NewRow();
@@ -238,6 +247,11 @@ namespace finance_project
                 // The sum parses the formatted text of the total column, so formatting and parsing
                 // must use the same culture; e.g. "1,234.50" reads back as 1234.5.
                 sum_tot = sum_tot + Convert.ToDouble(dr1[7]);
+            }
+            }
+            finally
+            {
+                dr.Close();
             }
             // Either branch leaves a number in the label. btnEdit parses that label, and an empty
             // one would make the parse throw.
@@ -439,7 +453,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -588,7 +602,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -631,7 +645,7 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -897,14 +911,23 @@ namespace finance_project
                 sb.Remove(0, sb.Length);
                 sb.Append("DELETE FROM jorney_crown_discount WHERE ref_po_id_dept = @po_id_dept");
                 sb.Append(" AND ref_project_id = @project_id");
+                tr = conn.dbcon.BeginTransaction();
                 SqlCommand cmd = new SqlCommand(sb.ToString(), conn.dbcon);
+                cmd.Transaction = tr;
                 cmd.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
                 cmd.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                    tr.Rollback();
+                    throw;
+                }
 
                 if (txtDiscount.Text != "")
                 {
-                    tr = conn.dbcon.BeginTransaction();
                     try
                     {
                         sb.Remove(0, sb.Length);
@@ -927,12 +950,13 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }    
                 }
                 else
                 {
+                    tr.Commit();
                     MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
