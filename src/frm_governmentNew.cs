@@ -14,7 +14,6 @@ namespace finance_project
         string gPoIdDept;
         string gProjectId;
         string id_login;
-        string date_journey;
         string gProjectActId;
         /// <summary>
         /// Total of the row loaded for editing. It is subtracted in the edit check so that row is
@@ -371,9 +370,9 @@ namespace finance_project
             // The date grid allows user-added rows, so its last row is the empty new-row
             // placeholder. Rows.Count == 1 therefore means no date was picked. The day count must
             // equal Rows.Count - 1: three days needs exactly three dates, which is Rows.Count 4.
-            // The empty-text test comes before Convert.ToInt32, so an empty day box never reaches
+            // The empty-text test comes before Convert.ToDouble, so an empty day box never reaches
             // the conversion.
-            if (lblPoIdDept.Text == "" || lblSubPartiesID.Text == "" || txtPosition.Text == ""||txtDate_jorney.Text==""||dataGridView1.Rows.Count == 1 || Convert.ToInt32(dataGridView1.Rows.Count - 1) != Convert.ToInt32(txtDate_jorney.Text))
+            if (lblPoIdDept.Text == "" || lblSubPartiesID.Text == "" || txtPosition.Text == ""||txtDate_jorney.Text==""||dataGridView1.Rows.Count == 1 || Convert.ToDouble(dataGridView1.Rows.Count - 1) != Convert.ToDouble(txtDate_jorney.Text))
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -399,6 +398,9 @@ namespace finance_project
                 else
                 {
                     double total_unit = TotalUnit();
+                    // The name filter is cleared first so the shown total covers every row of the
+                    // voucher.
+                    txt_po_id.Text = "";
                     if (Convert.ToDouble(lbltotal_money_journey.Text) + Math.Round(total_unit, 2) > Convert.ToDouble(lblJorney_money.Text))
                     {
                         MessageBox.Show("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -467,7 +469,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก "+ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         }
                     }
@@ -588,13 +590,14 @@ namespace finance_project
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (txtPosition.Text == "" || txtDate_jorney.Text == "" || dataGridView1.Rows.Count == 1 || Convert.ToInt32(dataGridView1.Rows.Count - 1) != Convert.ToInt32(txtDate_jorney.Text))
+            else if (txtPosition.Text == "" || txtDate_jorney.Text == "" || dataGridView1.Rows.Count == 1 || Convert.ToDouble(dataGridView1.Rows.Count - 1) != Convert.ToDouble(txtDate_jorney.Text))
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
                 double total_unit = TotalUnit();
+                txt_po_id.Text = "";
                 // The row being edited is already inside the shown total, so its old total
                 // (MoneyEdit) is taken out before the new one is added. Example: shown total
                 // 10,000.00, old row 3,000.00, new row 4,000.00 gives 10,000 - 3,000 + 4,000 =
@@ -664,7 +667,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         }
                     }
@@ -710,7 +713,7 @@ namespace finance_project
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
@@ -964,19 +967,20 @@ namespace finance_project
             }
             else
             {
-                sb.Remove(0, sb.Length);
-                sb.Append("DELETE FROM jorney_crown_discount WHERE ref_po_id_dept = @po_id_dept");
-                sb.Append(" AND ref_project_id = @project_id");
-                SqlCommand sqlCommand = new SqlCommand(sb.ToString(), conn.dbcon);
-                sqlCommand.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
-                sqlCommand.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
-                sqlCommand.ExecuteNonQuery();
-                if (txtDiscount.Text != "")
+                // The delete and the insert share one transaction, which is committed only when a
+                // row is written, or when the box is empty and only the delete runs.
+                tr = conn.dbcon.BeginTransaction();
+                try
                 {
-                    // The insert gets its own transaction, which is committed only when a row is
-                    // written.
-                    tr = conn.dbcon.BeginTransaction();
-                    try
+                    sb.Remove(0, sb.Length);
+                    sb.Append("DELETE FROM jorney_crown_discount WHERE ref_po_id_dept = @po_id_dept");
+                    sb.Append(" AND ref_project_id = @project_id");
+                    SqlCommand sqlCommand = new SqlCommand(sb.ToString(), conn.dbcon);
+                    sqlCommand.Transaction = tr;
+                    sqlCommand.Parameters.AddWithValue("@po_id_dept", lblPoIdDept.Text);
+                    sqlCommand.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
+                    sqlCommand.ExecuteNonQuery();
+                    if (txtDiscount.Text != "")
                     {
                         sb.Remove(0, sb.Length);
                         sb.Append("INSERT INTO jorney_crown_discount(ref_po_id_dept, ref_project_id, total)");
@@ -997,15 +1001,16 @@ namespace finance_project
                             MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
-                    catch (Exception ex)
+                    else
                     {
-                        tr.Rollback();
-                        MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก "+ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        tr.Commit();
+                        MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-                else
+                catch (Exception ex)
                 {
-                    MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (tr.Connection != null) tr.Rollback();
+                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก "+ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -1233,8 +1238,8 @@ namespace finance_project
                 // Rows.Count includes the placeholder row, so this rejects once the grid already
                 // holds as many dates as the day count. With 3 days and 2 dates, Count is 3 and 3
                 // > 3 is false, so the date is added. With 3 dates, Count is 4 and the date is
-                // refused. Convert.ToInt32 needs whole-number text here.
-                if (dataGridView1.Rows.Count > Convert.ToInt32(txtDate_jorney.Text))
+                // refused.
+                if (dataGridView1.Rows.Count > Convert.ToDouble(txtDate_jorney.Text))
                 {
                     MessageBox.Show("จำนวนวันที่ปฏิบัติงานเกินกว่าที่กำหนดไว้");
                 }
@@ -1371,7 +1376,7 @@ namespace finance_project
                     dr[9] = dtReader["last_date"].ToString();
                     dr[10] = dtReader["last_time"].ToString();
                     dr[11] = dtReader["user_update"].ToString();
-                    date_journey = dtReader["date_journey"].ToString();
+                    dr[12] = dtReader["date_journey"].ToString();
                     dtJorney.Rows.Add(dr);
                     sum_unit += Convert.ToDouble(dr[8]);
                 }
