@@ -45,6 +45,8 @@ namespace finance_project
         DataTable dtCompen = new DataTable();
         StringBuilder sb = new StringBuilder();
         double MoneyEdit;
+        double TotalCompen;
+        string TypeDateEdit;
         SqlTransaction tr; 
         //---------------------------------------------
         //Function เรียกใช้
@@ -296,8 +298,9 @@ namespace finance_project
                 seq++;
             }
 
-            // The label always ends with a number, "0.00" when there are no rows, because the save
-            // and edit checks parse it.
+            // The label always ends with a number, "0.00" when there are no rows. TotalCompen keeps
+            // the whole set's total for the save and edit checks.
+            TotalCompen = TotalMoney;
             if (TotalMoney != 0)
             {
                 lbltotal_money_compen.Text = TotalMoney.ToString("#,##0.00");
@@ -367,6 +370,7 @@ namespace finance_project
                 // subtracts it.
                 MoneyEdit = Convert.ToDouble(dt.Rows[0]["total_unit"].ToString());
                 CALLDAYRDO(dt.Rows[0]["type_date"].ToString());
+                TypeDateEdit = dt.Rows[0]["type_date"].ToString();
 
                 // Dates are reloaded only when the row has a day type, since tb_date_work rows are
                 // matched on type_date.
@@ -499,7 +503,7 @@ namespace finance_project
             // picked dates, and a count of 1 means no dates. The day count must equal that number.
             // With 3 in the day box, exactly 3 dates are needed, which is a Rows.Count of 4.
             if (lblPoIdDept.Text == "" || lblSubPartiesID.Text == "" || txtCompen_hour.Text == "" || txtMoney_per_hour.Text == ""||(dataGridView1.Rows.Count==1) 
-             || Convert.ToInt32(dataGridView1.Rows.Count - 1) != Convert.ToInt32(txtCompen_hour.Text))
+             || Convert.ToDouble(dataGridView1.Rows.Count - 1) != Convert.ToDouble(txtCompen_hour.Text))
             {
 
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบก่อนคลิกปุ่มบันทึก", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -508,10 +512,10 @@ namespace finance_project
             {
                 double resultmoney = Convert.ToDouble(txtCompen_hour.Text) * Convert.ToDouble(txtMoney_per_hour.Text);
                 // The new amount plus everything already entered for this set may not exceed the
-                // set's amount. Both labels hold "#,##0.00" text and are read back with the
-                // current culture. Example: 3 × 500 = 1,500, plus 8,000.00 already entered, is
-                // 9,500, which is allowed against 10,000.00.
-                if ((resultmoney + Convert.ToDouble(lbltotal_money_compen.Text)) > (Convert.ToDouble(lblMoney_po_compen.Text)))
+                // set's amount. The amount label holds "#,##0.00" text and is read back with the
+                // current culture; the entered total is TotalCompen. Example: 3 × 500 = 1,500,
+                // plus 8,000.00 already entered, is 9,500, which is allowed against 10,000.00.
+                if ((resultmoney + TotalCompen) > (Convert.ToDouble(lblMoney_po_compen.Text)))
                 {
                     MessageBox.Show("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -567,7 +571,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -641,7 +645,7 @@ namespace finance_project
         private void btnEdit_compen_Click(object sender, EventArgs e)
         {
             if (lblPoIdDept.Text == "" || lblSubPartiesID.Text == "" || txtCompen_hour.Text == "" || txtMoney_per_hour.Text == ""
-            || Convert.ToInt32(dataGridView1.Rows.Count - 1) != Convert.ToInt32(txtCompen_hour.Text))
+            || Convert.ToDouble(dataGridView1.Rows.Count - 1) != Convert.ToDouble(txtCompen_hour.Text))
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -653,7 +657,7 @@ namespace finance_project
                 // row is not counted twice. Example: the set is 10,000.00 and 9,000.00 is entered,
                 // of which this row is 2,000.00. A new 4 × 600 = 2,400 gives 2,400 + 9,000 - 2,000
                 // = 9,400, which passes.
-                if ((resultmoney + Convert.ToDouble(lbltotal_money_compen.Text) - MoneyEdit) > Convert.ToDouble(lblMoney_po_compen.Text))
+                if ((resultmoney + TotalCompen - MoneyEdit) > Convert.ToDouble(lblMoney_po_compen.Text))
                 {
                     MessageBox.Show("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -672,7 +676,7 @@ namespace finance_project
                             sb.Append("UPDATE compensation SET parties_id = @parties_id, unit_hour = @unit_hour");
                             sb.Append(", rate_per_hour = @rate_per_hour, total_unit = @total_unit");
                             sb.Append(", last_date = @last_date, last_time = @last_time, user_update = @user_update");
-                            sb.Append(", type_unit = @type_unit");
+                            sb.Append(", type_unit = @type_unit, type_date = @type_date");
                             sb.Append(" WHERE id = @id");
                             SqlCommand cmd = new SqlCommand();
                             cmd.CommandText = sb.ToString();
@@ -687,6 +691,7 @@ namespace finance_project
                             cmd.Parameters.AddWithValue("@last_time", time_now);
                             cmd.Parameters.AddWithValue("@user_update", user_login ?? "");
                             cmd.Parameters.AddWithValue("@type_unit", cboUnit.GetUnitValue + "");
+                            cmd.Parameters.AddWithValue("@type_date", RDODAY());
                             cmd.Parameters.AddWithValue("@id", IdDel ?? "");
                             int res = cmd.ExecuteNonQuery();
                             if (res == 0) { tr.Rollback(); MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -694,10 +699,10 @@ namespace finance_project
                             {
                                 tr.Commit();
                                 // The stored dates are replaced as a whole. All dates for this
-                                // payee and the currently checked day type are removed, then the
-                                // grid's dates are inserted again. The UPDATE above leaves
-                                // type_date as it was.
-                                DELETEROWTBWORK(lblPoIdDept.Text, lblProject_Id.Text, tp, lblSubPartiesID.Text, "", "ALL", RDODAY());
+                                // payee and the row's previous day type are removed, then the
+                                // grid's dates are inserted again. The UPDATE above sets
+                                // type_date to the checked day type.
+                                DELETEROWTBWORK(lblPoIdDept.Text, lblProject_Id.Text, tp, lblSubPartiesID.Text, "", "ALL", TypeDateEdit);
                                 ADDTBWORK();
                                 MessageBox.Show("แก้ไขข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 IdDel = "";
@@ -709,7 +714,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -834,7 +839,7 @@ namespace finance_project
                     }
                     catch (Exception ex)
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
@@ -927,7 +932,7 @@ namespace finance_project
         }
         private void monthCalendar1_DateSelected(object sender, DateRangeEventArgs e)
         {
-            // Both boxes need text first, because ADDTODATAGRID converts the day box to an int.
+            // Both boxes need text first, because ADDTODATAGRID converts the day box to a number.
             if (txtCompen_hour.Text != "" && txtMoney_per_hour.Text != "")
             {
                 DateTime fromdata = new DateTime();
@@ -964,7 +969,7 @@ namespace finance_project
             {
                 // Rows.Count includes the blank new-row. With 2 in the day box, a date is accepted
                 // while the count is 1 or 2 and refused at 3, so at most 2 dates can be listed.
-                if (dataGridView1.Rows.Count <= Convert.ToInt32(txtCompen_hour.Text))
+                if (dataGridView1.Rows.Count <= Convert.ToDouble(txtCompen_hour.Text))
                 {
                     if (CHECKDAYUSER(itemadd, lblSubPartiesID.Text))
                     {
@@ -1251,7 +1256,7 @@ namespace finance_project
         private void SerchCompen()
         {
             // This uses the same layout as showCompan, filtered by payee name. The total label
-            // then covers only the matching rows, and the save and edit checks read that label.
+            // then covers only the matching rows; the save and edit checks use TotalCompen.
             dtCompen.Clear();
             double TotalMoney = 0;
             //Function สำหรับ select ข้อมูลมาแสดงลงตาราง
