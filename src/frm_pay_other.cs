@@ -182,7 +182,12 @@ namespace finance_project
         {
             if (((this.lblPoIdDept.Text != "") && (this.lblSubPartiesID.Text != "")) && (this.txtMoney_per_hour.Text != ""))
             {
-                double num = Convert.ToDouble(this.txtMoney_per_hour.Text);
+                double num;
+                if (!double.TryParse(this.txtMoney_per_hour.Text, out num))
+                {
+                    MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 // Adding the stored amount, minus this row's old amount, plus the new one stops
                 // the old amount being counted twice. Example: requested 10,000.00, total shown
                 // 8,000.00, the row was 3,000.00 and is changed to 5,000.00: 8,000 - 3,000 + 5,000
@@ -268,7 +273,12 @@ namespace finance_project
             // numbers for the checks below.
             if (((this.lblPoIdDept.Text != "") && (this.lblSubPartiesID.Text != "")) && (this.txtMoney_per_hour.Text != ""))
             {
-                double num = Convert.ToDouble(this.txtMoney_per_hour.Text);
+                double num;
+                if (!double.TryParse(this.txtMoney_per_hour.Text, out num))
+                {
+                    MessageBox.Show("กรุณากรอกข้อมูลให้ครบก่อนคลิกปุ่มบันทึก", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 if ((num + Convert.ToDouble(this.lbltotal_money_compen.Text)) > Convert.ToDouble(this.lblMoney_po_compen.Text))
                 {
                     MessageBox.Show("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
