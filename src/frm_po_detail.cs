@@ -709,6 +709,10 @@ namespace finance_project
 
         private void CurrentSubGpsc()
         {
+            if (dgSub_gpsc.CurrentRow == null)
+            {
+                return;
+            }
             Object objVal = dgSub_gpsc.CurrentRow.Cells[3].Value.ToString();
             // Kept until CurrentDgGpsc uses it as the line's detail text.
             sub_gpsc = dgSub_gpsc.CurrentRow.Cells[1].Value.ToString();
@@ -1022,6 +1026,12 @@ namespace finance_project
                 double total_money = Convert.ToDouble(txtAmount_pd.Text) * Convert.ToDouble(txtMoney_pd.Text);
                 if (chkCal.Checked)
                 {
+                    if (txt_pd_total.Text == "")
+                    {
+                        MessageBox.Show("กรุณาระบุราคารวม", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        txt_pd_total.Focus();
+                        return;
+                    }
                     // MoneyEdit is the stored total of the row being edited. It is taken out so
                     // that row is not counted twice. Example: approved 10,000, net 9,000, old row
                     // 1,000, new row 1,800 gives 9,800 and is accepted.
@@ -1529,9 +1539,6 @@ namespace finance_project
                     lblGpscID.Text = dt.Rows[0]["ref_id_gpsc"].ToString();
                     lblGpscName.Text = dt.Rows[0]["GPSC_detail"].ToString();
                     txtSub_detail_pd1.Text = dt.Rows[0]["sub_gpsc_detail"].ToString();
-                    // After a match the whole code is selected, so the next characters typed
-                    // replace it.
-                    txtSubId.SelectAll();
                 }
                 else
                 {
@@ -1548,6 +1555,8 @@ namespace finance_project
             {
                 if (txtSubId.Text != "")
                 {
+                    // The whole code is selected, so the next characters typed replace it.
+                    txtSubId.SelectAll();
                     txtSub_detail_pd2.Focus();
                 }
             }
@@ -1618,6 +1627,7 @@ namespace finance_project
                 {
                     MessageBox.Show("โหลดข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ShowData();
+                    btnLoadDetail.Enabled = false;
                 }
                 else
                 {
