@@ -675,6 +675,10 @@ namespace finance_project
         {
             // Cell 3 is the parent GPSC code and cell 1 the sub-item detail. Only the parent is
             // then shown in the lower grid for confirmation.
+            if (dgSubGpsc.CurrentRow == null)
+            {
+                return;
+            }
             object objGPSC = dgSubGpsc.CurrentRow.Cells[3].Value.ToString();
             sub_gpsc = dgSubGpsc.CurrentRow.Cells[1].Value.ToString();
             if (objGPSC.ToString() != "")
@@ -709,7 +713,7 @@ namespace finance_project
                     sb.Append("SELECT GPSC, GPSC_detail FROM gpsc_hire");
                     sb.Append(" WHERE GPSC_detail LIKE '%" + keyword + "%' OR GPSC='" + keyword + "'");
                 }
-                if (TypeGpsc == "2")
+                else
                 {
                     sb.Append("SELECT GPSC, GPSC_detail FROM gpsc_durable");
                     sb.Append(" WHERE GPSC_detail LIKE '%" + keyword + "%' OR GPSC='" + keyword + "'");
@@ -1015,6 +1019,12 @@ namespace finance_project
             #region dบันทึกข้อมูล
             if (chkCal.Checked)
             {
+                if (txtTotal.Text == "")
+                {
+                    MessageBox.Show("กรุณาระบุราคารวม", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtTotal.Focus();
+                    return;
+                }
                 double dcontrol_money_po = Convert.ToDouble(lblTotalMoney.Text);
                 double dMoney_po = Convert.ToDouble(lblMoneyPo.Text);
                 // The row being edited is already counted in lblTotalMoney, so its old total comes
@@ -1532,9 +1542,6 @@ namespace finance_project
                     lblGpscID.Text = dt.Rows[0]["ref_id_gpsc"].ToString();
                     lblGpscName.Text = dt.Rows[0]["GPSC_detail"].ToString();
                     txtSubDetail1.Text = dt.Rows[0]["sub_gpsc_detail"].ToString();
-                    // Selecting the text lets the next scan replace the code instead of appending
-                    // to it.
-                    txtSubId.SelectAll();
                 }
                 else
                 {
@@ -1552,6 +1559,9 @@ namespace finance_project
                 // Enter moves on only when a code has been entered.
                 if (txtSubId.Text != "")
                 {
+                    // Selecting the text lets the next scan replace the code instead of appending
+                    // to it.
+                    txtSubId.SelectAll();
                     txtSubDetail2.Focus();
                 }
             }
