@@ -2166,6 +2166,10 @@ namespace finance_project
         {
             // Cell 3 is the parent code and cell 1 the sub-item text. The text is kept in sub_gpsc
             // so that the next main-item pick uses it as the line description.
+            if (dgSub_gpsc.CurrentRow == null)
+            {
+                return;
+            }
             string keyword = dgSub_gpsc.CurrentRow.Cells[3].Value.ToString();
             sub_gpsc = dgSub_gpsc.CurrentRow.Cells[1].Value.ToString();            
             if (keyword.ToString() != "")
@@ -2470,6 +2474,12 @@ namespace finance_project
                 double total_money_i = Convert.ToDouble(txtAmount_pd.Text) * Convert.ToDouble(txtMoney_pd.Text);
                 if (chkCal.Checked == true)
                 {
+                    if (txt_pd_total.Text == "")
+                    {
+                        MessageBox.Show("กรุณาระบุราคารวม", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        txt_pd_total.Focus();
+                        return;
+                    }
                     // The old total of the row being edited (MoneyEdit) is taken out before the
                     // new total is added. For example, net 9,000 including a 2,000 line, changed
                     // to 2,800, gives 9,800, which is within 10,000.
@@ -2964,9 +2974,6 @@ namespace finance_project
                     lblGpscID.Text = dt.Rows[0]["ref_id_gpsc"].ToString();
                     lblGpscName.Text = dt.Rows[0]["GPSC_detail"].ToString();
                     txtSub_detail_pd1.Text = dt.Rows[0]["sub_gpsc_detail"].ToString();
-                    // The matched code is selected, so the next entry replaces it instead of
-                    // appending to it.
-                    txtSubId.SelectAll();
                 }
                 else
                 {
@@ -2983,6 +2990,9 @@ namespace finance_project
             {
                 if (txtSubId.Text != "")
                 {
+                    // The code is selected, so the next entry replaces it instead of
+                    // appending to it.
+                    txtSubId.SelectAll();
                     txtSub_detail_pd2.Focus();
                 }
             }
@@ -3042,8 +3052,9 @@ namespace finance_project
                     MyClass.CurrentDate cur = new MyClass.CurrentDate();
                     sb.Remove(0, sb.Length);
                     // This copies every staged line for this request in one statement, outside any
-                    // transaction. Each confirmed click appends another copy; existing po_detail
-                    // lines are left as they are, and no budget limit is checked here.
+                    // transaction. A successful load disables the button until the request is opened
+                    // again; existing po_detail lines are left as they are, and no budget limit is
+                    // checked here.
                     sb.Append("INSERT INTO po_detail(po_id_dept, ref_project_id, ref_budget_id, gpsc_id, sub_detail1");
                     sb.Append(", sub_detail2, unit, price_per_unit, total_unit, ref_unit_id, last_date, last_time, user_update)");
                     sb.Append(" SELECT po_id_dept, ref_project_id, ref_budget_id, gpsc_id, sub_detail1");
@@ -3106,6 +3117,7 @@ namespace finance_project
                         MessageBox.Show("โหลดข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ShowData();
                         ClearText();
+                        btnLoadDetail.Enabled = false;
                     }
                     else
                     {
