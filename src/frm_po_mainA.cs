@@ -473,6 +473,7 @@ namespace finance_project
         }
         private void txt_own_po_name_TextChanged(object sender, EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 // id_person tells current_dg_showperson where a picked row goes: requester, buyer
@@ -574,8 +575,8 @@ namespace finance_project
                     // person search, so the panel is hidden afterwards.
                     if (id_person == "own_pc")
                     {
-                        own_id = cell;
                         txt_own_po_name.Text = dg_showperson.CurrentRow.Cells[1].Value.ToString();
+                        own_id = cell;
                         pn_showdata.Visible = false;
                         cbo_type_po.Focus();
                     }
@@ -739,9 +740,15 @@ namespace finance_project
                 // If the project has no budget row for the group, Read returns false and reading
                 // "money" throws. The catch then returns 0, so every positive amount is refused on
                 // save.
-                dr1.Read();
-                Result = Convert.ToDouble(dr1["money"].ToString());
-                dr1.Close();
+                try
+                {
+                    dr1.Read();
+                    Result = Convert.ToDouble(dr1["money"].ToString());
+                }
+                finally
+                {
+                    dr1.Close();
+                }
                 
                 sb.Remove(0, sb.Length);
                 sb.Append("SELECT SUM(money_po) AS money1 FROM po_main WHERE project_id = @project_id");
@@ -766,8 +773,9 @@ namespace finance_project
 
         private void btn_save_po_Click(object sender, EventArgs e)
         {
-            // own_id is set only by picking a row in the person grid, so typing a requester name
-            // without choosing from the list leaves it empty and blocks the save.
+            // own_id is set by picking a row in the person grid and cleared by any typing in the
+            // name box, so typing a requester name without choosing from the list leaves it empty
+            // and blocks the save.
             if (ProjectID == "" || msk_date.Text == "  /  /" || own_id == "" || txt_po_object.Text == "" || txt_money_po.Text == "")
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -988,7 +996,7 @@ namespace finance_project
                             }
                             catch (Exception ex)
                             {
-                                tr.Rollback();
+                                if (tr.Connection != null) tr.Rollback();
                                 MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
@@ -1051,8 +1059,8 @@ namespace finance_project
             {
                 // Edits are checked against the project-wide remainder shown in lblMoneyOnhand,
                 // not the per-group figure used on save. That remainder already has this request's
-                // stored amount subtracted.
-                if (Convert.ToDouble(txt_money_po.Text) > Convert.ToDouble(lblMoneyOnhand.Text))
+                // stored amount subtracted, so that amount is added back here.
+                if (Convert.ToDouble(txt_money_po.Text) > Convert.ToDouble(lblMoneyOnhand.Text) + Convert.ToDouble(dt_po_dept.Rows[0]["money_po"]))
                 {
                     MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -1219,7 +1227,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1253,8 +1261,8 @@ namespace finance_project
             if (dt_po_dept.Rows.Count >= 1)
             {
                 msk_date.Text = dt_po_dept.Rows[0]["po_date"].ToString();
-                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 txt_own_po_name.Text = dt_po_dept.Rows[0]["own_name"].ToString();
+                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 cbo_type_po.SetTypePo(dt_po_dept.Rows[0]["type_po_id"].ToString(), dt_po_dept.Rows[0]["type_po_detail"].ToString());
                 // SelectedValue picks the item by ID. Text is then set as well, so the name still
                 // shows if that ID is not in the current project's expenditure list.
@@ -1389,7 +1397,7 @@ namespace finance_project
                 {
                     // Enter checks the amount against the project-wide remainder before moving on.
                     // The save itself checks again per expenditure group.
-                    if (Convert.ToDouble(txt_money_po.Text) > Convert.ToDouble(lblMoneyOnhand.Text))
+                    if (lblMoneyOnhand.Text != "" && Convert.ToDouble(txt_money_po.Text) > Convert.ToDouble(lblMoneyOnhand.Text))
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
