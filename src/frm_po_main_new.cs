@@ -384,6 +384,7 @@ namespace finance_project
    
         private void txt_own_po_name_TextChanged(object sender, EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 id_person = "own_pc";
@@ -468,8 +469,8 @@ namespace finance_project
                 {
                     if (id_person == "own_pc")
                     {
-                        own_id = id1;
                         txt_own_po_name.Text = dg_showperson.CurrentRow.Cells[1].Value.ToString();
+                        own_id = id1;
                         pn_showdata.Visible = false;
                         cboTypePo.Focus();
                     }
@@ -532,7 +533,7 @@ namespace finance_project
             {
                 finance_project.MyClass.QueryExpen qe = new finance_project.MyClass.QueryExpen();
                 DataTable dt = new DataTable();
-                dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dt.Rows.Count > 0)
                 {
                     //กำหนดสิทธิ์ให้หมวดเงินเดือน
@@ -544,7 +545,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         Object reMoney = mData.ExcuteByScalar(sb.ToString());
-                        if (reMoney != null)
+                        if (reMoney != null && reMoney.ToString() != "")
                         {
                             DomoneyExpen = Convert.ToDouble(reMoney);
                         }
@@ -570,7 +571,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         Object reMoney = mData.ExcuteByScalar(sb.ToString());
-                        if (reMoney != null)
+                        if (reMoney != null && reMoney.ToString() != "")
                         {
                             DomoneyExpen = Convert.ToDouble(reMoney);
                         }
@@ -595,7 +596,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         Object reMoney = mData.ExcuteByScalar(sb.ToString());
-                        if (reMoney != null)
+                        if (reMoney != null && reMoney.ToString() != "")
                         {
                             DomoneyExpen = Convert.ToDouble(reMoney);
                         }
@@ -621,7 +622,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         Object reMoney = mData.ExcuteByScalar(sb.ToString());
-                        if (reMoney != null)
+                        if (reMoney != null && reMoney.ToString() != "")
                         {
                             DomoneyExpen = Convert.ToDouble(reMoney);
                         }
@@ -644,7 +645,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "'");
                         sb.Append(" AND citizen_id = '" + id_login + "' ");
                         Object reMoney = mData.ExcuteByScalar(sb.ToString());
-                        if (reMoney != null)
+                        if (reMoney != null && reMoney.ToString() != "")
                         {
                             DomoneyExpen = Convert.ToDouble(reMoney);
                         }
@@ -668,7 +669,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     Object result = mData.ExcuteByScalar(sb.ToString());
-                    if (result != null)
+                    if (result != null && result.ToString() != "")
                     {
                         totalMoney = Convert.ToDouble(result);
                     }
@@ -691,7 +692,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     Object result = mData.ExcuteByScalar(sb.ToString());
-                    if (result != null)
+                    if (result != null && result.ToString() != "")
                     {
                         totalMoney = Convert.ToDouble(result);
                     }
@@ -714,7 +715,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     Object result = mData.ExcuteByScalar(sb.ToString());
-                    if (result != null)
+                    if (result != null && result.ToString() != "")
                     {
                         totalMoney = Convert.ToDouble(result);
                     }
@@ -737,7 +738,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "' AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     Object result = mData.ExcuteByScalar(sb.ToString());
-                    if (result != null)
+                    if (result != null && result.ToString() != "")
                     {
                         totalMoney = Convert.ToDouble(result);
                     }
@@ -759,7 +760,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + cExpent1 + "'");
                     Object result = mData.ExcuteByScalar(sb.ToString());
-                    if (result != null)
+                    if (result != null && result.ToString() != "")
                     {
                         totalMoney = Convert.ToDouble(result);
                     }
@@ -822,7 +823,7 @@ namespace finance_project
                     {
                         finance_project.MyClass.QueryExpen qe = new finance_project.MyClass.QueryExpen();
                         DataTable dt = new DataTable();
-                        dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dt.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ "+
@@ -845,6 +846,7 @@ namespace finance_project
                             int aiPoIdx = AutoPoIdDept(ProjectID);
                             String po_id_deptx = aiPoIdx.ToString() + "/25" + ProjectID.Substring(0, 2);
                             tr = conn.dbcon.BeginTransaction();
+                            bool committed = false;
                             try
                             {
                                 int result1 = 0; int result2 = 0; int result3 = 0; int result4 = 0;
@@ -942,6 +944,7 @@ namespace finance_project
                                 if ((result1 > 0) && (result2 >= 0) && (result3 >= 0) && (result4>=0) && result4x>0)
                                 {
                                     tr.Commit();
+                                    committed = true;
                                     String KeepPoIdDept = lblPoIdDept.Text;
                                     String KeepProjectID = ProjectID;
                                     lblPoIdDept.Text = po_id_deptx;
@@ -978,8 +981,15 @@ namespace finance_project
                             }
                             catch (Exception ex)
                             {
-                                tr.Rollback();
-                                MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if (committed)
+                                {
+                                    MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                else
+                                {
+                                    tr.Rollback();
+                                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
                             }
                             
                         }
@@ -1041,12 +1051,12 @@ namespace finance_project
                 double compareMoney = 0;
                 double dOnhand = DomoneyResult1();
                 //เงินบุคคล
-                if ((cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4") && cbo_expenditure.SelectedValue.ToString() != "491")
+                if ((cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4") && cbo_expenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     compareMoney = dOnhand + Convert.ToDouble(moneypo);
                 }
                 //เงินดำเนินงาน
-                else if ((cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5") && cbo_expenditure.SelectedValue.ToString() != "590")
+                else if ((cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5") && cbo_expenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     compareMoney = dOnhand + Convert.ToDouble(moneypo);
                 }
@@ -1065,7 +1075,7 @@ namespace finance_project
                 {
                     finance_project.MyClass.QueryExpen qe = new finance_project.MyClass.QueryExpen();
                     DataTable dt = new DataTable();
-                    dt = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dt = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dt.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ",MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1232,7 +1242,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1265,8 +1275,8 @@ namespace finance_project
             if (dt_po_dept.Rows.Count >= 1)
             {
                 this.mskDatePo.Text = dt_po_dept.Rows[0]["po_date"].ToString();
-                this.own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 this.txt_own_po_name.Text = dt_po_dept.Rows[0]["own_name"].ToString();
+                this.own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 this.cboTypePo.SelectedValue = dt_po_dept.Rows[0]["type_po_id"].ToString();
                 this.cboTypePo.Text = dt_po_dept.Rows[0]["type_po_detail"].ToString();
                 this.cbo_expenditure.SelectedValue = dt_po_dept.Rows[0]["expenditure_id"].ToString();
