@@ -1254,7 +1254,7 @@ namespace finance_project
                                         sb.Append(" FROM po_main INNER JOIN ref_expenditure ON po_main.expenditure_id = ref_expenditure.expenditure_id INNER JOIN");
                                         sb.Append(" ref_group_expenditure ON ref_expenditure.group_expenditrue_id = ref_group_expenditure.id_group_expenditure");
                                         sb.Append(" WHERE (po_main.project_id) = @pro_id AND (ref_expenditure.group_expenditrue_id IN('400', '500'))");
-                                        sb.Append(" AND po_main.project_activities_id = @pro_act_id");
+                                        sb.Append(" AND po_main.project_activities_id = @pro_act_id AND po_main.status_work_id = '9'");
                                         sb.Append(" GROUP BY ref_expenditure.group_expenditrue_id");
                                         DataTable dt_group111 = new DataTable();
                                         conn.dbcon.Open();
@@ -1269,9 +1269,9 @@ namespace finance_project
                                                 if (dt_group_budget.Rows[j]["id_group_expenditure"].ToString() == dtpayexpen1.Rows[k]["group_expenditrue_id"].ToString())
                                                 {
                                                     // Group remaining is the project_group_expenditure
-                                                    // amount for the group minus the orders in that
-                                                    // group. For example, 50,000.00 allocated and
-                                                    // 20,000.00 ordered give 30,000.00.
+                                                    // amount for the group minus the paid (status_work_id
+                                                    // '9') orders in that group. For example, 50,000.00
+                                                    // allocated and 20,000.00 paid give 30,000.00.
                                                     double sum_money = Convert.ToDouble(dtpayexpen1.Rows[k]["money1"]);
                                                     if (dt_group111.Rows.Count >= 1)
                                                     {
@@ -1424,11 +1424,11 @@ namespace finance_project
                 dr_paymentall_head["status"] = "6";
 
                 sb.Remove(0, sb.Length);
-                // Paid amounts for the whole year and budget type are grouped on the full
-                // expenditure_id. An order therefore matches a dt_budget column only when its id
-                // equals that column's id exactly. The LEFT JOIN keeps orders with no
+                // Paid amounts for the whole year and budget type are grouped by three-character
+                // parent code, like the allocation columns, so sub-item codes add into their
+                // dt_budget column. The LEFT JOIN keeps orders with no
                 // ref_expenditure row in this result.
-                sb.Append(" SELECT ref_expenditure.group_expenditrue_id, po_main.expenditure_id, SUM(po_main.money_po) AS money1");
+                sb.Append(" SELECT SUBSTRING(po_main.expenditure_id,1,3) AS expenditure_id, SUM(po_main.money_po) AS money1");
                 sb.Append(" FROM po_main INNER JOIN tb_account_project ON po_main.project_id = tb_account_project.project_id AND ");
                 sb.Append(" po_main.project_activities_id = tb_account_project.project_activities_id LEFT OUTER JOIN");
                 sb.Append(" ref_expenditure ON po_main.expenditure_id = ref_expenditure.expenditure_id");
@@ -1437,7 +1437,7 @@ namespace finance_project
                 sb.Append(" AND SUBSTRING(tb_account_project.project_id, 1, 2) = @yr");
                 sb.Append(" AND (tb_account_project.status_show = '1')");
                 sb.Append(" AND po_main.status_work_id = '9'");
-                sb.Append(" GROUP BY ref_expenditure.group_expenditrue_id, po_main.expenditure_id");
+                sb.Append(" GROUP BY SUBSTRING(po_main.expenditure_id,1,3)");
                 DataTable dtallpaymoney = new DataTable();
                 conn.dbcon.Open();
                 SqlDataAdapter adtallpaymoney = new SqlDataAdapter(CreateCommand(sb.ToString(), conn.dbcon, LoginParams()));
