@@ -110,14 +110,16 @@ namespace finance_project
             }
         }
         /// <summary>
-        /// Builds the next sub-item ID from the row count of the whole gpsc_normeto table, not a
-        /// count per main code. It pads the count to 10 characters behind a leading "11". For
-        /// example, 41 existing rows give 42, which becomes "11000000" + "42" = "1100000042".
+        /// Builds the next sub-item ID from the highest number in the whole gpsc_normeto table, not
+        /// per main code. It pads the number to 10 characters behind a leading "11". For
+        /// example, a highest number of 41 gives 42, which becomes "11000000" + "42" = "1100000042".
         /// </summary>
         void autonumber()
         {
-            string sql = "SELECT COUNT(id_sub_gpsc) FROM gpsc_normeto";
-            int getNumrows = Convert.ToInt32(mData.ExcuteByScalar(sql));
+            string sql = "SELECT ISNULL(MAX(CAST(RIGHT(id_sub_gpsc, 8) AS INT)), 0) FROM gpsc_normeto WITH (UPDLOCK, HOLDLOCK)";
+            SqlCommand cmdNum = new SqlCommand(sql, conn.dbcon);
+            if (tr != null && tr.Connection != null) { cmdNum.Transaction = tr; }
+            int getNumrows = Convert.ToInt32(cmdNum.ExecuteScalar());
             getNumrows += 1;
             string IDNumber = "";
             switch (getNumrows.ToString().Length)
@@ -266,12 +268,12 @@ namespace finance_project
                 dlgSave = MessageBox.Show("ต้องการบันทึกข้อมูลใช่หรือไม่", "ยืนยัน", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlgSave == DialogResult.Yes)
                 {
-                    // The ID is regenerated right before the insert so that it reflects the row
-                    // count at save time, not the count from when the main code was picked.
-                    autonumber();
+                    // The ID is regenerated inside the transaction right before the insert so that it
+                    // reflects the highest number at save time, not when the main code was picked.
                     tr = conn.dbcon.BeginTransaction();
                     try
                     {
+                        autonumber();
                         sb.Remove(0, sb.Length);
                         // There is no column list, so the three values must follow the table's
                         // column order: sub ID, detail, main code.
