@@ -144,7 +144,7 @@ namespace finance_project
         /// </summary>
         private void autorun_number()
         {
-            string sql1 = "SELECT MAX(id_order) FROM tb_sub_parties";
+            string sql1 = "SELECT ISNULL(MAX(id_order), 0) FROM tb_sub_parties";
             int id = Convert.ToInt32(mData.ExcuteByScalar(sql1));
             id += 1;
             max_id = id;
