@@ -379,7 +379,7 @@ namespace finance_project
             {
                  DataTable dtExpen = new DataTable();
                  QueryExpen qExpen = new QueryExpen();
-                 dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                 dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                  if (dtExpen.Rows.Count > 0)//ถ้าเป็นผู้ใช้กำหนดสิทธิ์
                  {
                      if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
@@ -391,7 +391,7 @@ namespace finance_project
                          sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                          object mMoney_account = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney_account != null)
+                         if (mMoney_account != null && mMoney_account.ToString() != "")
                          {
                              diff = Convert.ToDouble(mMoney_account);
                          }
@@ -419,7 +419,7 @@ namespace finance_project
                          sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND ref_expenditure_id = '491' ");
                          object mMoney_account = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney_account != null)
+                         if (mMoney_account != null && mMoney_account.ToString() != "")
                          {
                              diff = Convert.ToDouble(mMoney_account);
                          }
@@ -447,7 +447,7 @@ namespace finance_project
                          sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                          object mMoney_account = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney_account != null)
+                         if (mMoney_account != null && mMoney_account.ToString() != "")
                          {
                              diff = Convert.ToDouble(mMoney_account);
                          }
@@ -475,7 +475,7 @@ namespace finance_project
                          sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND ref_expenditure_id = '590' ");
                          object mMoney_account = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney_account != null)
+                         if (mMoney_account != null && mMoney_account.ToString() != "")
                          {
                              diff = Convert.ToDouble(mMoney_account);
                          }
@@ -502,7 +502,7 @@ namespace finance_project
                          sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                          sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                          object mMoney_account = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney_account != null)
+                         if (mMoney_account != null && mMoney_account.ToString() != "")
                          {
                              diff = Convert.ToDouble(mMoney_account);
                          }
@@ -532,7 +532,7 @@ namespace finance_project
                          sb.Append(" AND SUBSTRING(expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND expenditure_id NOT IN ('491')");
                          object mMoney1 = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney1 != null)
+                         if (mMoney1 != null && mMoney1.ToString() != "")
                          {
                              mResult = Convert.ToDouble(mMoney1);
                          }
@@ -560,7 +560,7 @@ namespace finance_project
                          sb.Append(" AND SUBSTRING(expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND expenditure_id = '491'");
                          object mMoney1 = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney1 != null)
+                         if (mMoney1 != null && mMoney1.ToString() != "")
                          {
                              mResult = Convert.ToDouble(mMoney1);
                          }
@@ -587,7 +587,7 @@ namespace finance_project
                          sb.Append(" AND SUBSTRING(expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND expenditure_id NOT IN ('590')");
                          object mMoney1 = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney1 != null)
+                         if (mMoney1 != null && mMoney1.ToString() != "")
                          {
                              mResult = Convert.ToDouble(mMoney1);
                          }
@@ -615,7 +615,7 @@ namespace finance_project
                          sb.Append(" AND SUBSTRING(expenditure_id ,1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                          sb.Append(" AND expenditure_id = '590'");
                          object mMoney1 = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney1 != null)
+                         if (mMoney1 != null && mMoney1.ToString() != "")
                          {
                              mResult = Convert.ToDouble(mMoney1);
                          }
@@ -642,7 +642,7 @@ namespace finance_project
                          sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                          sb.Append(" AND expenditure_id = '" + mMoneyvalue + "'");
                          object mMoney1 = mData.ExcuteByScalar(sb.ToString());
-                         if (mMoney1 != null)
+                         if (mMoney1 != null && mMoney1.ToString() != "")
                          {
                              mResult = Convert.ToDouble(mMoney1);
                          }
@@ -915,7 +915,7 @@ namespace finance_project
                     {                       
                         DataTable dtExpen = new DataTable();
                         QueryExpen qExpen = new QueryExpen();
-                        dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dtExpen.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + money_result + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1033,9 +1033,16 @@ namespace finance_project
                                 sb.Append("รหัสชุดเบิกที่ได้คือ " + mValueDisplay);
                                 MessageBox.Show(sb.ToString(), "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 ClearText2();                                
-                                ShowDataProject(ProjectID);
-                                ShowDataProject_act(Project_actID);
-                                ShowPoData();
+                                try
+                                {
+                                    ShowDataProject(ProjectID);
+                                    ShowDataProject_act(Project_actID);
+                                    ShowPoData();
+                                }
+                                catch (Exception exShow)
+                                {
+                                    MessageBox.Show(exShow.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
                             }
                             else
                             {
@@ -1045,7 +1052,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1074,11 +1081,11 @@ namespace finance_project
 
                 Double mResult = 0;
                 Double money_result = DomoneyResult1();
-                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     mResult = money_result + Convert.ToDouble(moneypo);
                 }
-                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     mResult = money_result + Convert.ToDouble(moneypo);
                 }
@@ -1103,7 +1110,7 @@ namespace finance_project
                 {
                     DataTable dtExpen = new DataTable();
                     QueryExpen qExpen = new QueryExpen();
-                    dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dtExpen = qExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dtExpen.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1239,7 +1246,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
