@@ -416,7 +416,7 @@ namespace finance_project.research
             else
             {
                 // Grant id "9" requires the free-text grant name in txtfunding_other.
-                if (cbofunding.SelectedValue.ToString() == "9")
+                if (Convert.ToString(cbofunding.SelectedValue) == "9")
                 {
                     if (txtfunding_other.Text == "")
                     {
@@ -502,7 +502,7 @@ namespace finance_project.research
                             cmd.Parameters.AddWithValue("@date_sent_per4", mskDateSent4.Text);
                             cmd.Parameters.AddWithValue("@date_sent_per5", mskDateSent5.Text);
                             cmd.Parameters.AddWithValue("@ref_tyep_id", cboTypefunding.SelectedValue.ToString());
-                            cmd.Parameters.AddWithValue("@ref_funding_id", cbofunding.SelectedValue.ToString());
+                            cmd.Parameters.AddWithValue("@ref_funding_id", Convert.ToString(cbofunding.SelectedValue));
 
                             int result = cmd.ExecuteNonQuery();
                             // Commits only when the insert reports an affected row. Zero rows is
@@ -534,7 +534,7 @@ namespace finance_project.research
                     }
                     catch
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
 
                         MessageBox.Show("ไม่สามารถบันทึกขัอมูลได้ ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -749,7 +749,7 @@ namespace finance_project.research
         {
             double getmoney = 0.00;
 
-            getmoney = Convert.ToDouble(txtMoneyBudget.Text);
+            getmoney = txtMoneyBudget.Text != "" ? Convert.ToDouble(txtMoneyBudget.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
             double getin_money = getmoney - cal_money;
             txtmoney_get.Text = Math.Round(getin_money, 2).ToString("#,##0.00");
@@ -803,11 +803,11 @@ namespace finance_project.research
                 }
                 else
                 {
-                    cbofunding.SelectedValue = dt.Rows[0]["ref_funding_id"];
-                    cbofunding.Text = dt.Rows[0]["fundingName"].ToString();
                     cboTypefunding.SelectedValue = dt.Rows[0]["ref_tyep_id"].ToString();
 
                     cboTypefunding.Text = dt.Rows[0]["type_name"].ToString();
+                    cbofunding.SelectedValue = dt.Rows[0]["ref_funding_id"];
+                    cbofunding.Text = dt.Rows[0]["fundingName"].ToString();
                 }
 
 
@@ -888,7 +888,7 @@ namespace finance_project.research
                 return;
             }
 
-            if (cbofunding.SelectedValue.ToString() == "9")
+            if (Convert.ToString(cbofunding.SelectedValue) == "9")
             {
                 if (txtfunding_other.Text == "")
                 {
@@ -1010,7 +1010,7 @@ namespace finance_project.research
                     cmd.Parameters.AddWithValue("@date_sent_per4", mskDateSent4.Text);
                     cmd.Parameters.AddWithValue("@date_sent_per5", mskDateSent5.Text);
                     cmd.Parameters.AddWithValue("@ref_tyep_id", cboTypefunding.SelectedValue.ToString());
-                    cmd.Parameters.AddWithValue("@ref_funding_id", cbofunding.SelectedValue.ToString());
+                    cmd.Parameters.AddWithValue("@ref_funding_id", Convert.ToString(cbofunding.SelectedValue));
                     cmd.Parameters.AddWithValue("@res_id", IdDel ?? "");
                     cmd.Transaction = tr;
                     int result = cmd.ExecuteNonQuery();
@@ -1036,7 +1036,7 @@ namespace finance_project.research
                 }
                 catch
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
 
                     MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -1055,7 +1055,7 @@ namespace finance_project.research
         private double MoneyLess1()
         {
             double getmoney = 0.00;
-            getmoney = Convert.ToDouble(txtmoney1.Text);
+            getmoney = txtmoney1.Text != "" ? Convert.ToDouble(txtmoney1.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
 
             txtmoney_less1.Text = Math.Round(cal_money, 2).ToString("#,##0.00");
@@ -1066,7 +1066,7 @@ namespace finance_project.research
         private double MoneyLess2()
         {
             double getmoney = 0.00;
-            getmoney = Convert.ToDouble(txtmoney2.Text);
+            getmoney = txtmoney2.Text != "" ? Convert.ToDouble(txtmoney2.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
 
             txtmoney_less2.Text = Math.Round(cal_money, 2).ToString("#,##0.00");
@@ -1077,7 +1077,7 @@ namespace finance_project.research
         private double MoneyLess3()
         {
             double getmoney = 0.00;
-            getmoney = Convert.ToDouble(txtmoney3.Text);
+            getmoney = txtmoney3.Text != "" ? Convert.ToDouble(txtmoney3.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
             
             txtmoney_less3.Text = Math.Round(cal_money, 2).ToString("#,##0.00");
@@ -1088,7 +1088,7 @@ namespace finance_project.research
         private double MoneyLess4()
         {
             double getmoney = 0.00;
-            getmoney = Convert.ToDouble(txtmoney4.Text);
+            getmoney = txtmoney4.Text != "" ? Convert.ToDouble(txtmoney4.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
 
             txtmoney_less4.Text = Math.Round(cal_money, 2).ToString("#,##0.00");
@@ -1138,7 +1138,7 @@ namespace finance_project.research
         private double MoneyLess5()
         {
             double getmoney = 0.00;
-            getmoney = Convert.ToDouble(txtmoney5.Text);
+            getmoney = txtmoney5.Text != "" ? Convert.ToDouble(txtmoney5.Text) : 0.00;
             double cal_money = getmoney * 7 / 100;
 
             txtmoney_less5.Text = Math.Round(cal_money, 2).ToString("#,##0.00");
