@@ -574,7 +574,7 @@ namespace finance_project.research
             else
             {
                 
-                if (cbofunding.SelectedValue.ToString() == "9")
+                if (Convert.ToString(cbofunding.SelectedValue) == "9")
                 {
                     if (txtfunding_other.Text == "")
                     {
@@ -624,7 +624,7 @@ namespace finance_project.research
                                 // An empty funding id is sent when the funding combo is disabled.
                                 if (cbofunding.Enabled)//เลือกได้
                                 {
-                                    resFunding = cbofunding.SelectedValue.ToString();
+                                    resFunding = Convert.ToString(cbofunding.SelectedValue);
                                 }
                                 else//เลือกไม่ได้
                                 {
@@ -699,12 +699,16 @@ namespace finance_project.research
                                 }
                     #endregion
                             }
+                            else
+                            {
+                                tr.Rollback();
+                            }
                         }
 
                     }
                     catch
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถบันทึกขัอมูลได้ ", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     }
@@ -725,7 +729,7 @@ namespace finance_project.research
             }
             else
             {
-                if (cbofunding.SelectedValue.ToString() == "9")
+                if (Convert.ToString(cbofunding.SelectedValue) == "9")
                 {
                     if (txtfunding_other.Text == "")
                     {
@@ -819,7 +823,7 @@ namespace finance_project.research
                                     myComUpdate.Parameters.AddWithValue("@citizen_res_own", OwnRes ?? "");
                                     myComUpdate.Parameters.AddWithValue("@res_money", txtMoneyBudget.Text);
                                     myComUpdate.Parameters.AddWithValue("@res_type_budget", cboTypeResBudget.SelectedValue.ToString());
-                                    myComUpdate.Parameters.AddWithValue("@res_funding", cbofunding.SelectedValue.ToString());
+                                    myComUpdate.Parameters.AddWithValue("@res_funding", Convert.ToString(cbofunding.SelectedValue));
                                     myComUpdate.Parameters.AddWithValue("@period1", txtmoney1.Text);
                                     myComUpdate.Parameters.AddWithValue("@period2", txtmoney2.Text);
                                     myComUpdate.Parameters.AddWithValue("@period3", txtmoney3.Text);
@@ -866,7 +870,7 @@ namespace finance_project.research
                                 }
                                 catch
                                 {
-                                    tr.Rollback();
+                                    if (tr.Connection != null) tr.Rollback();
                                     MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
 
