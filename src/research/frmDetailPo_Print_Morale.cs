@@ -27,8 +27,8 @@ namespace finance_project.research
         private string id_login, IdDel;
         private string ProjectActId,gProjectActId;
         /// <summary>
-        /// MoneyEdit is the total_unit of the row loaded for editing. It is 0 when no row is
-        /// loaded.
+        /// MoneyEdit is the total_unit plus money_gift of the row loaded for editing. It is 0 when
+        /// no row is loaded.
         /// </summary>
         double MoneyEdit = 0;
         /// <summary>
@@ -263,6 +263,8 @@ namespace finance_project.research
             cmd.Parameters.AddWithValue("@project_id", lblProject_Id.Text);
             SqlDataReader dr = cmd.ExecuteReader();
             int row = 1;
+            try
+            {
             while (dr.Read())
             {
                 DataRow dr1 = dtCompen.NewRow();
@@ -296,6 +298,11 @@ namespace finance_project.research
                 dtCompen.Rows.Add(dr1);
                 dbSumTotal = dbSumTotal + dbTotal_money;
                 row++;
+            }
+            }
+            finally
+            {
+                dr.Close();
             }
             if (dbSumTotal != 0) lbltotal_money_compen.Text = dbSumTotal.ToString("#,##0.00");
             else lbltotal_money_compen.Text = "0.00";
@@ -392,13 +399,21 @@ namespace finance_project.research
             }
             else
             {
-                double money = Convert.ToDouble(txtCompen_hour.Text) * Convert.ToDouble(txtMoney_per_hour.Text);
+                double dbHour, dbRate;
+                if (!double.TryParse(txtCompen_hour.Text, out dbHour) || !double.TryParse(txtMoney_per_hour.Text, out dbRate))
+                {
+                    MessageBox.Show("กรอกข้อมูลเป็นตัวเลขและทศนิยมเท่านั้น", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                double money = dbHour * dbRate;
                 // The running total shown in lbltotal_money_compen already includes every saved
-                // row's total_unit plus money_gift. Adding this row's quantity × rate gives the
-                // figure checked against the requested amount. For example, with 10,000.00
+                // row's total_unit plus money_gift. Adding this row's quantity × rate and its
+                // morale amount gives the figure checked against the requested amount. For example, with 10,000.00
                 // requested, 7,500.00 already entered and 3 × 1,000 = 3,000, the total is 10,500
                 // and the save is refused.
-                double dbTotal_money = money + Convert.ToDouble(lbltotal_money_compen.Text);
+                double dbGift;
+                double.TryParse(txtMoneyGife.Text, out dbGift);
+                double dbTotal_money = money + dbGift + Convert.ToDouble(lbltotal_money_compen.Text);
 
                 if (dbTotal_money > Convert.ToDouble(lblMoney_po_compen.Text))
                 {
@@ -489,8 +504,12 @@ namespace finance_project.research
                                 // Any exception from the command also rolls back, so a failed
                                 // insert never leaves a half-written transaction on the shared
                                 // connection.
-                                tr.Rollback();
-                                MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                if (tr.Connection != null)
+                                {
+                                    tr.Rollback();
+                                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                }
+                                else MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
                         }
                     }
@@ -506,12 +525,20 @@ namespace finance_project.research
             }
             else
             {
-                double money = Convert.ToDouble(txtCompen_hour.Text) * Convert.ToDouble(txtMoney_per_hour.Text);
-                // When editing, the selected row's old total_unit (MoneyEdit) is taken out and the
-                // new quantity × rate is put back in. For example, with 9,000.00 entered, a row
-                // that was 2,000 and a new value of 2 × 1,500 = 3,000, the total is 10,000, which
-                // passes if 10,000.00 was requested.
-                double total_money_final = Convert.ToDouble(lbltotal_money_compen.Text) - MoneyEdit + money;
+                double dbHour, dbRate;
+                if (!double.TryParse(txtCompen_hour.Text, out dbHour) || !double.TryParse(txtMoney_per_hour.Text, out dbRate))
+                {
+                    MessageBox.Show("กรอกข้อมูลเป็นตัวเลขและทศนิยมเท่านั้น", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                double money = dbHour * dbRate;
+                // When editing, the selected row's old total_unit plus gift (MoneyEdit) is taken out
+                // and the new quantity × rate plus gift is put back in. For example, with 9,000.00
+                // entered, a row that was 2,000 and a new value of 2 × 1,500 = 3,000, the total is
+                // 10,000, which passes if 10,000.00 was requested.
+                double dbGift;
+                double.TryParse(txtMoneyGife.Text, out dbGift);
+                double total_money_final = Convert.ToDouble(lbltotal_money_compen.Text) - MoneyEdit + money + dbGift;
 
                 if (total_money_final > Convert.ToDouble(lblMoney_po_compen.Text))
                 {
@@ -569,8 +596,12 @@ namespace finance_project.research
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
-                            MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            if (tr.Connection != null)
+                            {
+                                tr.Rollback();
+                                MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            }
+                            else MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         }
                     }
                 }
@@ -672,8 +703,12 @@ namespace finance_project.research
                 }
                 catch (Exception ex)
                 {
-                    tr.Rollback();
-                    MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    if (tr.Connection != null)
+                    {
+                        tr.Rollback();
+                        MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                    else MessageBox.Show(ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
         }
@@ -761,7 +796,9 @@ namespace finance_project.research
                 txtCompen_hour.Text = dt.Rows[0]["unit_hour"].ToString();
                 double hourly = Convert.ToDouble(dt.Rows[0]["rate_per_hour"].ToString());
                 txtMoney_per_hour.Text = hourly.ToString("#,##0.##");
-                MoneyEdit = Convert.ToDouble(dt.Rows[0]["total_unit"].ToString());
+                double oldGift;
+                double.TryParse(dt.Rows[0]["money_gift"].ToString(), out oldGift);
+                MoneyEdit = Convert.ToDouble(dt.Rows[0]["total_unit"].ToString()) + oldGift;
                 if (dt.Rows[0]["type_unit"].ToString() != "")
                     cboUnit.SetUnit(dt.Rows[0]["type_unit"].ToString());
                 else cboUnit.SetUnit("อื่นๆ");
