@@ -576,7 +576,13 @@ namespace finance_project.research
             }
             else
             {
-                double money_compen = Convert.ToDouble(lblPeriod.Text);
+                double money_compen;
+                if (!double.TryParse(lblPeriod.Text, out money_compen))
+                {
+                    MessageBox.Show("กรุณากรอกข้อมูลให้ครบก่อนคลิกปุ่มบันทึก",
+                            "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 if (money_compen + Convert.ToDouble(lbltotal_money_compen.Text) 
                     > Convert.ToDouble(this.lblMoney_po_compen.Text))
                 {
@@ -653,7 +659,10 @@ namespace finance_project.research
                         }
                         catch (Exception ex)
                         {
-                            this.tr.Rollback();
+                            if (this.tr.Connection != null)
+                            {
+                                this.tr.Rollback();
+                            }
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message,
                                         "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -709,27 +718,34 @@ namespace finance_project.research
             // The sequence number shown is 1-based display order, not the row id, which goes to
             // the hidden ID column.
             int num = 1;
-            while (dr.Read())
+            try
             {
-                DataRow row = dtPo_res.NewRow();
-                row[0] = num.ToString();
-                row[1] = dr["ref_po_id_dept"].ToString();
-                row[2] = dr["ref_res_id"].ToString();
-                row[3] = dr["res_name"].ToString();
-                row[4] = dr["period_num"].ToString();
-                double period_money = Convert.ToDouble(dr["period_money"]);
-                row[5] = (period_money).ToString("#,##0.00");
-                double money_less = Convert.ToDouble(dr["money_less"]);
-                row[6] = (money_less).ToString("#,##0.00");
-                double money_get = Convert.ToDouble(dr["money_get"]);
-                row[7] = (money_get).ToString("#,##0.00");
-                row[8] = dr["last_date"].ToString();
-                row[9] = dr["user_update"].ToString();
-                row[10] = dr["id"].ToString();
-                this.dtPo_res.Rows.Add(row);
+                while (dr.Read())
+                {
+                    DataRow row = dtPo_res.NewRow();
+                    row[0] = num.ToString();
+                    row[1] = dr["ref_po_id_dept"].ToString();
+                    row[2] = dr["ref_res_id"].ToString();
+                    row[3] = dr["res_name"].ToString();
+                    row[4] = dr["period_num"].ToString();
+                    double period_money = Convert.ToDouble(dr["period_money"]);
+                    row[5] = (period_money).ToString("#,##0.00");
+                    double money_less = Convert.ToDouble(dr["money_less"]);
+                    row[6] = (money_less).ToString("#,##0.00");
+                    double money_get = Convert.ToDouble(dr["money_get"]);
+                    row[7] = (money_get).ToString("#,##0.00");
+                    row[8] = dr["last_date"].ToString();
+                    row[9] = dr["user_update"].ToString();
+                    row[10] = dr["id"].ToString();
+                    this.dtPo_res.Rows.Add(row);
 
-                giro_money = giro_money + period_money;
-                num = num + 1;
+                    giro_money = giro_money + period_money;
+                    num = num + 1;
+                }
+            }
+            finally
+            {
+                dr.Close();
             }
             // With no detail rows the label reads "0.00". The save check parses that as zero, so
             // the whole set amount is still available.
@@ -830,7 +846,10 @@ namespace finance_project.research
                 }
                 catch (Exception ex)
                 {
-                    this.tr.Rollback();
+                    if (this.tr.Connection != null)
+                    {
+                        this.tr.Rollback();
+                    }
                     MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + ex.Message,
                                     "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
