@@ -81,7 +81,7 @@ namespace finance_project.research
             // 1–3 at 60%, 25% and 15%; for example, 100,000 gives 60,000.00, 25,000.00 and
             // 15,000.00. Writing those boxes raises their TextChanged handlers, which refresh the
             // total, deduction and net. Installments 4 and 5 are left as they are.
-            if (cboTypeResBudget.SelectedValue.ToString() != "3")
+            if (txtMoneyBudget.Text != "" && cboTypeResBudget.SelectedValue.ToString() != "3")
             {
                 period1();
                 period2();
@@ -437,7 +437,7 @@ namespace finance_project.research
         private double sumgetmoneytotal()
         {
             Double mTotal = 0;
-            mTotal = Convert.ToDouble(txtMoneyBudget.Text);
+            mTotal = txtMoneyBudget.Text != "" ? Convert.ToDouble(txtMoneyBudget.Text) : 0;
             Double mLess = mTotal * 7 / 100;
             Double get = mTotal - mLess;
             txtmoney_get.Text = Math.Round(get, 2).ToString("#,##0.00");
@@ -480,10 +480,10 @@ namespace finance_project.research
                 }
                 else
                 {
-                    cbofunding.SelectedValue = dt.Rows[0]["ref_funding_id"];
-                    cbofunding.Text = dt.Rows[0]["fundingName"].ToString();
                     cboTypefunding.SelectedValue = dt.Rows[0]["ref_tyep_id"].ToString();
                     cboTypefunding.Text = dt.Rows[0]["type_name"].ToString();
+                    cbofunding.SelectedValue = dt.Rows[0]["ref_funding_id"];
+                    cbofunding.Text = dt.Rows[0]["fundingName"].ToString();
                 }
                 cboYR.SelectedValue = dt.Rows[0]["res_year"].ToString();
                 cboYR.Text = dt.Rows[0]["yr_detail"].ToString();
@@ -558,7 +558,7 @@ namespace finance_project.research
             else
             {
                 // When cbofunding's value is "9", txtfunding_other must also be filled.
-                if (cbofunding.SelectedValue.ToString() == "9")
+                if (Convert.ToString(cbofunding.SelectedValue) == "9")
                 {
                     if (txtfunding_other.Text == "")
                     {
@@ -647,7 +647,7 @@ namespace finance_project.research
                         cmd.Parameters.AddWithValue("@date_sent_per4", mskDateSent4.Text);
                         cmd.Parameters.AddWithValue("@date_sent_per5", mskDateSent5.Text);
                         cmd.Parameters.AddWithValue("@ref_tyep_id", cboTypefunding.SelectedValue.ToString());
-                        cmd.Parameters.AddWithValue("@ref_funding_id", cbofunding.SelectedValue.ToString());
+                        cmd.Parameters.AddWithValue("@ref_funding_id", Convert.ToString(cbofunding.SelectedValue));
                         // IdDel is the res_id of the last grid row clicked. Edit and delete are
                         // enabled only after such a click and are disabled again by ClearText.
                         cmd.Parameters.AddWithValue("@res_id", IdDel ?? "");
@@ -668,7 +668,7 @@ namespace finance_project.research
                     }
                     catch
                     {
-                        tr.Rollback();
+                        if (tr.Connection != null) tr.Rollback();
                         MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -682,13 +682,13 @@ namespace finance_project.research
         }
 
         /// <summary>
-        /// Deducts 7% of installment 1; for example, 60,000 gives 4,200.00. txtmoney1 is expected
-        /// to hold a number.
+        /// Deducts 7% of installment 1; for example, 60,000 gives 4,200.00. An empty box counts
+        /// as 0.
         /// </summary>
         private double MoneyLess1()
         {
             Double mMoney1 = 0;
-            mMoney1 = Convert.ToDouble(txtmoney1.Text);
+            mMoney1 = txtmoney1.Text != "" ? Convert.ToDouble(txtmoney1.Text) : 0;
             Double mLess = mMoney1 * 7 / 100;            
             txtmoney_less1.Text = Math.Round(mLess, 2).ToString("#,##0.00");
             return mLess;
@@ -697,7 +697,7 @@ namespace finance_project.research
         private double MoneyLess2()
         {
             Double mMoney = 0;
-            mMoney = Convert.ToDouble(txtmoney2.Text);
+            mMoney = txtmoney2.Text != "" ? Convert.ToDouble(txtmoney2.Text) : 0;
             Double mLess = mMoney * 7 / 100;
             txtmoney_less2.Text = Math.Round(mLess, 2).ToString("#,##0.00");
             return mLess;
@@ -706,7 +706,7 @@ namespace finance_project.research
         private double MoneyLess3()
         {
             Double mMoney = 0;
-            mMoney = Convert.ToDouble(txtmoney3.Text);
+            mMoney = txtmoney3.Text != "" ? Convert.ToDouble(txtmoney3.Text) : 0;
             Double mLess = mMoney * 7 / 100;
             txtmoney_less3.Text = Math.Round(mLess, 2).ToString("#,##0.00");
             return mLess;
@@ -715,7 +715,7 @@ namespace finance_project.research
         private double MoneyLess4()
         {
             Double mMoney = 0;
-            mMoney = Convert.ToDouble(txtmoney4.Text);
+            mMoney = txtmoney4.Text != "" ? Convert.ToDouble(txtmoney4.Text) : 0;
             Double mLess = mMoney * 7 / 100;
             txtmoney_less4.Text = Math.Round(mLess, 2).ToString("#,##0.00");
             return mLess;
@@ -833,7 +833,7 @@ namespace finance_project.research
         private double MoneyLess5()
         {
             Double mMoney5 = 0;
-            mMoney5 = Convert.ToDouble(txtmoney5.Text);
+            mMoney5 = txtmoney5.Text != "" ? Convert.ToDouble(txtmoney5.Text) : 0;
             Double mLess = mMoney5 * 7 / 100;
             txtmoney_less5.Text = Math.Round(mLess, 2).ToString("#,##0.00");
             return mLess;
@@ -1011,7 +1011,7 @@ namespace finance_project.research
                 }
                 catch (Exception err)
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     MessageBox.Show("ไม่สามารถลบข้อมูลได้ เนื่องจาก " + err.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
