@@ -2093,7 +2093,7 @@ namespace finance_project.research
 				//--- เช็คสิทธิ์เบิก
 				QueryExpen b = new QueryExpen();
 				DataTable db = new DataTable();
-				db = b.ExpenByProjectIDANDCITIZENID(ProjectID,id_login);
+				db = b.ExpenByProjectIDANDCITIZENID(Project_actID,id_login);
 				if(db.Rows.Count > 0)
 				{
 					if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
@@ -2103,7 +2103,7 @@ namespace finance_project.research
 						sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
 						object a = mData.ExcuteByScalar(sb.ToString());
-						if(a != null)
+						if(a != null && a.ToString() != "")
 						{
 							po_expen = Convert.ToDouble(a);
 						}
@@ -2126,7 +2126,7 @@ namespace finance_project.research
 						sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id = '491' ");
 						object a = mData.ExcuteByScalar(sb.ToString());
-						if(a != null)
+						if(a != null && a.ToString() != "")
 						{
 							po_expen = Convert.ToDouble(a);
 						}
@@ -2149,7 +2149,7 @@ namespace finance_project.research
 						sb.Append("AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
 						object a = mData.ExcuteByScalar(sb.ToString());
-						if(a != null)
+						if(a != null && a.ToString() != "")
 						{
 							po_expen = Convert.ToDouble(a);
 						}
@@ -2172,7 +2172,7 @@ namespace finance_project.research
 						sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 						sb.Append(" AND ref_expenditure_id = '590' ");
 						object a = mData.ExcuteByScalar(sb.ToString());
-						if(a != null)
+						if(a != null && a.ToString() != "")
 						{
 							po_expen = Convert.ToDouble(a);
 						}
@@ -2194,7 +2194,7 @@ namespace finance_project.research
 						sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '"+ Project_actID +"'");
 						sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
 						object a = mData.ExcuteByScalar(sb.ToString());
-						if(a != null)
+						if(a != null && a.ToString() != "")
 						{
 							po_expen = Convert.ToDouble(a);
 						}
@@ -2218,7 +2218,7 @@ namespace finance_project.research
 					sb.Append(" AND SUBSTRING(expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 					sb.Append(" AND expenditure_id NOT IN ('491')");
 					object a = mData.ExcuteByScalar(sb.ToString());
-					if(a != null)
+					if(a != null && a.ToString() != "")
 					{
 						m = Convert.ToDouble(a);
 					}
@@ -2241,7 +2241,7 @@ namespace finance_project.research
 					sb.Append(" AND SUBSTRING(expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 					sb.Append(" AND expenditure_id = '491'");
 					object a = mData.ExcuteByScalar(sb.ToString());
-					if(a != null)
+					if(a != null && a.ToString() != "")
 					{
 						m = Convert.ToDouble(a);
 					}
@@ -2264,7 +2264,7 @@ namespace finance_project.research
 					sb.Append(" AND SUBSTRING(expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 					sb.Append(" AND expenditure_id NOT IN ('590')");
 					object a = mData.ExcuteByScalar(sb.ToString());
-					if(a != null)
+					if(a != null && a.ToString() != "")
 					{
 						m = Convert.ToDouble(a);
 					}
@@ -2288,7 +2288,7 @@ namespace finance_project.research
 					sb.Append(" AND SUBSTRING(expenditure_id,1,1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0,1) + "' ");
 					sb.Append(" AND expenditure_id = '590'");
 					object a = mData.ExcuteByScalar(sb.ToString());
-					if(a != null)
+					if(a != null && a.ToString() != "")
 					{
 						m = Convert.ToDouble(a);
 					}
@@ -2311,7 +2311,7 @@ namespace finance_project.research
 					sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '"+ Project_actID +"'");
 					sb.Append(" AND expenditure_id = '" + exp1 + "'");
 					object a = mData.ExcuteByScalar(sb.ToString());
-					if(a != null)
+					if(a != null && a.ToString() != "")
 					{
 						m = Convert.ToDouble(a);
 					}
@@ -2485,7 +2485,7 @@ namespace finance_project.research
 			{
 				MessageBox.Show("กรุณากรอกข้อมูลให้ครบ","คำแนะนำ",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
-			else if(cboTypeAdd.Text == "" || cboTypeAdd2.Text == "" || mskDateGo.Text == "" || mskTimeGo.Text == "" || mskDateBack.Text == "" || mskTimeBack.Text == "")
+			else if(cboTypeAdd.Text == "" || cboTypeAdd2.Text == "" || mskDateGo.Text.Replace("/","").Trim() == "" || mskTimeGo.Text.Replace(":","").Trim() == "" || mskDateBack.Text.Replace("/","").Trim() == "" || mskTimeBack.Text.Replace(":","").Trim() == "")
 			{
 				MessageBox.Show("กรุณากรอกข้อมูลให้ครบ","คำแนะนำ",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
@@ -2534,7 +2534,7 @@ namespace finance_project.research
 						{
 							QueryExpen m = new QueryExpen();
 							DataTable dt = new DataTable();
-							dt = m.ExpenByProjectIDANDCITIZENID(ProjectID,id_login);
+							dt = m.ExpenByProjectIDANDCITIZENID(Project_actID,id_login);
 							if(dt.Rows.Count > 0)
 							{
 								MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ "+money_amount+" บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2716,7 +2716,7 @@ namespace finance_project.research
 									}
 									catch(Exception ex)
 									{
-										tr.Rollback();
+										if (tr.Connection != null) tr.Rollback();
 										MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก "+ex.Message,"",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 									}
 								}
@@ -2761,7 +2761,7 @@ namespace finance_project.research
 			{
 				MessageBox.Show("กรุณากรอกข้อมูลให้ครบ","คำแนะนำ",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
-			else if(cboTypeAdd.Text == "" || cboTypeAdd2.Text == "" || mskDateGo.Text == "" || mskTimeGo.Text == "" || mskDateBack.Text == "" || mskTimeBack.Text == "")
+			else if(cboTypeAdd.Text == "" || cboTypeAdd2.Text == "" || mskDateGo.Text.Replace("/","").Trim() == "" || mskTimeGo.Text.Replace(":","").Trim() == "" || mskDateBack.Text.Replace("/","").Trim() == "" || mskTimeBack.Text.Replace(":","").Trim() == "")
 			{
 				MessageBox.Show("กรุณากรอกข้อมูลให้ครบ","คำแนะนำ",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
@@ -2781,11 +2781,11 @@ namespace finance_project.research
 				}
 				double money5 = 0;
 				double moneyuse = DomoneyResult1();
-				if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+				if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
 				{
 					money5 = moneyuse + Convert.ToDouble(moneypo);
 				}
-				else if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+				else if(cboExpenditure.SelectedValue.ToString().Substring(0,1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
 				{
 					money5 = moneyuse + Convert.ToDouble(moneypo);
 				}
@@ -2808,7 +2808,7 @@ namespace finance_project.research
 				{
 					QueryExpen m = new QueryExpen();
 					DataTable dt = new DataTable();
-					dt = m.ExpenByProjectIDANDCITIZENID(ProjectID,id_login);
+					dt = m.ExpenByProjectIDANDCITIZENID(Project_actID,id_login);
 					if(dt.Rows.Count > 0)
 					{
 						MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้",  "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2877,7 +2877,7 @@ namespace finance_project.research
 							sb.Append(",user_update = '" + user_login + "',detail_other = @detail_other");
 							sb.Append(", position = @position,department = @department, last_time = '" + cDate.ShortTime + "'");  
 							sb.Append(" WHERE po_id_dept = '" + PoIdEdit + "' AND ref_project_id = '" + ProjectID + "'");
-							sb.Append(" AND ref_budget_id = '" + budget_id + "' AND project_activities_id = '" + Project_actID + "'");
+							sb.Append(" AND ref_budget_id = '" + ProjectID.Substring(2,1) + "' AND project_activities_id = '" + Project_actID + "'");
 							SqlCommand cmd2 = new SqlCommand();
 							cmd2.CommandText = sb.ToString();
 							cmd2.CommandType = CommandType.Text;
@@ -2960,7 +2960,7 @@ namespace finance_project.research
 						}
 						catch (Exception ex)
 						{
-							tr.Rollback();
+							if (tr.Connection != null) tr.Rollback();
 							MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก "+ex.Message,"",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 						}
 					}
