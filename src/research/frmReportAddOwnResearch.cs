@@ -24,7 +24,7 @@ namespace finance_project.research
         private DataTable dt_Detail = new DataTable();
         private SqlTransaction tr;
         private string yearnow;
-        private Excel.Application ExcelApp = new Excel.ApplicationClass();
+        private Excel.Application ExcelApp;
         private Excel.Worksheet ExcelSheet;
         private Excel.Workbook ExcelBook;
         private Excel.Range Range1;
@@ -167,6 +167,8 @@ namespace finance_project.research
             SqlDataReader dr = cmd.ExecuteReader();
 
             int j = 1;
+            try
+            {
             while (dr.Read())
             {            
             DataRow row = dt_Detail.NewRow();
@@ -194,10 +196,13 @@ namespace finance_project.research
             dt_Detail.Rows.Add(row);
             j++;
 }
-            // The cursor is restored before the reader closes, so an exception inside the loop
-            // leaves the wait cursor showing.
-            this.Cursor = System.Windows.Forms.Cursors.Default;
-            dr.Close();
+            }
+            finally
+            {
+                // The cursor is restored and the reader closed even when the loop throws.
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                dr.Close();
+            }
 
             // On an empty result the viewer keeps the previous report, but dt_Detail is already
             // cleared, so the export button refuses to run.
@@ -228,8 +233,12 @@ namespace finance_project.research
             else if (DialogResult.Yes == MessageBox.Show("ต้องการส่งข้อมูลออกเป็น Excel ใช่หรือไม่",
                                     "คำยืนยัน", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
-                // ExcelApp is started when the form is constructed and shared by all exports. Each
-                // confirmed export adds a new workbook to that one instance.
+                // ExcelApp is started by the first confirmed export and shared by all later exports.
+                // Each confirmed export adds a new workbook to that one instance.
+                if (ExcelApp == null)
+                {
+                    ExcelApp = new Excel.ApplicationClass();
+                }
                 ExcelBook = ExcelApp.Workbooks.Add(Missing.Value);
                 ExcelSheet = (Excel.Worksheet)ExcelBook.Worksheets[1];
 
