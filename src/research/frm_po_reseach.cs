@@ -335,6 +335,7 @@ namespace finance_project.research
 
         private void txt_own_po_name_TextChanged(object sender, EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 id_person = "own_pc";
@@ -406,7 +407,10 @@ namespace finance_project.research
 
         private void dg_showperson_KeyDown(object sender, KeyEventArgs e)
         {
-            current_dg_showperson();
+            if (e.KeyCode == Keys.Return)
+            {
+                current_dg_showperson();
+            }
         }
 
         void current_dg_showperson()
@@ -418,8 +422,8 @@ namespace finance_project.research
                 { 
                     if(id_person == "own_pc") 
 	                { 
-		                own_id = idpersent; 
 		                txt_own_po_name.Text = dg_showperson.CurrentRow.Cells[1].Value.ToString(); 
+		                own_id = idpersent; 
 		                pn_showdata.Visible = false; 
                         cboTypePo.Focus();
 	                } 
@@ -462,7 +466,7 @@ namespace finance_project.research
             {
                 QueryExpen qMenber = new QueryExpen();
                 DataTable dtMember = new DataTable();
-                dtMember = qMenber.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dtMember = qMenber.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 if (dtMember.Rows.Count > 0)
                 {
                     if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491")
@@ -472,7 +476,7 @@ namespace finance_project.research
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object men1 = mData.ExcuteByScalar(sb.ToString());
-                        if (men1 != null)
+                        if (men1 != null && men1.ToString() != "")
                         {
                             money_use = Convert.ToDouble(men1);
                         }
@@ -497,7 +501,7 @@ namespace finance_project.research
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         object mon = mData.ExcuteByScalar(sb.ToString());
-                        if (mon != null)
+                        if (mon != null && mon.ToString() != "")
                         {
                             money_use = Convert.ToDouble(mon);
                         }
@@ -520,7 +524,7 @@ namespace finance_project.research
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object mon4 = mData.ExcuteByScalar(sb.ToString());
-                        if (mon4 != null)
+                        if (mon4 != null && mon4.ToString() != "")
                         {
                             money_use = Convert.ToDouble(mon4);
                         }
@@ -545,7 +549,7 @@ namespace finance_project.research
                         sb.Append(" AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         object mon6 = mData.ExcuteByScalar(sb.ToString());
-                        if (mon6 != null)
+                        if (mon6 != null && mon6.ToString() != "")
                         {
                             money_use = Convert.ToDouble(mon6);
                         }
@@ -568,7 +572,7 @@ namespace finance_project.research
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "'");
                         sb.Append(" AND citizen_id = '" + id_login + "' ");
                         object mon8 = mData.ExcuteByScalar(sb.ToString());
-                        if (mon8 != null)
+                        if (mon8 != null && mon8.ToString() != "")
                         {
                             money_use = Convert.ToDouble(mon8);
                         }
@@ -592,7 +596,7 @@ namespace finance_project.research
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object men1 = mData.ExcuteByScalar(sb.ToString());
-                    if (men1 != null)
+                    if (men1 != null && men1.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(men1);
                     }
@@ -615,7 +619,7 @@ namespace finance_project.research
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     object men3 = mData.ExcuteByScalar(sb.ToString());
-                    if (men3 != null)
+                    if (men3 != null && men3.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(men3);
                     }
@@ -638,7 +642,7 @@ namespace finance_project.research
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     object men5 = mData.ExcuteByScalar(sb.ToString());
-                    if (men5 != null)
+                    if (men5 != null && men5.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(men5);
                     }
@@ -661,7 +665,7 @@ namespace finance_project.research
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     object men7 = mData.ExcuteByScalar(sb.ToString());
-                    if (men7 != null)
+                    if (men7 != null && men7.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(men7);
                     }
@@ -683,7 +687,7 @@ namespace finance_project.research
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "'");
                     object men9 = mData.ExcuteByScalar(sb.ToString());
-                    if (men9 != null)
+                    if (men9 != null && men9.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(men9);
                     }
@@ -750,7 +754,7 @@ namespace finance_project.research
                     {
                         QueryExpen q = new QueryExpen();
                         DataTable dt = new DataTable();
-                        dt = q.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dt = q.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dt.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + money_result + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -885,7 +889,7 @@ namespace finance_project.research
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -951,11 +955,11 @@ namespace finance_project.research
                 double money_result = 0;
                 double outResult = DomoneyResult1();
 
-                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491")
+                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     money_result = outResult + Convert.ToDouble(moneypo);
                 }
-                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590")
+                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     money_result = outResult + Convert.ToDouble(moneypo);
                 }
@@ -975,7 +979,7 @@ namespace finance_project.research
                 {
                     QueryExpen q = new QueryExpen();
                     DataTable dt = new DataTable();
-                    dt = q.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dt = q.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dt.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1131,7 +1135,7 @@ namespace finance_project.research
                         }
                         catch (Exception ex)
                         { 
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1164,8 +1168,8 @@ namespace finance_project.research
             if (dt_po_dept.Rows.Count >= 1)
             {
                 msk_date.Text = dt_po_dept.Rows[0]["po_date"].ToString();
-                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 txt_own_po_name.Text = dt_po_dept.Rows[0]["own_name"].ToString();
+                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 cboTypePo.SelectedValue = dt_po_dept.Rows[0]["type_po_id"].ToString();
                 cboTypePo.Text = dt_po_dept.Rows[0]["type_po_detail"].ToString();
                 cbo_expenditure.SelectedValue = dt_po_dept.Rows[0]["expenditure_id"].ToString();
