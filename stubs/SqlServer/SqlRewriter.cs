@@ -119,6 +119,9 @@ namespace SqlServerStub
             "view","procedure","proc","limit","with","asc","desc","using","begin","commit","rollback","exec","execute","go" };
         static bool IsKeyword(Tok t) => t.Kind == TK.Word && t.Text[0] != '[' && Keywords.Contains(t.Text);
 
+        static readonly HashSet<string> TableHints = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
+            "nolock","updlock","holdlock","rowlock","tablock","tablockx","readpast","xlock","serializable" };
+
         // ---- statement splitting (T-SQL needs no ';' between statements) ----
         static readonly HashSet<string> StmtStart = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
             "insert","update","delete","create","drop","alter","set","exec","execute","use","print","declare","truncate","select","grant" };
@@ -167,6 +170,9 @@ namespace SqlServerStub
             {
                 var k = t[i];
                 bool call = i + 1 < t.Count && t[i + 1].IsOp("(");
+                // table hints such as WITH (UPDLOCK, HOLDLOCK): SQLite locks the whole file instead
+                if (k.Is("with") && i + 2 < t.Count && t[i + 1].IsOp("(") && TableHints.Contains(t[i + 2].Text))
+                { int e = t.FindIndex(i, x => x.IsOp(")")); t.RemoveRange(i, e - i + 1); i--; continue; }
                 if (k.IsOp("+")) t[i] = new Tok(TK.Op, "||");
                 else if (k.Kind == TK.Param)
                 {
