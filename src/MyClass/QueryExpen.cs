@@ -28,8 +28,7 @@ namespace finance_project.MyClass
         /// <summary>
         /// The items the login is allowed in tb_account_expenditure. No row means the login has no
         /// limits of its own, and the callers then fall back to ExpenByProjectIDNotIn100. The
-        /// forms pass an activity id when filling the combo and the project id when checking the
-        /// balance, so either one matches.
+        /// forms pass the activity id, both when filling the combo and when checking the balance.
         /// </summary>
         public DataTable ExpenByProjectIDANDCITIZENID(string id, string citizen_id)
         {
