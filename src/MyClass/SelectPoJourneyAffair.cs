@@ -23,7 +23,7 @@ namespace finance_project.MyClass
             sb.Append(" tb_detail_journey.po_id_dept,  tb_detail_journey.ref_budget_id,  tb_detail_journey.ref_project_id,  project_main.project_name, po_main.po_date, ");
             sb.Append(" po_main.own_po, tb_prefix.PREFIX_NAME+''+tb_person.T_NAME + ' ' + tb_person.T_SURNAME AS own_name,  po_main.po_object, po_main.money_po, ");
             sb.Append(" po_main.book_id, tb_detail_journey.date_book, tb_detail_journey.with_journey, tb_detail_journey.type_add_go, ");
-            sb.Append(" ref_type_address.type_add_name, tb_detail_journey.date_go, tb_detail_journey.time_go, tb_detail_journey.type_add_back, ");
+            sb.Append(" ref_type_address.type_add_name, ref_type_address_back.type_add_name AS type_add_nameback, tb_detail_journey.date_go, tb_detail_journey.time_go, tb_detail_journey.type_add_back, ");
             sb.Append(" tb_detail_journey.date_back,tb_detail_journey.time_back,tb_detail_journey.total_date,tb_detail_journey.total_time, ");
             sb.Append(" tb_detail_journey.type_paid,tb_detail_journey.detail_allovance,tb_detail_journey.total_money_allovance,tb_detail_journey.detail_rent, ");
             sb.Append(" tb_detail_journey.total_money_rent,tb_detail_journey.total_money_vehicle,tb_detail_journey.total_money_other,tb_detail_journey.evidence,tb_detail_journey.detail_other, ");
@@ -44,10 +44,10 @@ namespace finance_project.MyClass
             sb.Append(" tb_borrow ON po_main.no2 = tb_borrow.no2 LEFT OUTER JOIN");
             sb.Append(" tb_person AS tb_person_1 ON tb_borrow.borrow_id = tb_person_1.CITIZEN_ID LEFT OUTER JOIN");
             sb.Append(" tb_prefix AS tb_prefix_1 ON tb_person_1.PREFIX_ID = tb_prefix_1.PREFIX_ID LEFT OUTER JOIN");
-            // The outbound and return address types must both equal the same address type, so
-            // type_add_name is filled only when the two match and is null otherwise.
-            sb.Append(" ref_type_address ON tb_detail_journey.type_add_go = ref_type_address.type_add_id AND ");
-            sb.Append(" tb_detail_journey.type_add_back = ref_type_address.type_add_id");
+            // The outbound and the return address type each get their own join, so type_add_name is
+            // the outbound name and type_add_nameback the return name.
+            sb.Append(" ref_type_address ON tb_detail_journey.type_add_go = ref_type_address.type_add_id LEFT OUTER JOIN");
+            sb.Append(" ref_type_address AS ref_type_address_back ON tb_detail_journey.type_add_back = ref_type_address_back.type_add_id");
             // This is an inner join placed after the outer joins, so an order with no matching
             // activity for its project returns no row at all.
             sb.Append(" INNER JOIN tb_project_activities ON po_main.project_activities_id = tb_project_activities.project_activities_id AND po_main.project_id = tb_project_activities.ref_project_id");
