@@ -32,6 +32,7 @@ namespace finance_project
             string MyQuery = "SELECT yr_id, yr_detail FROM ref_y WHERE yr_id >= 63 ORDER BY yr_id DESC";
             SqlDataAdapter adt = new SqlDataAdapter(MyQuery, conn.dbcon);
             adt.Fill(MyDT);
+            conn.dbcon.Close();
 
             cboYear_budget.DataSource = MyDT;
             cboYear_budget.ValueMember = "yr_id";
