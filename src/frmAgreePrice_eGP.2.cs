@@ -61,7 +61,7 @@ namespace finance_project
                         // The two identifiers must refer to the same person for the subtraction to
                         // make sense.
                         objmoney1 = mData.ExcuteByScalar(sb.ToString());
-                        if (objmoney1 != null)
+                        if (objmoney1 != null && objmoney1.ToString() != "")
                         {
                             money1 = Convert.ToDouble(objmoney1);
                         }
@@ -89,7 +89,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + EscapeSql(id_login) + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         objmoney1 = mData.ExcuteByScalar(sb.ToString());
-                        if (objmoney1 != null)
+                        if (objmoney1 != null && objmoney1.ToString() != "")
                         {
                             money1 = Convert.ToDouble(objmoney1);
                         }
@@ -114,7 +114,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + EscapeSql(id_login) + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         objmoney1 = mData.ExcuteByScalar(sb.ToString());
-                        if (objmoney1 != null)
+                        if (objmoney1 != null && objmoney1.ToString() != "")
                         {
                             money1 = Convert.ToDouble(objmoney1);
                         }
@@ -139,7 +139,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + EscapeSql(id_login) + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         objmoney1 = mData.ExcuteByScalar(sb.ToString());
-                        if (objmoney1 != null)
+                        if (objmoney1 != null && objmoney1.ToString() != "")
                         {
                             money1 = Convert.ToDouble(objmoney1);
                         }
@@ -164,7 +164,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + EscapeSql(cboExpenditure.SelectedValue.ToString()) + "'");
                         sb.Append(" AND citizen_id = '" + EscapeSql(id_login) + "' ");
                         objmoney1 = mData.ExcuteByScalar(sb.ToString());
-                        if (objmoney1 != null)
+                        if (objmoney1 != null && objmoney1.ToString() != "")
                         {
                             money1 = Convert.ToDouble(objmoney1);
                         }
@@ -193,7 +193,7 @@ namespace finance_project
                     sb.Append("  AND SUBSTRING(expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     objmoney = mData.ExcuteByScalar(sb.ToString());
-                    if (objmoney != null)
+                    if (objmoney != null && objmoney.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objmoney);
                     }
@@ -218,7 +218,7 @@ namespace finance_project
                     sb.Append("  AND SUBSTRING(expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     objmoney = mData.ExcuteByScalar(sb.ToString());
-                    if (objmoney != null)
+                    if (objmoney != null && objmoney.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objmoney);
                     }
@@ -241,7 +241,7 @@ namespace finance_project
                     sb.Append("  AND SUBSTRING(expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     objmoney = mData.ExcuteByScalar(sb.ToString());
-                    if (objmoney != null)
+                    if (objmoney != null && objmoney.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objmoney);
                     }
@@ -264,7 +264,7 @@ namespace finance_project
                     sb.Append("  AND SUBSTRING(expenditure_id, 1, 1) = '" + EscapeSql(cboExpenditure.SelectedValue.ToString().Substring(0, 1)) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     objmoney = mData.ExcuteByScalar(sb.ToString());
-                    if (objmoney != null)
+                    if (objmoney != null && objmoney.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objmoney);
                     }
@@ -287,7 +287,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + EscapeSql(Project_actID) + "'");
                     sb.Append(" AND expenditure_id = '" + EscapeSql(sExpen) + "'");
                     objmoney = mData.ExcuteByScalar(sb.ToString());
-                    if (objmoney != null)
+                    if (objmoney != null && objmoney.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objmoney);
                     }
