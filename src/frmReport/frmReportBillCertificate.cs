@@ -166,8 +166,11 @@ namespace finance_project.frmReport
                 row[2] = dr["budget_sname"].ToString();
                 row[3] = dr["project_name"].ToString();
                 row[4] = dr["expenditure_name"].ToString();
-                Double doub = Convert.ToDouble(dr["money_po"].ToString());
-                row[5] = doub.ToString("#,##0.00");
+                if (dr["money_po"].ToString() != "")
+                {
+                    Double doub = Convert.ToDouble(dr["money_po"].ToString());
+                    row[5] = doub.ToString("#,##0.00");
+                }
                 row[6] = dr["po_date"].ToString();
                 row[7] = dr["ref_budget"].ToString();
                 row[8] = dr["project_id"].ToString();
