@@ -531,8 +531,11 @@ namespace finance_project.frmReport
                 newRow[4] = dr["expenditure_name"].ToString();
                 // money_po is shown as text with grouping and two decimals: 12345.5 becomes
                 // "12,345.50" when the culture uses comma grouping.
-                double s_money = Convert.ToDouble(dr["money_po"].ToString());
-                newRow[5] = s_money.ToString("#,##0.00");
+                if (dr["money_po"].ToString() != "")
+                {
+                    double s_money = Convert.ToDouble(dr["money_po"].ToString());
+                    newRow[5] = s_money.ToString("#,##0.00");
+                }
                 newRow[6] = dr["po_date"].ToString();
                 newRow[7] = dr["ref_budget"].ToString();
                 newRow[8] = dr["project_id"].ToString();
