@@ -407,10 +407,10 @@ namespace finance_project.frmReport
                 builder.Append(" tb_prefix AS tb_prefix_2 ON tb_person_2.PREFIX_ID = tb_prefix_2.PREFIX_ID");
                 builder.Append(" INNER JOIN tb_person AS tb_person_3 ON po_main.own_po = tb_person_3.CITIZEN_ID LEFT OUTER JOIN");
                 builder.Append(" tb_prefix AS tb_prefix_3 ON tb_person_3.PREFIX_ID = tb_prefix_3.PREFIX_ID");
-                // AND binds tighter than OR, so a row matches when both project and department
-                // code match, or when barcode_id1 equals the po_id_dept value under any project.
-                builder.Append(" WHERE (po_main.project_id = @project_id) AND (po_main.po_id_dept = @po_id_dept)");
-                builder.Append(" OR (po_main.barcode_id1 = @po_id_dept)");
+                // A row matches when the project matches and either the department code or
+                // barcode_id1 equals the po_id_dept value.
+                builder.Append(" WHERE (po_main.project_id = @project_id) AND ((po_main.po_id_dept = @po_id_dept)");
+                builder.Append(" OR (po_main.barcode_id1 = @po_id_dept))");
                 // There is one row per inspection committee member, with the header fields
                 // repeated on each. This ordering fixes the order members appear on the form.
                 builder.Append(" ORDER BY po_mid_check.type_check_id");
