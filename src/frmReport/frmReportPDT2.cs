@@ -163,10 +163,10 @@ namespace finance_project.frmReport
             sql.Append(" tb_typepay ON tb_textPo.typepay_id = tb_typepay.typepay_id LEFT OUTER JOIN");
             sql.Append(" tb_typepay_sub ON tb_textPo.typepay_sub_id = tb_typepay_sub.typepay_sub_id LEFT OUTER JOIN ");
             sql.Append(" tb_typeroom ON dbo.tb_textPo.typeroom_id = tb_typeroom.typeroom_id LEFT OUTER JOIN");
-            // po_mid_commit is an outer join, but the inner join to tb_person after it keeps only
-            // claim lines whose approver is found in tb_person.
+            // po_mid_commit and tb_person are outer joins, so claim lines with no approver, or one
+            // not found in tb_person, are kept with the approver left empty.
             sql.Append(" po_mid_commit ON tb_textPo.ref_project_id = po_mid_commit.ref_project_id");
-            sql.Append(" AND tb_textPo.po_id_dept = po_mid_commit.po_id_dept INNER JOIN tb_person ON");
+            sql.Append(" AND tb_textPo.po_id_dept = po_mid_commit.po_id_dept LEFT OUTER JOIN tb_person ON");
             sql.Append(" po_mid_commit.commit_id = tb_person.CITIZEN_ID LEFT OUTER JOIN tb_prefix ON");
             sql.Append(" tb_person.PREFIX_ID = tb_prefix.PREFIX_ID ");
             // The inner join also keeps only claim lines whose activity exists for the same
