@@ -236,10 +236,10 @@ namespace finance_project.frmReport
 					string m = myArr[1].ToString();
 					string y = myArr[0].ToString();
 
-					// The segments are joined in the order typed, so "05/03/2024" gives
-					// "05032024". The TotalPaid helpers read dmy, so it must be set before any of
-					// them runs.
-					dmy = y + m + d;
+					// The mask is dd/mm/yyyy, so d holds the year and y the day: "05/03/2024" gives
+					// "20240305" (yyyymmdd). The TotalPaid helpers read dmy, so it must be set before
+					// any of them runs.
+					dmy = d + m + y;
 				}
 				#endregion
 
@@ -482,11 +482,11 @@ namespace finance_project.frmReport
 			sb.Append(" WHERE tb_account_project.citizen_id = @citizen_id");
 			sb.Append(" AND SUBSTRING(tb_account_project.project_id, 1, 2) = @year_value");
 			sb.Append(" AND SUBSTRING(tb_account_project.project_id, 3, 1) = @budget_type");
-			// dmy is empty unless a date was typed, and then this filter is left out. The cut-off
-			// is compared as strings, so the order follows characters, not the calendar.
+			// dmy is empty unless a date was typed, and then this filter is left out. po_date is
+			// turned into yyyymmdd text, so comparing it with dmy follows date order.
 			if (dmy != "")
 			{
-				sb.Append(" AND CONVERT(varchar, po_main.po_date) <= @dmy");
+				sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= @dmy");
 			}
 
 			object objP = GetScalar(sb.ToString(),
@@ -513,7 +513,7 @@ namespace finance_project.frmReport
 			sb.Append(" AND tb_account_project.project_id = @project_id");
 			if (dmy != "")
 			{
-				sb.Append(" AND CONVERT(varchar, po_main.po_date) <= @dmy");
+				sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= @dmy");
 			}
 
 			object objP = GetScalar(sb.ToString(),
@@ -540,7 +540,7 @@ namespace finance_project.frmReport
 			sb.Append(" AND po_main.project_activities_id = @project_activities_id");
 			if (dmy != "")
 			{
-				sb.Append(" AND CONVERT(varchar, po_main.po_date) <= @dmy");
+				sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= @dmy");
 			}
 
 			object objP = GetScalar(sb.ToString(),
@@ -571,7 +571,7 @@ namespace finance_project.frmReport
 			sb.Append(" AND po_main.project_activities_id = @project_activities_id");
 			if (dmy != "")
 			{
-				sb.Append(" AND CONVERT(varchar, po_main.po_date) <= @dmy");
+				sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= @dmy");
 			}
 
 			object objP = GetScalar(sb.ToString(),
@@ -601,7 +601,7 @@ namespace finance_project.frmReport
 			sb.Append(" AND po_main.project_activities_id = @project_activities_id");
 			if (dmy != "")
 			{
-				sb.Append(" AND CONVERT(varchar, po_main.po_date) <= @dmy");
+				sb.Append(" AND REPLACE(CONVERT(date, po_main.po_date, 103), '-', '') <= @dmy");
 			}
 
 			object objP = GetScalar(sb.ToString(),
