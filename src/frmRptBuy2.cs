@@ -16,7 +16,7 @@ namespace finance_project
         DataTable dtMain = new DataTable();
         StringBuilder sb = new StringBuilder();
         private string IdLogin;
-        Microsoft.Office.Interop.Excel.Application ExcelApp = new Excel.Application();
+        Microsoft.Office.Interop.Excel.Application ExcelApp;
         Microsoft.Office.Interop.Excel.Worksheet ExcelSheet;
         Microsoft.Office.Interop.Excel.Workbook ExcelBook;
         Microsoft.Office.Interop.Excel.Range Range1;
@@ -195,8 +195,12 @@ namespace finance_project
 
             if (MessageBox.Show("ต้องการส่งข้อมูลออกเป็น Excel ใช่หรือไม่", "คำยืนยัน", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                // Each export adds a new workbook to the single Excel instance created with the
-                // form.
+                // Each export adds a new workbook to the single Excel instance created by the
+                // first export.
+                if (ExcelApp == null)
+                {
+                    ExcelApp = new Excel.Application();
+                }
                 ExcelBook = ExcelApp.Workbooks.Add();
                 ExcelSheet = ExcelBook.Worksheets[1];
                 ExcelApp.Visible = true;
