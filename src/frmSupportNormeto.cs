@@ -382,7 +382,7 @@ namespace finance_project
             {
                 MyClass.QueryExpen da = new MyClass.QueryExpen();
                 DataTable dt_expen = new DataTable();
-                dt_expen = da.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt_expen = da.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                 double money_po;
                 if (dt_expen.Rows.Count > 0)
                 {
@@ -395,7 +395,7 @@ namespace finance_project
                             + " AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         MoneyHatObj = mData.ExcuteByScalar(sb.ToString());
-                        if (MoneyHatObj != null)
+                        if (MoneyHatObj != null && MoneyHatObj.ToString() != "")
                         {
                             moneyResultHat = Convert.ToDouble(MoneyHatObj);
                         }
@@ -418,7 +418,7 @@ namespace finance_project
                             + " AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         MoneyHatObj = mData.ExcuteByScalar(sb.ToString());
-                        if (MoneyHatObj != null)
+                        if (MoneyHatObj != null && MoneyHatObj.ToString() != "")
                         {
                             moneyResultHat = Convert.ToDouble(MoneyHatObj);
                         }
@@ -441,7 +441,7 @@ namespace finance_project
                             + " AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         MoneyHatObj = mData.ExcuteByScalar(sb.ToString());
-                        if (MoneyHatObj != null)
+                        if (MoneyHatObj != null && MoneyHatObj.ToString() != "")
                         {
                             moneyResultHat = Convert.ToDouble(MoneyHatObj);
                         }
@@ -464,7 +464,7 @@ namespace finance_project
                             + " AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         MoneyHatObj = mData.ExcuteByScalar(sb.ToString());
-                        if (MoneyHatObj != null)
+                        if (MoneyHatObj != null && MoneyHatObj.ToString() != "")
                         {
                             moneyResultHat = Convert.ToDouble(MoneyHatObj);
                         }
@@ -486,7 +486,7 @@ namespace finance_project
                         sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'"
                             + " AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                         MoneyHatObj = mData.ExcuteByScalar(sb.ToString());
-                        if (MoneyHatObj != null)
+                        if (MoneyHatObj != null && MoneyHatObj.ToString() != "")
                         {
                             moneyResultHat = Convert.ToDouble(MoneyHatObj);
                         }
@@ -514,7 +514,7 @@ namespace finance_project
                     sb.Append(" AND expenditure_id NOT IN ('491')");
 
                     Object Moneyexpen = mData.ExcuteByScalar(sb.ToString());
-                    if (Moneyexpen != null)
+                    if (Moneyexpen != null && Moneyexpen.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(Moneyexpen);
                     }
@@ -541,7 +541,7 @@ namespace finance_project
                     sb.Append(" AND expenditure_id = '491'");
 
                     Object Moneyexpen = mData.ExcuteByScalar(sb.ToString());
-                    if (Moneyexpen != null)
+                    if (Moneyexpen != null && Moneyexpen.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(Moneyexpen);
                     }
@@ -568,7 +568,7 @@ namespace finance_project
                     sb.Append(" AND expenditure_id NOT IN ('590')");
 
                     Object Moneyexpen = mData.ExcuteByScalar(sb.ToString());
-                    if (Moneyexpen != null)
+                    if (Moneyexpen != null && Moneyexpen.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(Moneyexpen);
                     }
@@ -595,7 +595,7 @@ namespace finance_project
                     sb.Append(" AND expenditure_id = '590'");
 
                     Object Moneyexpen = mData.ExcuteByScalar(sb.ToString());
-                    if (Moneyexpen != null)
+                    if (Moneyexpen != null && Moneyexpen.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(Moneyexpen);
                     }
@@ -622,7 +622,7 @@ namespace finance_project
                     sb.Append(" AND expenditure_id = '" + expenId + "'");
 
                     Object Moneyexpen = mData.ExcuteByScalar(sb.ToString());
-                    if (Moneyexpen != null)
+                    if (Moneyexpen != null && Moneyexpen.ToString() != "")
                     {
                         moneyResult1 = Convert.ToDouble(Moneyexpen);
                     }
@@ -755,7 +755,7 @@ namespace finance_project
                     {
                         MyClass.QueryExpen da = new MyClass.QueryExpen();
                         DataTable dt_expen = new DataTable();
-                        dt_expen = da.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                        dt_expen = da.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                         if (dt_expen.Rows.Count > 0)
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + moneyResult1 + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -927,7 +927,7 @@ namespace finance_project
                             }
                             catch (Exception ex)
                             {
-                                tr.Rollback();
+                                if (tr.Connection != null) tr.Rollback();
                                 MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -1029,11 +1029,11 @@ namespace finance_project
 
                 double moneyResult = 0;
                 double moneyResult1 = DomoneyResult1();
-                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     moneyResult = moneyResult1 + Convert.ToDouble(moneypo);
                 }
-                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     moneyResult = moneyResult1 + Convert.ToDouble(moneypo);
                 }
@@ -1057,7 +1057,7 @@ namespace finance_project
                 {
                     MyClass.QueryExpen da = new MyClass.QueryExpen();
                     DataTable dt_expen = new DataTable();
-                    dt_expen = da.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dt_expen = da.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dt_expen.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ",
@@ -1247,7 +1247,7 @@ namespace finance_project
                         } // try
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
