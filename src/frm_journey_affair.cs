@@ -413,7 +413,7 @@ namespace finance_project
             {
                 QueryExpen qe = new QueryExpen();
                 DataTable dt_citizen = new DataTable();
-                dt_citizen = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                dt_citizen = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                
                 object objM;
                 object sumMoney;
@@ -426,7 +426,7 @@ namespace finance_project
                         sb.Append(" AND citizen_id = '" + id_login + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         objM = mData.ExcuteByScalar(sb.ToString());
-                        if (objM != null)
+                        if (objM != null && objM.ToString() != "")
                         {
                             moneypaid = Convert.ToDouble(objM);
                         }
@@ -449,7 +449,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "'" + " AND citizen_id = '" + id_login + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         objM = mData.ExcuteByScalar(sb.ToString());
-                        if (objM != null)
+                        if (objM != null && objM.ToString() != "")
                         {
                             moneypaid = Convert.ToDouble(objM);
                         }
@@ -471,7 +471,7 @@ namespace finance_project
                         sb.Append("AND citizen_id = '" + id_login + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         objM = mData.ExcuteByScalar(sb.ToString());
-                        if (objM != null)
+                        if (objM != null && objM.ToString() != "")
                         {
                             moneypaid = Convert.ToDouble(objM);
                         }
@@ -493,7 +493,7 @@ namespace finance_project
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "'" + " AND citizen_id = '" + id_login + "'" + " AND SUBSTRING(ref_expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         objM = mData.ExcuteByScalar(sb.ToString());
-                        if (objM != null)
+                        if (objM != null && objM.ToString() != "")
                         {
                             moneypaid = Convert.ToDouble(objM);
                         }
@@ -514,7 +514,7 @@ namespace finance_project
                         sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                         sb.Append(" AND ref_expenditure_id = '" + cboExpenditure.SelectedValue.ToString() + "'" + " AND citizen_id = '" + id_login + "' ");
                         objM = mData.ExcuteByScalar(sb.ToString());
-                        if (objM != null)
+                        if (objM != null && objM.ToString() != "")
                         {
                             moneypaid = Convert.ToDouble(objM);
                         }
@@ -539,7 +539,7 @@ namespace finance_project
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object objE = mData.ExcuteByScalar(sb.ToString());
-                    if (objE != null)
+                    if (objE != null && objE.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objE);
                     }
@@ -563,7 +563,7 @@ namespace finance_project
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     object objE = mData.ExcuteByScalar(sb.ToString());
-                    if (objE != null)
+                    if (objE != null && objE.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objE);
                     }
@@ -586,7 +586,7 @@ namespace finance_project
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     object objE = mData.ExcuteByScalar(sb.ToString());
-                    if (objE != null)
+                    if (objE != null && objE.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objE);
                     }
@@ -609,7 +609,7 @@ namespace finance_project
                     sb.Append(" AND SUBSTRING(expenditure_id, 1, 1) = '" + cboExpenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     object objE = mData.ExcuteByScalar(sb.ToString());
-                    if (objE != null)
+                    if (objE != null && objE.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objE);
                     }
@@ -631,7 +631,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + expen + "'");
                     object objE = mData.ExcuteByScalar(sb.ToString());
-                    if (objE != null)
+                    if (objE != null && objE.ToString() != "")
                     {
                         moneyResult = Convert.ToDouble(objE);
                     }
@@ -826,7 +826,7 @@ namespace finance_project
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ",MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            else if (cboTypeAdd.Text == "" ||cboTypeAdd2.Text == "" || mskDateGo.Text == ""  || mskTimeGo.Text == "" || mskDateBack.Text == ""  || mskTimeBack.Text == "")
+            else if (cboTypeAdd.Text == "" ||cboTypeAdd2.Text == "" || mskDateGo.Text.Replace("/","").Trim() == ""  || mskTimeGo.Text.Replace(":","").Trim() == "" || mskDateBack.Text.Replace("/","").Trim() == ""  || mskTimeBack.Text.Replace(":","").Trim() == "")
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -873,7 +873,7 @@ namespace finance_project
                         {
                             QueryExpen qe = new QueryExpen();
                             DataTable dt_citizen = new DataTable();
-                            dt_citizen = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                            dt_citizen = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                             if (dt_citizen.Rows.Count > 0)
                             {
                                 MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + moneyResult + " บาท", "คำแนะนำ", 
@@ -1064,7 +1064,7 @@ namespace finance_project
                                     }
                                     catch (Exception ex)
                                     {
-                                        tr.Rollback();
+                                        if (tr.Connection != null) tr.Rollback();
                                         MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
@@ -1126,8 +1126,8 @@ namespace finance_project
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else if (cboTypeAdd.Text == "" || cboTypeAdd2.Text == ""
-                || mskDateGo.Text == "" || mskTimeGo.Text == ""
-                || mskDateBack.Text == "" || mskTimeBack.Text == ""
+                || mskDateGo.Text.Replace("/","").Trim() == "" || mskTimeGo.Text.Replace(":","").Trim() == ""
+                || mskDateBack.Text.Replace("/","").Trim() == "" || mskTimeBack.Text.Replace(":","").Trim() == ""
                 )
             {
                 MessageBox.Show("กรุณากรอกข้อมูลให้ครบ", "คำแนะนำ",
@@ -1149,11 +1149,11 @@ namespace finance_project
                 }
                 double results = 0;
                 double moneyResult = DomoneyResult1();
-                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491")
+                if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cboExpenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     results = moneyResult + Convert.ToDouble(moneypo);
                 }
-                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590")
+                else if (cboExpenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cboExpenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     results = moneyResult + Convert.ToDouble(moneypo);
                 }
@@ -1177,7 +1177,7 @@ namespace finance_project
                   
                     QueryExpen qe = new QueryExpen();
                     DataTable dt_citizen = new DataTable();
-                    dt_citizen = qe.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);
+                    dt_citizen = qe.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);
                     if (dt_citizen.Rows.Count > 0)
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ",
@@ -1369,7 +1369,7 @@ namespace finance_project
                         }
                         catch (Exception ex)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
