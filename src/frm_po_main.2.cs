@@ -442,9 +442,9 @@ namespace finance_project
 
                         catch (Exception ex)
                         {
-                            // Any exception thrown inside the try undoes every insert made so far
-                            // in this save.
-                            tr.Rollback();
+                            // Any exception thrown before the commit undoes every insert made so
+                            // far in this save.
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         }
