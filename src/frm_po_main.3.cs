@@ -65,14 +65,14 @@ namespace finance_project
                 
                 double expenditureMoney = DomoneyResult1();
                 
-                // The limit adds back moneypo, the amount loaded for this order. For codes
-                // starting with 4 or 5 it is always added back, except 491 and 590, which fall to
-                // the rule below.
-                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491")
+                // The limit adds back moneypo, the amount loaded for this order, only when the
+                // selected code and the loaded code (expenditureId) both start with 4 or both
+                // with 5. 491 and 590 are not in those groups and fall to the rule below.
+                if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" && cbo_expenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     tempMoney2 = expenditureMoney + Convert.ToDouble(moneypo);
                 }
-                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590")
+                else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" && cbo_expenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     tempMoney2 = expenditureMoney + Convert.ToDouble(moneypo);
                 }
@@ -443,9 +443,9 @@ namespace finance_project
                         }
                         catch (Exception x)
                         {
-                            // Any failure undoes every statement, and the form keeps its inputs so
-                            // the edit can be retried.
-                            tr.Rollback();
+                            // Any failure before the commit undoes every statement, and the form
+                            // keeps its inputs so the edit can be retried.
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + x.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         }
                     }
@@ -486,8 +486,8 @@ namespace finance_project
             if (dt_po_dept.Rows.Count >= 1)
             {
                 this.msk_date.Text = this.dt_po_dept.Rows[0]["po_date"].ToString();
-                this.own_id = this.dt_po_dept.Rows[0]["own_po"].ToString();
                 this.txt_own_po_name.Text = this.dt_po_dept.Rows[0]["own_name"].ToString();
+                this.own_id = this.dt_po_dept.Rows[0]["own_po"].ToString();
                 this.cboTypePo.SelectedValue = this.dt_po_dept.Rows[0]["type_po_id"].ToString();
                 this.cboTypePo.Text = this.dt_po_dept.Rows[0]["type_po_detail"].ToString();
                 this.cbo_expenditure.SelectedValue = this.dt_po_dept.Rows[0]["expenditure_id"].ToString();
