@@ -18,7 +18,7 @@ namespace finance_project
                 {
                     // An amount equal to the remaining balance is accepted; only a larger one is
                     // refused.
-                    if (Convert.ToDouble(txtMoneyPo.Text) > Convert.ToDouble(lblMoneyOnhand.Text))
+                    if (lblMoneyOnhand.Text != "" && Convert.ToDouble(txtMoneyPo.Text) > Convert.ToDouble(lblMoneyOnhand.Text))
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือ", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
