@@ -681,6 +681,7 @@ namespace finance_project
         #region ผู้เบิก ผู้ขาย ผู้ตรวจ ผู้อนุมัติ
         private void txt_own_po_name_TextChanged(object sender, EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 // id_person records which field the picker will fill when a row is chosen.
