@@ -457,6 +457,7 @@ namespace finance_project
 
         private void txt_own_po_name_TextChanged(object sender, EventArgs e)
         {
+            own_id = "";
             if (txt_own_po_name.Text != "")
             {
                 id_person = "own_pc";
@@ -543,8 +544,8 @@ namespace finance_project
                 {
                     if (id_person == "own_pc")
                     {
-                        own_id = id;
                         txt_own_po_name.Text = dg_showperson.CurrentRow.Cells[1].Value.ToString();
+                        own_id = id;
                         pn_showdata.Visible = false;
                         cboTypePo.Focus();
                     }
@@ -605,7 +606,7 @@ namespace finance_project
             {
                 MyClass.QueryExpen queryExpen = new MyClass.QueryExpen();
                 DataTable dt = new DataTable();
-                dt = queryExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);//เงื่อนไข
+                dt = queryExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);//เงื่อนไข
                 if (dt.Rows.Count > 0)
                 {//ตรวจสอบเงื่อนไข
                     if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" &&
@@ -617,7 +618,7 @@ namespace finance_project
                             "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('491') ");
                         object money = mData.ExcuteByScalar(sb.ToString());
-                        if (money != null)
+                        if (money != null && money.ToString() != "")
                         {
                             aa1 = Convert.ToDouble(money);
                         }
@@ -643,7 +644,7 @@ namespace finance_project
                             cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '491' ");
                         object money = mData.ExcuteByScalar(sb.ToString());
-                        if (money != null)
+                        if (money != null && money.ToString() != "")
                         {
                             aa1 = Convert.ToDouble(money);
                         }
@@ -669,7 +670,7 @@ namespace finance_project
                             cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id NOT IN ('590') ");
                         object money = mData.ExcuteByScalar(sb.ToString());
-                        if (money != null)
+                        if (money != null && money.ToString() != "")
                         {
                             aa1 = Convert.ToDouble(money);
                         }
@@ -696,7 +697,7 @@ namespace finance_project
                             cbo_expenditure.SelectedValue.ToString().Substring(0, 1) + "' ");
                         sb.Append(" AND ref_expenditure_id = '590' ");
                         object money = mData.ExcuteByScalar(sb.ToString());
-                        if (money != null)
+                        if (money != null && money.ToString() != "")
                         {
                             aa1 = Convert.ToDouble(money);
                         }
@@ -717,7 +718,7 @@ namespace finance_project
                         sb.Append("SELECT sum(money) FROM tb_account_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                         sb.Append(" AND ref_expenditure_id = '" + cbo_expenditure.SelectedValue.ToString() + "' AND citizen_id = '" + id_login + "' ");
                         object money = mData.ExcuteByScalar(sb.ToString());
-                        if (money != null)
+                        if (money != null && money.ToString() != "")
                         {
                             aa1 = Convert.ToDouble(money);
                         }
@@ -742,7 +743,7 @@ namespace finance_project
                         "' ");
                     sb.Append(" AND expenditure_id NOT IN ('491')");
                     object money = mData.ExcuteByScalar(sb.ToString());
-                    if (money != null)
+                    if (money != null && money.ToString() != "")
                     {
                         aa = Convert.ToDouble(money);
                     }
@@ -767,7 +768,7 @@ namespace finance_project
                         "' ");
                     sb.Append(" AND expenditure_id = '491'");
                     object money = mData.ExcuteByScalar(sb.ToString());
-                    if (money != null)
+                    if (money != null && money.ToString() != "")
                     {
                         aa = Convert.ToDouble(money);
                     }
@@ -792,7 +793,7 @@ namespace finance_project
                         "' ");
                     sb.Append(" AND expenditure_id NOT IN ('590')");
                     object money = mData.ExcuteByScalar(sb.ToString());
-                    if (money != null)
+                    if (money != null && money.ToString() != "")
                     {
                         aa = Convert.ToDouble(money);
                     }
@@ -817,7 +818,7 @@ namespace finance_project
                         "' ");
                     sb.Append(" AND expenditure_id = '590'");
                     object money = mData.ExcuteByScalar(sb.ToString());
-                    if (money != null)
+                    if (money != null && money.ToString() != "")
                     {
                         aa = Convert.ToDouble(money);
                     }
@@ -840,7 +841,7 @@ namespace finance_project
                     sb.Append("SELECT sum(money_expenditure) FROM project_detail_expenditure WHERE project_activities_id = '" + Project_actID + "'");
                     sb.Append(" AND expenditure_id = '" + id + "'");
                     object money = mData.ExcuteByScalar(sb.ToString());
-                    if (money != null)
+                    if (money != null && money.ToString() != "")
                     {
                         aa = Convert.ToDouble(money);
                     }
@@ -909,7 +910,7 @@ namespace finance_project
                     {
                         MyClass.QueryExpen queryExpen = new MyClass.QueryExpen();
                         DataTable dt = new DataTable();
-                        dt = queryExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);//เงื่อนไข
+                        dt = queryExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);//เงื่อนไข
                         if (dt.Rows.Count > 0)//ตรวจสอบเงื่อนไข
                         {
                             MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้ ยอดคงเหลือคือ " + aa + " บาท", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -930,6 +931,7 @@ namespace finance_project
                             int myKeyID = AutoPoIdDept(ProjectID);
                             string poiddept = myKeyID + "/25" + ProjectID.Substring(0, 2);
                             tr = conn.dbcon.BeginTransaction();
+                            bool committed = false;
                             try
                             {
                                 int SavePoMain = 0, SaveSubParties = 0, SavePartiesID = 0, SaveCutter = 0;
@@ -1051,6 +1053,7 @@ namespace finance_project
                                 if (SavePoMain > 0 && SaveSubParties >= 0 && SavePartiesID >= 0 && SaveCutter >= 0 && storePoID > 0)
                                 {
                                     tr.Commit();
+                                    committed = true;
                                     var bb = lblPoIdDept.Text;
                                     var savedProjectID = ProjectID;
                                     lblPoIdDept.Text = poiddept;
@@ -1092,8 +1095,15 @@ namespace finance_project
                             }
                             catch (Exception ae)
                             {
-                                tr.Rollback();
-                                MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ae.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if (committed)
+                                {
+                                    MessageBox.Show(ae.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                else
+                                {
+                                    tr.Rollback();
+                                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ae.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
                             }
                         }
                     }
@@ -1156,12 +1166,12 @@ namespace finance_project
                 double money1 = 0;
                 double aa1 = DomoneyResult1();
                 if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "4" &&
-                        cbo_expenditure.SelectedValue.ToString() != "491")
+                        cbo_expenditure.SelectedValue.ToString() != "491" && expenditureId.StartsWith("4") && expenditureId != "491")
                 {
                     money1 = aa1 + Convert.ToDouble(moneypo);
                 }
                 else if (cbo_expenditure.SelectedValue.ToString().Substring(0, 1) == "5" &&
-                    cbo_expenditure.SelectedValue.ToString() != "590")
+                    cbo_expenditure.SelectedValue.ToString() != "590" && expenditureId.StartsWith("5") && expenditureId != "590")
                 {
                     money1 = aa1 + Convert.ToDouble(moneypo);
                 }
@@ -1180,7 +1190,7 @@ namespace finance_project
                 {
                     MyClass.QueryExpen queryExpen = new MyClass.QueryExpen();
                     DataTable dt = new DataTable();
-                    dt = queryExpen.ExpenByProjectIDANDCITIZENID(ProjectID, id_login);//เงื่อนไข
+                    dt = queryExpen.ExpenByProjectIDANDCITIZENID(Project_actID, id_login);//เงื่อนไข
                     if (dt.Rows.Count > 0)//ตรวจสอบเงื่อนไข
                     {
                         MessageBox.Show("จำนวนเงินที่เบิกมากกว่าจำนวนเงินคงเหลือหรือที่กำหนดสิทธิ์ให้", "คำแนะนำ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1343,7 +1353,7 @@ namespace finance_project
                         }
                         catch (Exception ae)
                         {
-                            tr.Rollback();
+                            if (tr.Connection != null) tr.Rollback();
                             MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้ เนื่องจาก " + ae.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -1382,8 +1392,8 @@ namespace finance_project
             if (dt_po_dept.Rows.Count >= 1)
             {
                 mskDatePo.Text = dt_po_dept.Rows[0]["po_date"].ToString();
-                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 txt_own_po_name.Text = dt_po_dept.Rows[0]["own_name"].ToString();
+                own_id = dt_po_dept.Rows[0]["own_po"].ToString();
                 cboTypePo.SelectedValue = dt_po_dept.Rows[0]["type_po_id"].ToString();
                 cboTypePo.Text = dt_po_dept.Rows[0]["type_po_detail"].ToString();
                 cbo_expenditure.SelectedValue = dt_po_dept.Rows[0]["expenditure_id"].ToString();
