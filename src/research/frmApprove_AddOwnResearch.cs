@@ -124,6 +124,8 @@ namespace finance_project.research
             double op_money, period1, period2, period3, period4, period5;
             string status;
             string status_text;
+            try
+            {
             while (dr.Read())
             {
                 row = dt_Detail.NewRow();
@@ -163,8 +165,12 @@ namespace finance_project.research
                 dt_Detail.Rows.Add(row);
                 i += 1;
             }
-            Cursor = Cursors.Default;
-            dr.Close();
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                dr.Close();
+            }
             Cursor = Cursors.Default;
 
 
@@ -232,7 +238,7 @@ namespace finance_project.research
                 }
                 catch
                 {
-                    tr.Rollback();
+                    if (tr.Connection != null) tr.Rollback();
                     MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
