@@ -316,6 +316,12 @@ namespace finance_project.Tests
                 Assert.Equal(21.0, (double)rows.Rows[0]["tax"]);
                 Assert.Equal("1 มี.ค. 2567", rows.Rows[0]["วันที่สั่งซื้อ"]);
                 Assert.Equal(10000.0, (double)rows.Rows[0]["money_po"]);
+
+                Db.Exec("DELETE FROM po_mid_commit WHERE po_id_dept = @n AND ref_project_id = @p", "@n", Po, "@p", Seed.ProjectId);
+                PickPo(report, "btnShowPnPo_Click");
+                rows = Viewer(report);
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.Equal("", rows.Rows[0]["CommitName"].ToString());
             });
         }
 
@@ -426,6 +432,7 @@ namespace finance_project.Tests
                 set = main.ActiveMdiChild;
                 PickPo(set, "btnShowPnPo_Click", Barcode);
                 Assert.Equal("PD-67-01", Ui.Get<TextBox>(set, "txtBookPd").Text);
+                Assert.False(Ui.Get<Button>(set, "btnPrint").Enabled);
                 Ui.Call(set, "btnEdit_Click");
                 Ui.Type(set, "txtBookPd", "PD-67-02");
                 Ui.Call(set, "btnEditSave_Click");

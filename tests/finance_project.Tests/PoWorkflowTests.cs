@@ -136,9 +136,19 @@ namespace finance_project.Tests
             Ui.Run(() =>
             {
                 SeedPo(DateTime.Today.AddDays(30));
+                Db.Exec("DELETE FROM ref_expenditure WHERE expenditure_id = '210'");
+                Db.Exec("INSERT INTO ref_expenditure (expenditure_id, expenditure_name, group_expenditrue_id) VALUES ('210', 'ค่าตอบแทน', '200')");
+                Db.Exec("DELETE FROM tb_project_activities WHERE project_activities_id = '67A01010กกง05-2'");
+                Db.Exec("INSERT INTO tb_project_activities (project_activities_id, ref_project_id, project_activities_name, money_activities) VALUES ('67A01010กกง05-2', @p, 'กิจกรรมที่สอง', 10000)", "@p", Seed.ProjectId);
+                Db.Exec("DELETE FROM tb_account_expenditure");
+                Db.Exec("INSERT INTO tb_account_expenditure (citizen_id, project_activities_id, ref_expenditure_id, money) VALUES (@c, '67A01010กกง05-2', '210', 5000)", "@c", Seed.Citizen);
                 frm_po_main_new f = OpenOtherPo();
                 FillOtherPo(f, "17", "1500");
                 Ui.Call(f, "btn_save_po_Click");
+                Assert.DoesNotContain("Error!", Ui.Messages);
+                Db.Exec("DELETE FROM tb_account_expenditure");
+                Db.Exec("DELETE FROM tb_project_activities WHERE project_activities_id = '67A01010กกง05-2'");
+                Db.Exec("DELETE FROM ref_expenditure WHERE expenditure_id = '210'");
                 Assert.Equal("1500", Db.Scalar("SELECT CAST(money_po AS int) FROM po_main WHERE po_id_dept = '1/2567' AND project_activities_id = @a AND type_po_id = '17' AND own_po = @c", "@a", Seed.ActivityId, "@c", Seed.Citizen).ToString());
 
                 f = OpenOtherPo();
@@ -176,12 +186,19 @@ namespace finance_project.Tests
                 Ui.Call(f, "btn_save_po_Click");
                 Assert.Equal("1200", Db.Scalar("SELECT CAST(money_po AS int) FROM po_main WHERE po_id_dept = '1/2567' AND project_id = @p AND type_po_id = '17'", "@p", Seed.ProjectId).ToString());
 
+                Db.Exec("UPDATE project_main SET money = 1500 WHERE project_id = @p", "@p", Seed.ProjectId);
                 f = Ui.Show(new frm_po_mainA(User, Seed.Citizen, "กกง", "กกง05", ""));
                 Year(f);
                 Ui.Type(f, "txt_project_id", Seed.ProjectId);
                 Grid(f, "dgProject", "dg_project_CellDoubleClick");
                 Ui.Type(f, "txt_po_id", "1/2567");
                 Assert.Equal("ค่าวัสดุ", Ui.Get<TextBox>(f, "txt_po_object").Text);
+                Assert.Equal("300.00", Ui.Get<Label>(f, "lblMoneyOnhand").Text);
+                Ui.Type(f, "txt_money_po", "1400");
+                Ui.Call(f, "btn_edit_Click");
+                Assert.Equal("1400", Db.Scalar("SELECT CAST(money_po AS int) FROM po_main WHERE po_id_dept = '1/2567'").ToString());
+                Ui.Type(f, "txt_po_id", "");
+                Ui.Type(f, "txt_po_id", "1/2567");
                 Ui.Type(f, "txt_money_po", "900");
                 Ui.Call(f, "btn_edit_Click");
                 Assert.Equal("900", Db.Scalar("SELECT CAST(money_po AS int) FROM po_main WHERE po_id_dept = '1/2567'").ToString());
@@ -240,6 +257,12 @@ namespace finance_project.Tests
                 Po("1/2567", "2");
                 Po("2/2567", "5");
                 Po("3/2567", "1");
+                Db.Exec("DELETE FROM tb_person WHERE CITIZEN_ID = '3100000000002'");
+                Db.Exec("INSERT INTO tb_person (CITIZEN_ID, PREFIX_ID, T_NAME, T_SURNAME, DEPT_ID) VALUES ('3100000000002', '1', 'สมหมาย', 'ตรวจดี', 'กกง05')");
+                Db.Exec("DELETE FROM po_mid_check");
+                Db.Exec("INSERT INTO po_mid_check (po_id_dept, ref_project_id, ref_budget_id, check_id, type_check_id, project_activities_id) VALUES ('1/2567', @p, 'A', '3100000000002', '01', @a)", "@p", Seed.ProjectId, "@a", Seed.ActivityId);
+                Db.Exec("DELETE FROM tb_parties WHERE parties_id = 1000000001");
+                Db.Exec("INSERT INTO tb_parties (parties_id, parties_name, tax_id) VALUES (1000000001, 'ร้านทดสอบ', '1234567890123')");
                 frmEditPoReturn f = Ui.Show(new frmEditPoReturn(User, Seed.Citizen));
                 Year(f);
                 Ui.Call(f, "btnShowPnPo_Click");
@@ -248,7 +271,17 @@ namespace finance_project.Tests
                 Assert.Equal("1/2567", Ui.Get<TextBox>(f, "txtPoIdDept2").Text);
                 Ui.Type(f, "txt_po_object", "ซื้อของใช้ (แก้ไข)");
                 Ui.Type(f, "txt_money_po", "1400");
+                Ui.Type(f, "txt_check_name", "สมชาย");
+                Grid(f, "dg_showperson", "dg_showperson_CellDoubleClick");
+                Ui.Type(f, "txt_parties_name", "1234567890123");
+                Grid(f, "dg_showperson", "dg_showperson_CellDoubleClick");
                 Ui.Call(f, "btnSave_Click");
+                Assert.Equal("1000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567' AND ref_project_id = @p", "@p", Seed.ProjectId));
+                DataTable checks = Db.Table("SELECT check_id, type_check_id FROM po_mid_check WHERE po_id_dept = '1/2567' AND ref_project_id = @p ORDER BY check_id", "@p", Seed.ProjectId);
+                Assert.Equal(2, checks.Rows.Count);
+                Assert.Equal(Seed.Citizen, checks.Rows[0]["check_id"]);
+                Assert.Equal("3100000000002", checks.Rows[1]["check_id"]);
+                Assert.Equal("01", checks.Rows[1]["type_check_id"]);
                 DataTable po = Db.Table("SELECT status_work_id, po_object, CAST(money_po AS int) AS m FROM po_main WHERE po_id_dept = '1/2567'");
                 Assert.Equal("3", po.Rows[0]["status_work_id"]);
                 Assert.Equal("ซื้อของใช้ (แก้ไข)", po.Rows[0]["po_object"]);
@@ -409,9 +442,17 @@ namespace finance_project.Tests
                 Db.Exec("UPDATE po_main SET agree_po = @c, approve_pc = @c", "@c", Seed.Citizen);
                 Db.Exec("INSERT INTO po_cutter_faculty (po_id_dept, ref_project_id, ref_budget_id, expenditure_id, date_cutter, money, name_cutter, project_activities_id) VALUES ('1/2567', @p, 'A', '310', '05/03/2567', 1500, @c, @a)",
                     "@p", Seed.ProjectId, "@c", Seed.Citizen, "@a", Seed.ActivityId);
+                Db.Exec("DELETE FROM project_main WHERE project_id = '66A01010กกง05'");
+                Db.Exec("INSERT INTO project_main (project_id, project_name, yr_id, budget_id, plan_id, product_id, mwork_id, activity_id, dapartment_id, money) VALUES ('66A01010กกง05', 'โครงการปีก่อน', '66', 'A', '01', '01', '01', 'กกง05', 'กกง', 100000)");
+                Db.Exec("INSERT INTO tb_account_project (citizen_id, project_id, project_activities_id, account_type, status_show, status_use) VALUES (@c, '66A01010กกง05', '66A01010กกง05-1', '2', '1', '1')", "@c", Seed.Citizen);
+                Po("1/2566", "1", "04", 900);
+                Db.Exec("UPDATE po_main SET project_id = '66A01010กกง05' WHERE po_id_dept = '1/2566'");
                 frmCutFacultyEdit f = Ui.Show(new frmCutFacultyEdit(User, Seed.Citizen, "กกง", "กกง05", ""));
                 Year(f);
                 Ui.Call(f, "btnSearch_Click");
+                Assert.Equal(1, Ui.Get<DataGridView>(f, "dgMain").Rows.Count);
+                Db.Exec("DELETE FROM tb_account_project WHERE project_id = '66A01010กกง05'");
+                Db.Exec("DELETE FROM project_main WHERE project_id = '66A01010กกง05'");
                 Grid(f, "dgMain", "dgMain_CellClick");
                 Ui.OnDialog<frmCutFaculty2Edit>(d => InDialog(d, () =>
                 {

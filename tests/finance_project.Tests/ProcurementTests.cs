@@ -118,7 +118,13 @@ namespace finance_project.Tests
                 SeedPurchase(DateTime.Today.AddDays(30));
                 frmAgreePrice_eGP f = OpenAgreePrice();
                 FillAgreePrice(f, "1500");
+                Ui.Answer = DialogResult.No;
                 Ui.Call(f, "btnSave_Click");
+                Assert.Equal("0", Count("po_main"));
+                Assert.Empty(Application.OpenForms.OfType<frmCheckDurable>());
+                Ui.Answer = DialogResult.Yes;
+                Ui.Call(f, "btnSave_Click");
+                Assert.Single(Application.OpenForms.OfType<frmCheckDurable>());
                 Assert.Equal("1500", Db.Scalar("SELECT CAST(money_po AS int) FROM po_main WHERE po_id_dept = @po AND type_po_id = '01' AND own_po = @c", "@po", Po1, "@c", Seed.Citizen).ToString());
                 Assert.Equal("1", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = @po", "@po", Po1));
                 Assert.Equal(Seed.Citizen, Db.Scalar("SELECT commit_id FROM po_mid_commit WHERE po_id_dept = @po", "@po", Po1));
@@ -358,6 +364,10 @@ namespace finance_project.Tests
                 Ui.Type(f, "txtzipcode", "10200");
                 Ui.Type(f, "lblFileName", file);
                 Ui.Call(f, "CheckFileDetail", file);
+                Ui.Answer = DialogResult.No;
+                Ui.Call(f, "btnAdd_Click");
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM tb_parties WHERE parties_id = '11'").ToString());
+                Ui.Answer = DialogResult.Yes;
                 Ui.Call(f, "btnAdd_Click");
                 Assert.Equal("ร้านที่สิบเอ็ด", Db.Scalar("SELECT parties_name FROM tb_parties WHERE parties_id = '11'"));
                 Ui.Call(f, "btnAdd_Click");
@@ -385,6 +395,12 @@ namespace finance_project.Tests
                 Ui.Type(f, "txtSub_gpsc_detail", "เครื่องพิมพ์สี");
                 Ui.Call(f, "btnEdit_Click");
                 Assert.Equal("เครื่องพิมพ์สี", Db.Scalar("SELECT sub_gpsc_detail FROM gpsc_normeto WHERE id_sub_gpsc = '1100000001'"));
+
+                // The next id follows the highest stored one, even with a gap below it.
+                Db.Exec("INSERT INTO gpsc_normeto (id_sub_gpsc, sub_gpsc_detail, ref_id_gpsc) VALUES ('1100000003', 'เครื่องพิมพ์อิงค์เจ็ท', '4410')");
+                Ui.Type(f, "txtSub_gpsc_detail", "เครื่องพิมพ์ดอตเมทริกซ์");
+                Ui.Call(f, "btnSave_Click");
+                Assert.Equal("เครื่องพิมพ์ดอตเมทริกซ์", Db.Scalar("SELECT sub_gpsc_detail FROM gpsc_normeto WHERE id_sub_gpsc = '1100000004'"));
             });
         }
 

@@ -43,10 +43,10 @@ namespace finance_project.Tests
             return (DataTable)((ReportDocument)v.ReportSource).DataSource;
         }
 
-        static void InsertResearch(string name, string status)
+        static void InsertResearch(string name, string status, string grantType = "1", string grant = "1")
         {
             Db.Exec("INSERT INTO ref_own_research (citizen_res_own, res_year, res_name, res_type_budget, res_money, period1, period2, period3, period4, period5, money_less1, money_less2, money_less3, money_less4, money_less5, money_own_get, moneyget1, moneyget2, moneyget3, moneyget4, moneyget5, note, funding_other, status_app, ref_tyep_id, ref_funding_id) " +
-                "VALUES (@c, '67', @n, '1', 10000, 6000, 2500, 1500, 0, 0, 420, 175, 105, 0, 0, 9300, 5580, 2325, 1395, 0, 0, '', '', @s, '1', '1')", "@c", Seed.Citizen, "@n", name, "@s", status);
+                "VALUES (@c, '67', @n, '1', 10000, 6000, 2500, 1500, 0, 0, 420, 175, 105, 0, 0, 9300, 5580, 2325, 1395, 0, 0, '', '', @s, @t, @g)", "@c", Seed.Citizen, "@n", name, "@s", status, "@t", grantType, "@g", grant);
         }
 
         /// <summary>The open project and activity, PO type 06 with the research PO kinds, one expenditure line of 50,000 and no POs yet.</summary>
@@ -207,6 +207,25 @@ namespace finance_project.Tests
         }
 
         [Fact]
+        public void AddOwnResearchEditKeepsTheRowsGrant()
+        {
+            Ui.Run(() =>
+            {
+                SeedResearchTypes();
+                Db.Exec("INSERT INTO type_research_funding (type_id, type_name, ref_budget_id) VALUES ('2', 'ทุนมุ่งเป้า', '1')");
+                Db.Exec("INSERT INTO type_detail_funding (funding_id, funding_name, ref_budget_id, ref_type_id) VALUES ('2', 'ทุนเกษตร', '1', '2')");
+                Db.Exec("INSERT INTO type_detail_funding (funding_id, funding_name, ref_budget_id, ref_type_id) VALUES ('3', 'ทุนประมง', '1', '2')");
+                InsertResearch("วิจัยกุ้ง", "0", "2", "3");
+                frmAddOwnResearch f = Ui.Show(new frmAddOwnResearch(Seed.Citizen));
+                Grid(f, "dgMain", "dgMain_CellClick");
+                Ui.Type(f, "txtProject_Research", "วิจัยกุ้งขาว");
+                Ui.Call(f, "btnEdit_Click");
+                Assert.Equal("วิจัยกุ้งขาว", Db.Scalar("SELECT res_name FROM ref_own_research"));
+                Assert.Equal("3", Db.Scalar("SELECT ref_funding_id FROM ref_own_research"));
+            });
+        }
+
+        [Fact]
         public void AddOwnResearchOldYearsSavesAndEdits()
         {
             Ui.Run(() =>
@@ -225,6 +244,10 @@ namespace finance_project.Tests
                 Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM ref_own_research")));
 
                 Ui.Type(f, "txtmoney3", "1000");
+                Ui.Answer = DialogResult.No;
+                Ui.Call(f, "btnSave_Click");
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM ref_own_research")));
+                Ui.Answer = DialogResult.Yes;
                 Ui.Call(f, "btnSave_Click");
                 DataTable saved = Db.Table("SELECT citizen_res_own, res_funding, res_money, period3 FROM ref_own_research");
                 Assert.Single(saved.Rows);
@@ -558,6 +581,11 @@ namespace finance_project.Tests
                 Ui.Type(detail, "txtMoney_fund", "3000");
                 Ui.Call(detail, "btnSave_Click");
                 Assert.Equal(3000m, Db.Scalar("SELECT money_fact FROM tb_detail_fund WHERE po_id_dept = '1/2567'"));
+                Grid(detail, "dgMain", "dgMain_CellClick");
+                Assert.False(Ui.Get<Button>(detail, "btnSave").Enabled);
+                Ui.Get<Button>(detail, "btnCancle").PerformClick();
+                Assert.True(Ui.Get<Button>(detail, "btnSave").Enabled);
+                Assert.Equal("", Ui.Get<TextBox>(detail, "txtList").Text);
 
                 Ui.Call(detail, "btnPrint_Click");
                 DataTable memo = ViewerData(Opened<frmReportPo_fund>());
@@ -577,6 +605,10 @@ namespace finance_project.Tests
                 Grid(again, "dgMain", "dgMain_CellClick");
                 Assert.Equal("1/2567", Ui.Get<TextBox>(again, "txtPoIdDept").Text);
                 Assert.Equal("ขออนุมัติซื้อวัสดุ", Ui.Get<TextBox>(again, "txtsubject").Text);
+                Ui.Type(again, "txtPoObject", "ซื้อวัสดุสำนักงานกองทุน");
+                Ui.Call(again, "btnEdit_Click");
+                Assert.Equal("ซื้อวัสดุสำนักงานกองทุน", Db.Scalar("SELECT po_object FROM po_main WHERE po_id_dept = '1/2567'"));
+                Assert.Equal("1000000001", Db.Scalar("SELECT ref_parties_id FROM po_parties WHERE po_id_dept = '1/2567'"));
             });
         }
 
@@ -626,6 +658,17 @@ namespace finance_project.Tests
                 DataTable attachment = ViewerData(Opened<frmReportAttachment>());
                 Assert.Equal("ร้านเครื่องเขียน", attachment.Rows[0]["parties_name"]);
                 Assert.Equal("B-01", attachment.Rows[0]["bill_id"]);
+
+                Ui.Type(f, "txtbill_id", "B-02");
+                Ui.Type(f, "txtbill_num", "เล่ม 2");
+                Ui.Type(f, "mskDate_bill", "10/03/2567");
+                Ui.Type(f, "mskDateRecieve", "11/03/2567");
+                Ui.Call(f, "btnSave_Click");
+                Assert.Equal(2, Ui.Get<DataGridView>(f, "dgMain2").Rows.Count);
+                Grid(f, "dgMain2", "dgMain2_CellClick", 1);
+                Ui.Type(f, "txtbill_id", "B-03");
+                Ui.Call(f, "btnEdit_Click");
+                Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM tb_detail_check_fund WHERE bill_id = 'B-03'")));
             });
         }
 
@@ -723,7 +766,14 @@ namespace finance_project.Tests
                 Assert.Equal(2500m, po.Rows[0]["money_po"]);
                 Assert.Equal("3100000000001", Db.Scalar("SELECT ref_sub_parties_id FROM po_sub_parties WHERE po_id_dept = '1/2567'"));
 
-                Grid(f, "dgMain", "dgMain_CellClick");
+                Ui.Type(f, "txt_own_po_name", "สมชาย");
+                Grid(f, "dg_showperson", "dg_showperson_CellDoubleClick");
+                Ui.Type(f, "txt_po_object", "ค่าวัสดุกองทุน");
+                Ui.Type(f, "txtMoneyPo", "1000");
+                Ui.Call(f, "btnSave_Click");
+                Assert.Equal(1000m, Db.Scalar("SELECT money_po FROM po_main WHERE po_id_dept = '2/2567'"));
+
+                Grid(f, "dgMain", "dgMain_CellClick", 1);
                 Assert.Equal("1/2567", Ui.Get<Label>(f, "lblPoIdDept").Text);
                 Assert.Equal("ค่าตอบแทนวิทยากรกองทุน", Ui.Get<TextBox>(f, "txt_po_object").Text);
                 Assert.Equal(new[] { "นางสมศรี มีสุข 3100000000001" }, Ui.Get<ListBox>(f, "list_sub_parties").Items.Cast<object>().Select(i => i.ToString()));

@@ -246,6 +246,7 @@ namespace finance_project.Tests
                 Db.Exec("INSERT INTO po_parties (po_id_dept, ref_project_id, ref_budget_id, ref_parties_id, project_activities_id) VALUES ('1/2567', @p, 'A', '1', @a)", "@p", Seed.ProjectId, "@a", Seed.ActivityId);
                 Item("1/2567", Seed.ProjectId, "44121600", "กระดาษ A4", 10, 120);
                 Item("1/2567", Seed.ProjectId, "43202000", "หมึกพิมพ์", 2, 950);
+                Item("1/2567", Seed.ProjectId, "44121600", "แฟ้มเอกสาร", 3, 45);
                 Item("1/2566", "66A01010กกง05", "44121600", "กระดาษปีก่อน", 5, 110);
                 var form = Ui.Show(new frmRptBuy());
                 Choose(form, "67", null);
@@ -266,6 +267,7 @@ namespace finance_project.Tests
                 Assert.NotNull(Row(grid, "กระดาษ A4"));
                 Assert.Null(Row(grid, "วัสดุคอมพิวเตอร์"));
                 Assert.Null(Row(grid, "หมึกพิมพ์"));
+                Assert.Null(Row(grid, "แฟ้มเอกสาร"));
             }));
         }
 

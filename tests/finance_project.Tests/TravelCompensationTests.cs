@@ -385,6 +385,15 @@ namespace finance_project.Tests
                 Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM tb_date_work WHERE sub_parties_id = @s", "@s", Traveller)));
 
                 ClickRow(f, "dgMain", "dgCompen_CellClick", 0);
+                Ui.Call(f, "rdoholliday_Click");
+                PickDates(f, "monthCalendar1", new DateTime(2024, 3, 16), new DateTime(2024, 3, 17));
+                Ui.Call(f, "btnEdit_compen_Click");
+                Assert.Equal("2", Db.Scalar("SELECT type_date FROM compensation WHERE parties_id = @s", "@s", Traveller));
+                days = Db.Table("SELECT date_work, type_date FROM tb_date_work WHERE sub_parties_id = @s ORDER BY date_work", "@s", Traveller);
+                Assert.Equal(new object[] { new DateTime(2024, 3, 16), "2", new DateTime(2024, 3, 17), "2" },
+                    days.Rows.Cast<DataRow>().SelectMany(r => new object[] { Convert.ToDateTime(r["date_work"]), r["type_date"] }).ToArray());
+
+                ClickRow(f, "dgMain", "dgCompen_CellClick", 0);
                 Ui.Call(f, "dataGridView1_CellMouseClick_1", null, new DataGridViewCellMouseEventArgs(3, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM tb_date_work WHERE sub_parties_id = @s", "@s", Traveller)));
                 Assert.True(Ui.Get<Button>(f, "btnDelete").Enabled);
@@ -402,6 +411,8 @@ namespace finance_project.Tests
                 SeedTravel();
                 SeedPo("1/2567", "03", 1680);
                 SeedTrip("1/2567");
+                Row("ref_type_address", "type_add_id = '2'", "INSERT INTO ref_type_address (type_add_id, type_add_name) VALUES ('2', 'บ้านพัก')");
+                Db.Exec("UPDATE tb_detail_journey SET type_add_back = '2' WHERE ref_project_id = @p", "@p", Seed.ProjectId);
                 var f = Ui.Show(new finance_project.frmReport.frmReportJourneyAffair("", "กกง05", ""));
                 Ui.Get<ComboBox>(f, "cboActivity").SelectedValue = "กกง05";
                 Ui.Type(f, "txtPoIdDept", "1/2567");
@@ -411,6 +422,8 @@ namespace finance_project.Tests
                 Assert.Equal(1680.0, rows.Rows[0]["จำนวนเงินที่เบิก"]);
                 Assert.Equal(1200.0, rows.Rows[0]["ค่าห้องพัก"]);
                 Assert.Equal("11 มีนาคม 2567", rows.Rows[0]["วันที่ไป"]);
+                Assert.Equal("สำนักงาน", rows.Rows[0]["เดินทางจาก"]);
+                Assert.Equal("บ้านพัก", rows.Rows[0]["เดินทางกลับ"]);
                 Assert.Equal("นายสมชาย ใจดี", rows.Rows[0]["ผู้ขอเบิก"]);
             });
         }
@@ -702,6 +715,17 @@ namespace finance_project.Tests
                 Assert.Equal("รหัสผู้รับเงินย่อย ถูกบันทึกในชุดเบิกนี้แล้ว ไม่สามารถบันทึกซ้ำกันได้", Ui.Messages[Ui.Messages.Count - 1]);
                 Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM jorney_crown WHERE ref_project_id = @p", "@p", Seed.ProjectId)));
                 Assert.Equal(3, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM tb_date_work WHERE sub_parties_id = @s", "@s", Traveller)));
+
+                // With the list searched for the next traveller's name, the whole PO still counts.
+                Row("tb_sub_partiesNew", "citizen_id = '" + Payee2 + "'", "INSERT INTO tb_sub_partiesNew (citizen_id, prefix_name, fnamethai, lnamethai, status_approve) VALUES ('" + Payee2 + "', 'นาย', 'สมปอง', 'รักดี', '1')");
+                Ui.Type(f, "txt_po_id", "สมปอง");
+                Pick(Payee2);
+                Ui.Call(f, "btnPanel_parties_jorney_Click");
+                Ui.Type(f, "txtAllovance", "240");
+                Ui.Type(f, "txtRent_lodging", "");
+                Ui.Call(f, "btnAdd_jorney_Click");
+                Assert.Equal("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", Ui.Messages[Ui.Messages.Count - 1]);
+                Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM jorney_crown WHERE ref_project_id = @p", "@p", Seed.ProjectId)));
             });
         }
 

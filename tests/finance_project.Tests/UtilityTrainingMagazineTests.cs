@@ -76,8 +76,8 @@ namespace finance_project.Tests
             return form;
         }
 
-        /// <summary>Finds the saved PO by its number, edits its purpose and amount, finds it again and deletes it.</summary>
-        static void FindEditDelete(Form f, string id, string edit)
+        /// <summary>Finds the saved PO by its number, edits its purpose and amount (then runs edited), finds it again and deletes it.</summary>
+        static void FindEditDelete(Form f, string id, string edit, Action edited = null)
         {
             Ui.Type(f, "txt_po_id", id);
             Assert.Equal("ซื้อ", Ui.Get<TextBox>(f, "txtPoObject").Text);
@@ -87,6 +87,7 @@ namespace finance_project.Tests
             DataTable po = Po(id);
             Assert.Equal("แก้ไข", po.Rows[0]["po_object"]);
             Assert.Equal(1500m, Convert.ToDecimal(po.Rows[0]["money_po"]));
+            edited?.Invoke();
 
             Ui.Type(f, "txt_po_id", "");
             Ui.Type(f, "txt_po_id", id);
@@ -149,8 +150,17 @@ namespace finance_project.Tests
                 frmTextPoDetail detail = Application.OpenForms.OfType<frmTextPoDetail>().Single();
                 Assert.Equal(id, Ui.Get<TextBox>(detail, "txtPoIdDept").Text);
 
+                // The PO's inspector, stored by the price-agreement form, stays through an edit.
+                Db.Exec("INSERT INTO po_mid_check (po_id_dept, ref_project_id, ref_budget_id, check_id, type_check_id, project_activities_id) VALUES (@i, @p, 'A', @c, '01', @a)",
+                    "@i", id, "@p", Seed.ProjectId, "@c", Seed.Citizen, "@a", Seed.ActivityId);
                 f = OpenPo(new frmTextPo(U, Seed.Citizen, D, S, "", ""));
-                FindEditDelete(f, id, "btn_edit_Click");
+                FindEditDelete(f, id, "btn_edit_Click", () =>
+                {
+                    DataTable check = Db.Table("SELECT check_id, type_check_id FROM po_mid_check WHERE po_id_dept = @i", "@i", id);
+                    Assert.Equal(1, check.Rows.Count);
+                    Assert.Equal(Seed.Citizen, check.Rows[0]["check_id"]);
+                    Assert.Equal("01", check.Rows[0]["type_check_id"]);
+                });
             });
         }
 
@@ -336,6 +346,27 @@ namespace finance_project.Tests
                 AddPhoneBill(f, "500");
                 Assert.Contains("จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก", Ui.Messages);
                 Assert.Equal(1, Db.Table("SELECT * FROM public_utility").Rows.Count);
+
+                Ui.Call(f, "dgMain_CellClick", f, new DataGridViewCellEventArgs(0, 0));
+                Ui.Type(f, "txtMoney2", "1300");
+                Ui.Messages.Clear();
+                Ui.Call(f, "btnEdit_jorney_Click");
+                Assert.Equal(new[] { "จำนวนเงินรวมมากกว่าจำนวนเงินที่ขอเบิก" }, Ui.Messages);
+                Assert.Equal(800m, Convert.ToDecimal(Db.Scalar("SELECT money_pay FROM public_utility WHERE po_id_dept = '1/2567'")));
+
+                // The line is changed to a mobile number: its service rate is saved with it.
+                Db.Exec("INSERT INTO tb_telephone_number (phone_number, own_phone, position, rates, type_phone) VALUES ('0811111111', 'นายสมชาย ใจดี', 'หัวหน้างาน', '500', '2')");
+                Ui.Call(f, "dgMain_CellClick", f, new DataGridViewCellEventArgs(0, 0));
+                Ui.Get<RadioButton>(f, "radTel2").Checked = true;
+                Ui.Call(f, "cboSelectPhone_Click");
+                Ui.Call(f, "dgPhone_number_CellDoubleClick", f, new DataGridViewCellEventArgs(0, 0));
+                Ui.Type(f, "txtMoney2", "450");
+                Ui.Call(f, "btnEdit_jorney_Click");
+                line = Db.Table("SELECT * FROM public_utility WHERE po_id_dept = '1/2567'");
+                Assert.Equal("0811111111", line.Rows[0]["detail"]);
+                Assert.Equal("โทรศัพท์มือถือ", line.Rows[0]["type_tel"]);
+                Assert.Equal("500", line.Rows[0]["rates"]);
+                Assert.Equal(450m, Convert.ToDecimal(line.Rows[0]["money_pay"]));
 
                 // The utility PO form's detail button opens the same form on its PO.
                 frmPublicUtilityDetail fromPo = Ui.Show(new frmPublicUtilityDetail(U, D, "1/2567", Seed.ProjectId, Seed.Citizen, Seed.ActivityId));
