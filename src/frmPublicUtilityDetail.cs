@@ -303,9 +303,9 @@ namespace finance_project
             try
             {
                 // Cell 0 holds po_id_dept and cell 8 holds project_id, as laid out by ShowPanelPo.
-                string sProjectid = dgPo.CurrentRow.Cells[0].Value.ToString();
-                string sPoid = dgPo.CurrentRow.Cells[8].Value.ToString();
-                CurrentDgPo(sPoid, sProjectid);
+                string sPoid = dgPo.CurrentRow.Cells[0].Value.ToString();
+                string sProjectid = dgPo.CurrentRow.Cells[8].Value.ToString();
+                CurrentDgPo(sProjectid, sPoid);
             }
             catch
             {
@@ -694,9 +694,9 @@ namespace finance_project
                 try
                 {
                     // Enter on the picker grid selects the current row, as a double-click does.
-                    string sProjectid = dgPo.CurrentRow.Cells[0].Value.ToString();
-                    string sPoid = dgPo.CurrentRow.Cells[8].Value.ToString();
-                    CurrentDgPo(sPoid, sProjectid);
+                    string sPoid = dgPo.CurrentRow.Cells[0].Value.ToString();
+                    string sProjectid = dgPo.CurrentRow.Cells[8].Value.ToString();
+                    CurrentDgPo(sProjectid, sPoid);
                 }
                 catch
                 {
