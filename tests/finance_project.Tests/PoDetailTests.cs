@@ -288,7 +288,7 @@ namespace finance_project.Tests
             });
         }
 
-        /// <summary>The Crystal issue's print job: PD2 of a PO from its menu, through its form, to the viewer.</summary>
+        /// <summary>A print job: PD2 of a PO from its menu, through its form, to the viewer.</summary>
         [Fact]
         public void ReportPd2FromMenuShowsOrderLinesOfPickedPo()
         {
