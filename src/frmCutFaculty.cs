@@ -101,7 +101,7 @@ namespace finance_project
             sb.Append(" AND po_main.ref_budget = @ref_budget");
             List<SqlParameter> parameters = new List<SqlParameter>();
             // A null login is sent as an empty string rather than as a missing parameter value.
-            parameters.Add(new SqlParameter("@citizen_id", (object)id_login ?? ""));
+            parameters.Add(new SqlParameter("@citizen_id", id_login ?? ""));
             parameters.Add(new SqlParameter("@yr_id", Convert.ToString(cboYear.GetYearValue) ?? ""));
             parameters.Add(new SqlParameter("@ref_budget", Convert.ToString(cbo_budget.GetBudgetType) ?? ""));
             // An empty keyword adds no filter. Otherwise it is a prefix match on the set code, so
@@ -266,7 +266,7 @@ namespace finance_project
             sb.Append(" AND tb_account_project.citizen_id = @citizen_id");
             sb.Append(" AND project_main.yr_id = @yr_id");
             ShowData(sb.ToString(),
-                new SqlParameter("@citizen_id", (object)id_login ?? ""),
+                new SqlParameter("@citizen_id", id_login ?? ""),
                 new SqlParameter("@yr_id", Convert.ToString(cboYear.GetYearValue) ?? ""));
         }
 

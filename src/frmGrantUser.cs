@@ -102,7 +102,7 @@ namespace finance_project
             sb.Append(" WHERE tb_account_project.citizen_id = @citizen_id");
             sb.Append(" ORDER BY tb_account_project.project_id, tb_account_project.project_activities_id");
             SqlCommand cmd = new SqlCommand(sb.ToString(), conn.dbcon);
-            cmd.Parameters.AddWithValue("@citizen_id", (object)citizen_id_edit ?? "");
+            cmd.Parameters.AddWithValue("@citizen_id", citizen_id_edit ?? "");
             SqlDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
@@ -220,7 +220,7 @@ namespace finance_project
             sb.Append("SELECT COUNT(project_id) FROM tb_account_project WHERE citizen_id = @citizen_id AND project_id = @project_id");
             sb.Append(" AND ISNULL(project_activities_id, '') = @project_activities_id");
             cmdCheck = new SqlCommand(sb.ToString(), conn.dbcon);
-            cmdCheck.Parameters.AddWithValue("@citizen_id", (object)citizen_id_edit ?? "");
+            cmdCheck.Parameters.AddWithValue("@citizen_id", citizen_id_edit ?? "");
             cmdCheck.Parameters.AddWithValue("@project_id", txtProject_id.Text.Trim());
             cmdCheck.Parameters.AddWithValue("@project_activities_id", txtProject_activities_id.Text.Trim());
             if (Convert.ToInt32(cmdCheck.ExecuteScalar()) > 0)
@@ -238,7 +238,7 @@ namespace finance_project
                 sb.Append("INSERT INTO tb_account_project(citizen_id, project_id, project_activities_id, account_type, status_show, status_use)");
                 sb.Append(" VALUES(@citizen_id, @project_id, @project_activities_id, @account_type, @status_show, @status_use)");
                 SqlCommand cmd = new SqlCommand(sb.ToString(), conn.dbcon);
-                cmd.Parameters.AddWithValue("@citizen_id", (object)citizen_id_edit ?? "");
+                cmd.Parameters.AddWithValue("@citizen_id", citizen_id_edit ?? "");
                 cmd.Parameters.AddWithValue("@project_id", txtProject_id.Text.Trim());
                 cmd.Parameters.AddWithValue("@project_activities_id", txtProject_activities_id.Text.Trim());
                 cmd.Parameters.AddWithValue("@account_type", cboAccount_type.Text);
@@ -281,7 +281,7 @@ namespace finance_project
                 sb.Append("DELETE FROM tb_account_project WHERE citizen_id = @citizen_id AND project_id = @project_id");
                 sb.Append(" AND ISNULL(project_activities_id, '') = @project_activities_id");
                 SqlCommand cmd = new SqlCommand(sb.ToString(), conn.dbcon);
-                cmd.Parameters.AddWithValue("@citizen_id", (object)citizen_id_edit ?? "");
+                cmd.Parameters.AddWithValue("@citizen_id", citizen_id_edit ?? "");
                 cmd.Parameters.AddWithValue("@project_id", project_id);
                 cmd.Parameters.AddWithValue("@project_activities_id", project_activities_id);
                 if (cmd.ExecuteNonQuery() > 0)

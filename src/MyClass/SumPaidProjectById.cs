@@ -34,7 +34,7 @@ namespace finance_project.MyClass
             sb.Append(" SELECT SUM(money_po) AS money1 FROM po_main");
             sb.Append(" WHERE project_activities_id = @project_id");
             sb.Append(" AND (status_work_id = '8')");
-            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", (object)project_id ?? ""));
+            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", project_id ?? ""));
             // SUM over no matching rows yields NULL, which arrives as an empty string and is taken
             // as 0.
             if (value.ToString() == "")
@@ -54,7 +54,7 @@ namespace finance_project.MyClass
             sb.Remove(0, sb.Length);
             sb.Append("SELECT SUM(money_po) AS money1 FROM po_main");
             sb.Append(" WHERE project_activities_id = @project_id");
-            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", (object)project_id ?? ""));
+            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", project_id ?? ""));
             if (value.ToString() == "")
             {
                 this.money_paid_dept = 0.00;
@@ -81,7 +81,7 @@ namespace finance_project.MyClass
             // those numbered below po_id_2.
             sb.Append(" OR project_activities_id = @project_id");
             sb.Append(" AND po_id_dept IS NULL");
-            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", (object)project_id ?? ""));
+            object value = mData.ExcuteByScalar(sb.ToString(), new SqlParameter("@project_id", project_id ?? ""));
             if (value.ToString() == "")
             {
                 return 0.00;
