@@ -846,7 +846,6 @@ namespace finance_project
                             int aiPoIdx = AutoPoIdDept(ProjectID);
                             String po_id_deptx = aiPoIdx.ToString() + "/25" + ProjectID.Substring(0, 2);
                             tr = conn.dbcon.BeginTransaction();
-                            bool committed = false;
                             try
                             {
                                 int result1 = 0; int result2 = 0; int result3 = 0; int result4 = 0;
@@ -944,7 +943,6 @@ namespace finance_project
                                 if ((result1 > 0) && (result2 >= 0) && (result3 >= 0) && (result4>=0) && result4x>0)
                                 {
                                     tr.Commit();
-                                    committed = true;
                                     String KeepPoIdDept = lblPoIdDept.Text;
                                     String KeepProjectID = ProjectID;
                                     lblPoIdDept.Text = po_id_deptx;
@@ -981,7 +979,7 @@ namespace finance_project
                             }
                             catch (Exception ex)
                             {
-                                if (committed)
+                                if (tr.Connection == null)
                                 {
                                     MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }

@@ -931,7 +931,6 @@ namespace finance_project
                             int myKeyID = AutoPoIdDept(ProjectID);
                             string poiddept = myKeyID + "/25" + ProjectID.Substring(0, 2);
                             tr = conn.dbcon.BeginTransaction();
-                            bool committed = false;
                             try
                             {
                                 int SavePoMain = 0, SaveSubParties = 0, SavePartiesID = 0, SaveCutter = 0;
@@ -1053,7 +1052,6 @@ namespace finance_project
                                 if (SavePoMain > 0 && SaveSubParties >= 0 && SavePartiesID >= 0 && SaveCutter >= 0 && storePoID > 0)
                                 {
                                     tr.Commit();
-                                    committed = true;
                                     var bb = lblPoIdDept.Text;
                                     var savedProjectID = ProjectID;
                                     lblPoIdDept.Text = poiddept;
@@ -1095,7 +1093,7 @@ namespace finance_project
                             }
                             catch (Exception ae)
                             {
-                                if (committed)
+                                if (tr.Connection == null)
                                 {
                                     MessageBox.Show(ae.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
