@@ -157,12 +157,11 @@ namespace finance_project
             }
             finally
             {
+                // The reader is closed before any other command runs, since a SqlConnection allows one
+                // open reader at a time unless multiple active result sets are enabled.
                 dr.Close();
             }
             dgJorney_po.DataSource = dtPanel_po;
-            // The reader is closed before any other command runs, since a SqlConnection allows one
-            // open reader at a time unless multiple active result sets are enabled.
-            dr.Close();
             
             MyClass.MyStyle ms = new MyClass.MyStyle();
             ms.SetDataGridView(dgJorney_po);

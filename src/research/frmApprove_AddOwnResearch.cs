@@ -171,10 +171,6 @@ namespace finance_project.research
                 Cursor = Cursors.Default;
                 dr.Close();
             }
-            Cursor = Cursors.Default;
-
-
-            dr.Close();
 
             dgMain.DataSource = dt_Detail;
 

@@ -306,7 +306,6 @@ namespace finance_project.research
             }
             if (dbSumTotal != 0) lbltotal_money_compen.Text = dbSumTotal.ToString("#,##0.00");
             else lbltotal_money_compen.Text = "0.00";
-            dr.Close();
             dgMain.DataSource = dtCompen;
             MyStyle style = new MyStyle();
             style.SetDataGridView(dgMain);

@@ -757,7 +757,6 @@ namespace finance_project.research
             {
                 this.lbltotal_money_compen.Text = "0.00";
             }
-            dr.Close();
 
             this.dgMain.DataSource = dtPo_res;
 
