@@ -676,6 +676,7 @@ CREATE TABLE tb_borrowconfirm (
 GO
 
 CREATE TABLE tb_cerbook_fund (
+    id_cerbook int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     po_id_dept nvarchar(20) NULL,
     project_id nvarchar(20) NULL,
     id_detail_fund int NULL,
@@ -690,6 +691,7 @@ CREATE TABLE tb_cerbook_fund (
 GO
 
 CREATE TABLE tb_certific_fund (
+    id_certific int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     po_id_dept nvarchar(20) NULL,
     project_id nvarchar(20) NULL,
     id_detail_fund int NULL,

@@ -420,10 +420,11 @@ namespace finance_project.Fundpo
             dtTmp.Columns.Add(new DataColumn("จำนวนเงิน", typeof(double)));
 
             dtTmp.Columns.Add(new DataColumn("id_detail_fund", typeof(string)));
+            dtTmp.Columns.Add(new DataColumn("id_cerbook", typeof(string)));
 
             sb.Remove(0, sb.Length);
             sb.Append(" SELECT tb_cerbook_fund.po_id_dept,tb_cerbook_fund.project_id,tb_cerbook_fund.detail_bookcer");
-            sb.Append(",tb_cerbook_fund.id_detail_fund,tb_cerbook_fund.money_bookcer");
+            sb.Append(",tb_cerbook_fund.id_detail_fund,tb_cerbook_fund.money_bookcer,tb_cerbook_fund.id_cerbook");
             sb.Append(" FROM tb_cerbook_fund ");
             sb.Append(" WHERE (tb_cerbook_fund.po_id_dept = @po_id_dept) AND (tb_cerbook_fund.id_detail_fund = @id_detail_fund)");
             sb.Append(" ORDER BY id_detail_fund");
@@ -441,6 +442,7 @@ namespace finance_project.Fundpo
                 double dSum = Convert.ToDouble(rs["money_bookcer"]);
                 dr[3] = dSum.ToString("#,##0.00");
                 dr[4] = rs["id_detail_fund"].ToString();
+                dr[5] = rs["id_cerbook"].ToString();
 
                 dtTmp.Rows.Add(dr);
             }
@@ -458,6 +460,7 @@ namespace finance_project.Fundpo
             dgMain2.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             dgMain2.Columns[4].Visible = false;
+            dgMain2.Columns[5].Visible = false;
             dgMain2.Columns[0].Frozen = true;
 
             this.Cursor = Cursors.Default;
@@ -593,17 +596,17 @@ namespace finance_project.Fundpo
         {
             try
             {
-                // The first matching certification of the item is loaded into the fields below.
-                id_del_check = dgMain2.CurrentRow.Cells[4].Value.ToString();
+                // The clicked certification is loaded into the fields below.
+                id_del_check = dgMain2.CurrentRow.Cells[5].Value.ToString();
 
                 sb.Remove(0, sb.Length);
                 sb.Append(" SELECT tb_cerbook_fund.id_detail_fund,tb_cerbook_fund.detail_bookcer,tb_cerbook_fund.num_bookcer,tb_cerbook_fund.location");
                 sb.Append(",tb_cerbook_fund.note,tb_cerbook_fund.date_start,tb_cerbook_fund.date_stop,tb_cerbook_fund.money_bookcer");
                 sb.Append(" FROM tb_cerbook_fund ");
-                sb.Append(" WHERE (tb_cerbook_fund.id_detail_fund = @id_detail_fund)");
+                sb.Append(" WHERE (tb_cerbook_fund.id_cerbook = @id_cerbook)");
                 DataTable dtTmp2 = new DataTable();
                 SqlDataAdapter da = new SqlDataAdapter(sb.ToString(), conn.dbcon);
-                da.SelectCommand.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@id_cerbook", id_del_check ?? "");
                 da.Fill(dtTmp2);
 
                 txtDetail_book.Text = dtTmp2.Rows[0]["detail_bookcer"].ToString();
@@ -653,11 +656,8 @@ namespace finance_project.Fundpo
                     sb.Append(" detail_bookcer = @detail_bookcer,num_bookcer = @num_bookcer,note = @note");
                     sb.Append(", date_start = @date_start,date_stop = @date_stop,money_bookcer = @money_bookcer");
                     sb.Append(",location = @location");
-                    // This updates every tb_cerbook_fund row whose id_detail_fund matches.
-                    // id_del_check holds the item id from hidden cell 4 of dgMain2, not the id of
-                    // one certification row, so all certifications of the chosen item get the same
-                    // values.
-                    sb.Append(" WHERE id_detail_fund = @id_detail_fund");
+                    // id_del_check holds the id of the certification clicked in dgMain2.
+                    sb.Append(" WHERE id_cerbook = @id_cerbook");
 
                     SqlCommand cmd = new SqlCommand();
                     cmd.CommandText = sb.ToString();
@@ -671,7 +671,7 @@ namespace finance_project.Fundpo
                     cmd.Parameters.AddWithValue("@date_stop", mskDate_stop.Text);
                     cmd.Parameters.AddWithValue("@money_bookcer", txtMoneyBook.Text);
                     cmd.Parameters.AddWithValue("@location", txtLocation.Text);
-                    cmd.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                    cmd.Parameters.AddWithValue("@id_cerbook", id_del_check ?? "");
 
                     iUpdate = cmd.ExecuteNonQuery();
 
@@ -709,11 +709,11 @@ namespace finance_project.Fundpo
             {
                 try
                 {
-                    // Like the update, this removes every certification row of the chosen item. It
-                    // runs outside a transaction, and the returned row count is not checked.
-                    string sDelete = "DELETE FROM tb_cerbook_fund WHERE tb_cerbook_fund.id_detail_fund = @id_detail_fund";
+                    // Like the update, this removes the clicked certification only. It runs
+                    // outside a transaction, and the returned row count is not checked.
+                    string sDelete = "DELETE FROM tb_cerbook_fund WHERE tb_cerbook_fund.id_cerbook = @id_cerbook";
                     SqlCommand cmd = new SqlCommand(sDelete, conn.dbcon);
-                    cmd.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                    cmd.Parameters.AddWithValue("@id_cerbook", id_del_check ?? "");
                     int result = cmd.ExecuteNonQuery();
 
                     // The grid refresh still uses lblId_detail_fund, which the delete leaves

@@ -543,7 +543,7 @@ namespace finance_project.Fundpo
 
         /// <summary>
         /// Lists certificates for the current set and item, using lblPoIdDept and
-        /// lblId_detail_fund. Hidden cell 5 carries id_detail_fund for dgMain2_CellClick. name_pay
+        /// lblId_detail_fund. Hidden cell 6 carries id_certific for dgMain2_CellClick. name_pay
         /// and position are fetched but not shown.
         /// </summary>
         private void ShowDataCertific()
@@ -555,10 +555,11 @@ namespace finance_project.Fundpo
             dtShow.Columns.Add(new DataColumn("รายละเอียด", typeof(string)));
             dtShow.Columns.Add(new DataColumn("จำนวนเงิน", typeof(double)));
             dtShow.Columns.Add(new DataColumn("id_detail_fund", typeof(string)));
+            dtShow.Columns.Add(new DataColumn("id_certific", typeof(string)));
 
             sb.Remove(0, sb.Length);
             sb.Append(" SELECT tb_certific_fund.po_id_dept,tb_certific_fund.project_id,tb_certific_fund.name_pay,tb_certific_fund.position");
-            sb.Append(",tb_certific_fund.id_detail_fund,tb_certific_fund.cer_date,tb_certific_fund.cer_detail,tb_certific_fund.money_bill");
+            sb.Append(",tb_certific_fund.id_detail_fund,tb_certific_fund.cer_date,tb_certific_fund.cer_detail,tb_certific_fund.money_bill,tb_certific_fund.id_certific");
             sb.Append(" FROM tb_certific_fund ");
             sb.Append(" WHERE (tb_certific_fund.po_id_dept = @po_id_dept) AND (tb_certific_fund.id_detail_fund = @id_detail_fund)");
             sb.Append(" ORDER BY id_detail_fund");
@@ -577,6 +578,7 @@ namespace finance_project.Fundpo
                 double mNum = Convert.ToDouble(dr["money_bill"]);
                 Row1[4] = mNum.ToString("#,##0.00");
                 Row1[5] = dr["id_detail_fund"].ToString();
+                Row1[6] = dr["id_certific"].ToString();
                 dtShow.Rows.Add(Row1);
 
             }
@@ -592,6 +594,7 @@ namespace finance_project.Fundpo
             dgMain2.Columns[3].Width = 380;
             dgMain2.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgMain2.Columns[5].Visible = false;
+            dgMain2.Columns[6].Visible = false;
             dgMain2.Columns[0].Frozen = true;
 
             this.Cursor = Cursors.Default;
@@ -626,25 +629,24 @@ namespace finance_project.Fundpo
         }
 
         /// <summary>
-        /// The lookup is by id_detail_fund only, and the form shows Rows[0] of the result.
-        /// id_del_check is keyed on the item, not on a single certificate. The edit and delete that
-        /// follow therefore act on every certificate row stored under that item.
+        /// id_del_check is keyed on the clicked certificate, which the edit and delete that follow
+        /// act on.
         /// </summary>
         private void dgMain2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                id_del_check = dgMain2.CurrentRow.Cells[5].Value.ToString();
+                id_del_check = dgMain2.CurrentRow.Cells[6].Value.ToString();
 
                 sb.Remove(0, sb.Length);
                 sb.Append(" SELECT tb_certific_fund.po_id_dept,tb_certific_fund.project_id,tb_certific_fund.name_pay,tb_certific_fund.position");
                 sb.Append(",tb_certific_fund.id_detail_fund,tb_certific_fund.cer_date,tb_certific_fund.cer_detail,tb_certific_fund.money_bill");
                 sb.Append(" FROM tb_certific_fund ");
-                sb.Append(" WHERE (tb_certific_fund.id_detail_fund = @id_detail_fund)");
+                sb.Append(" WHERE (tb_certific_fund.id_certific = @id_certific)");
 
                 DataTable dt = new DataTable();
                 SqlDataAdapter da = new SqlDataAdapter(sb.ToString(), conn.dbcon);
-                da.SelectCommand.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@id_certific", id_del_check ?? "");
                 da.Fill(dt);
 
                 txtNote.Text = dt.Rows[0]["cer_detail"].ToString();
@@ -692,7 +694,7 @@ namespace finance_project.Fundpo
                     sb.Append(" cer_date = @cer_date");
                     sb.Append(", cer_detail = @cer_detail,money_bill = @money_bill,name_pay = @name_pay");
                     sb.Append(",position = @position");
-                    sb.Append(" WHERE id_detail_fund = @id_detail_fund");
+                    sb.Append(" WHERE id_certific = @id_certific");
 
                     SqlCommand cmd;
                     cmd = new SqlCommand();
@@ -705,7 +707,7 @@ namespace finance_project.Fundpo
                     cmd.Parameters.AddWithValue("@money_bill", txtMoneyBook.Text);
                     cmd.Parameters.AddWithValue("@name_pay", txtAgreePo.Text);
                     cmd.Parameters.AddWithValue("@position", txtAgreePosition.Text);
-                    cmd.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                    cmd.Parameters.AddWithValue("@id_certific", id_del_check ?? "");
                     result = cmd.ExecuteNonQuery();
 
                     // ExecuteNonQuery returns the number of rows changed for an UPDATE. This
@@ -746,9 +748,9 @@ namespace finance_project.Fundpo
             {
                 try
                 {
-                    string strDel = "DELETE FROM tb_certific_fund WHERE id_detail_fund = @id_detail_fund";
+                    string strDel = "DELETE FROM tb_certific_fund WHERE id_certific = @id_certific";
                     SqlCommand cmd = new SqlCommand(strDel, conn.dbcon);
-                    cmd.Parameters.AddWithValue("@id_detail_fund", id_del_check ?? "");
+                    cmd.Parameters.AddWithValue("@id_certific", id_del_check ?? "");
                     int nResult = cmd.ExecuteNonQuery();
                     // After the delete, the item grid is refreshed, not dgMain2.
                     ShowData();
