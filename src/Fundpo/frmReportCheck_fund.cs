@@ -55,9 +55,9 @@ namespace finance_project.Fundpo
             sb.Append(" INNER JOIN tb_check_fund ON tb_detail_fund.po_id_dept = tb_check_fund.po_id_dept ");
             sb.Append(" AND tb_detail_fund.project_id = tb_check_fund.project_id AND tb_detail_fund.id_detail_fund = tb_check_fund.id_detail_fund");
             sb.Append(" ON tb_person.CITIZEN_ID = tb_check_fund.citizen_id INNER JOIN tb_prefix ON tb_person.PREFIX_ID = tb_prefix.PREFIX_ID ");
-            // Parties are matched by order only, not by item. Each check row appears once for
-            // every party linked to the order.
+            // The party is the one stored on the check row, so each check row appears once.
             sb.Append(" ON po_parties.po_id_dept = tb_detail_check_fund.po_id_dept AND po_parties.ref_project_id = tb_detail_check_fund.project_id ");
+            sb.Append(" AND po_parties.ref_parties_id = tb_detail_check_fund.parties_id ");
             // Outer join, so a check with an unknown type still prints, with an empty type name.
             sb.Append(" LEFT OUTER JOIN type_check ON tb_check_fund.type_check_id = type_check.type_check_id ");
             sb.Append(" WHERE (tb_detail_check_fund.project_id = '" + (ProjectID ?? "").Replace("'", "''") + "') AND (tb_detail_check_fund.po_id_dept = '" + (PoIdDept ?? "").Replace("'", "''") + "')");

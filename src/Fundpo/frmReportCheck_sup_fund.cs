@@ -68,6 +68,8 @@ namespace finance_project.Fundpo
             Formu.Append(" ON tb_check_sup_fund.po_id_dept = tb_detail_fund.po_id_dept AND tb_check_sup_fund.project_id = tb_detail_fund.project_id ");
             Formu.Append(" AND tb_check_sup_fund.id_detail_fund = tb_detail_fund.id_detail_fund ON tb_person.CITIZEN_ID = tb_check_sup_fund.citizen_id ");
             Formu.Append(" ON po_parties.po_id_dept = tb_check_sup_fund.po_id_dept AND po_parties.ref_project_id = tb_check_sup_fund.project_id ");
+            // The party is the one stored on the check row, so each check row appears once.
+            Formu.Append(" AND po_parties.ref_parties_id = tb_detail_check_fund.parties_id ");
             Formu.Append(" INNER JOIN tb_parties ON po_parties.ref_parties_id = tb_parties.parties_id");
 
             Formu.Append(" WHERE (tb_detail_check_fund.project_id = '" + SqlText(ProjectID) + "') AND (tb_detail_check_fund.po_id_dept = '" + SqlText(PoIdDept) + "')");
