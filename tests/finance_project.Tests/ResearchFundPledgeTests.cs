@@ -644,6 +644,9 @@ namespace finance_project.Tests
                 Assert.Equal(Seed.Citizen, Db.Scalar("SELECT citizen_id FROM tb_check_sup_fund"));
 
                 Grid(f, "dgMain2", "dgMain2_CellClick");
+                // A second vendor of the order does not repeat the check row.
+                Db.Exec("INSERT INTO tb_parties (parties_id, parties_name, status_approve) VALUES ('1000000002', 'ร้านถ่ายเอกสาร', '1')");
+                Db.Exec("INSERT INTO po_parties (po_id_dept, ref_project_id, ref_parties_id) SELECT po_id_dept, ref_project_id, '1000000002' FROM po_parties");
                 Ui.Call(f, "btnPrint_check_Click");
                 DataTable committee = ViewerData(Opened<frmReportCheck_fund>());
                 Assert.Single(committee.Rows);
@@ -697,6 +700,23 @@ namespace finance_project.Tests
                 Assert.Equal("นายสมชาย ใจดี", rows.Rows[0]["ผู้ขอเบิก"]);
                 Assert.Equal(250.0, rows.Rows[0]["money_bill"]);
 
+                // A second certificate of the item is picked, edited and deleted on its own.
+                PickPerson();
+                Ui.Call(cer, "btnAgreePo_Click");
+                Ui.Type(cer, "txtAgreePosition", "นักวิชาการเงิน");
+                Ui.Type(cer, "mskDate_bill", "08/03/2567");
+                Ui.Type(cer, "txtNote", "ค่าที่พัก");
+                Ui.Type(cer, "txtMoneyBook", "400");
+                Ui.Call(cer, "btnSave_Click");
+                Grid(cer, "dgMain2", "dgMain2_CellClick", 1);
+                Assert.Equal("ค่าที่พัก", Ui.Get<TextBox>(cer, "txtNote").Text);
+                Ui.Type(cer, "txtMoneyBook", "450");
+                Ui.Call(cer, "btnEdit_Click");
+                Assert.Equal(250m, Db.Scalar("SELECT money_bill FROM tb_certific_fund WHERE cer_detail = 'ค่าพาหนะ'"));
+                Assert.Equal(450m, Db.Scalar("SELECT money_bill FROM tb_certific_fund WHERE cer_detail = 'ค่าที่พัก'"));
+                Ui.Call(cer, "btnDelete_Click");
+                Assert.Equal("ค่าพาหนะ", Db.Scalar("SELECT cer_detail FROM tb_certific_fund"));
+
                 Ui.Call(check, "button3_Click");
                 frmPrintBookCer_fund book = Opened<frmPrintBookCer_fund>();
                 Grid(book, "dgMain", "dgMain_CellClick");
@@ -714,6 +734,23 @@ namespace finance_project.Tests
                 Assert.Single(rows.Rows);
                 Assert.Equal("ค่าเช่าห้องประชุม", rows.Rows[0]["detail_bookcer"]);
                 Assert.Equal(1200.0, rows.Rows[0]["money_po"]);
+
+                Ui.Type(book, "txtDetail_book", "ค่าอาหารว่าง");
+                Ui.Type(book, "txtNum_book", "2");
+                Ui.Type(book, "txtForpay", "ประชุมกองทุน");
+                Ui.Type(book, "mskDate_start", "10/03/2567");
+                Ui.Type(book, "mskDate_stop", "10/03/2567");
+                Ui.Type(book, "txtLocation", "ห้องประชุม 1");
+                Ui.Type(book, "txtMoneyBook", "300");
+                Ui.Call(book, "btnSave_Click");
+                Grid(book, "dgMain2", "dgMain2_CellClick", 1);
+                Assert.Equal("ค่าอาหารว่าง", Ui.Get<TextBox>(book, "txtDetail_book").Text);
+                Ui.Type(book, "txtMoneyBook", "350");
+                Ui.Call(book, "btnEdit_Click");
+                Assert.Equal(1200m, Db.Scalar("SELECT money_bookcer FROM tb_cerbook_fund WHERE num_bookcer = '1'"));
+                Assert.Equal(350m, Db.Scalar("SELECT money_bookcer FROM tb_cerbook_fund WHERE num_bookcer = '2'"));
+                Ui.Call(book, "btnDelete_Click");
+                Assert.Equal("1", Db.Scalar("SELECT num_bookcer FROM tb_cerbook_fund"));
             });
         }
 
