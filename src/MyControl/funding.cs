@@ -23,11 +23,11 @@ namespace finance_project.MyControl
 
             strSQLa = "SELECT funding_id, funding_name FROM type_research_funding ORDER BY funding_id ASC";
             tbListName = mData.SelectByDataTable(strSQLa);
-            // Setting DataSource can raise SelectedIndexChanged before ValueMember is set. A
-            // handler running then sees the row object in SelectedValue, not funding_id.
-            cbofunding.DataSource = tbListName;
+            // ValueMember is set before DataSource, which raises SelectedIndexChanged, so a
+            // handler running then sees funding_id in SelectedValue.
             this.cbofunding.ValueMember = "funding_id";
             this.cbofunding.DisplayMember = "funding_name";
+            cbofunding.DataSource = tbListName;
 
         }
 
