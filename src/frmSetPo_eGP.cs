@@ -162,6 +162,7 @@ namespace finance_project
             txtMoneyOnhand.Text = 
             (Convert.ToDouble(txtMoneyProject.Text) - Convert.ToDouble(txtMoneyPaid.Text)).ToString("#,##0.##");
             mskDateApprove.Text = sPe.ApproveDate;
+            AgreeID = sPe.AgreePo;
             //--set_txt_Approve--//
             if (sPe.ApprovePc == "")
             {
@@ -224,7 +225,7 @@ namespace finance_project
                 // each query is built.
                 sb.Remove(0, sb.Length);
                 sb.Append("UPDATE po_main SET ");
-                // AgreeID is assigned only in Load, so this always writes an empty agree_po.
+                // AgreeID is the agree_po loaded with the PO, so printing keeps it.
                 sb.Append(" approve_pc = '" + SqlText(ApproveID) + "', agree_po = '" + SqlText(AgreeID) + "',approve_date = '" + SqlText(mskDateApprove.Text) + "'");
                 sb.Append(" WHERE project_id = '" + SqlText(project_id) + "'");
                 sb.Append(" AND po_id_dept = '" + SqlText(po_id_dept) + "'");

@@ -405,6 +405,7 @@ namespace finance_project.Tests
             Ui.Run(() =>
             {
                 SeedPo();
+                Db.Exec("UPDATE po_main SET agree_po = @c WHERE po_id_dept = @n", "@c", Seed.Citizen, "@n", Po);
                 frmMain main = Main();
                 Ui.Call(main, "menuSetPoeGP_Click");
                 Form set = main.ActiveMdiChild;
@@ -421,6 +422,7 @@ namespace finance_project.Tests
                 Ui.Call(set, "btnApprovePo_Click");
                 Ui.Call(set, "btnPrint_Click");
                 Assert.Equal("20/03/2567", PoRow()["approve_date"]);
+                Assert.Equal(Seed.Citizen, PoRow()["agree_po"]);
                 DataTable rows = Viewer(Open<frmReport.frmReportPoeGP>());
                 Assert.Equal(1, rows.Rows.Count);
                 Assert.Equal("PD-67-01", rows.Rows[0]["bookpd_egp"]);
