@@ -458,9 +458,12 @@ namespace finance_project
                             {
                                 tr.Commit();
                                 // Date rows are written only after the jorney_crown insert has
-                                // committed, and outside that transaction.
-                                ADDTBWORK();
-                                MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                // committed, and outside that transaction. A failed date insert
+                                // is reported instead of success.
+                                if (ADDTBWORK())
+                                    MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                else
+                                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 // The grid is refreshed before ClearData so the ClearSelection in
                                 // it applies to the new rows.
                                 show_jorney();
@@ -658,8 +661,10 @@ namespace finance_project
                                 // then the grid's dates are inserted again. Both steps run after
                                 // the commit, each with its own handling.
                                 DELETEROWTBWORK(lblPoIdDept.Text, lblProject_Id.Text, lblSubPartiesID.Text, "", "ALL");
-                                ADDTBWORK();
-                                MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                if (ADDTBWORK())
+                                    MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                else
+                                    MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 MoneyEdit = 0;
                                 show_jorney();
                                 ClearData();

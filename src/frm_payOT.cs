@@ -562,9 +562,11 @@ namespace finance_project
                             {
                                 tr.Commit();
                                 // The dates are written after the commit, outside this
-                                // transaction.
-                                ADDTBWORK();
-                                MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                // transaction. A failed date insert is reported instead of success.
+                                if (ADDTBWORK())
+                                    MessageBox.Show("บันทึกข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                else
+                                    MessageBox.Show("ไม่สามารถบันทึกข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 showCompan();
                                 ClearData();
                             }
@@ -703,8 +705,10 @@ namespace finance_project
                                 // grid's dates are inserted again. The UPDATE above sets
                                 // type_date to the checked day type.
                                 DELETEROWTBWORK(lblPoIdDept.Text, lblProject_Id.Text, tp, lblSubPartiesID.Text, "", "ALL", TypeDateEdit);
-                                ADDTBWORK();
-                                MessageBox.Show("แก้ไขข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                if (ADDTBWORK())
+                                    MessageBox.Show("แก้ไขข้อมูลเรียบร้อยแล้ว", "ผลการทำงาน", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                else
+                                    MessageBox.Show("ไม่สามารถแก้ไขข้อมูลได้", "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 IdDel = "";
                                 MoneyEdit = 0;
                                 showCompan();
