@@ -782,11 +782,11 @@ namespace finance_project
                             }
                             else
                             {
-                                // Months 10 to 12 take this branch, and the loop counts from 11.
-                                // For "12" the list is IN('10', '11'). For "11" and "10" the loop
-                                // body never runs and the list is just IN('10').
-                                sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN('10'");
-                                for (int m = 11; m < month_int; m++)
+                                // Months 10 to 12 take this branch, and the loop counts from 10.
+                                // For "12" the list is IN('', '10', '11'). For "10" the loop body
+                                // never runs and the list IN('') matches no month.
+                                sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN(''");
+                                for (int m = 10; m < month_int; m++)
                                 {
                                     sb.Append(", '" + m + "'");
                                 }
@@ -936,8 +936,8 @@ namespace finance_project
                                             }
                                             else
                                             {
-                                                sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN('10'");
-                                                for (int j = 11; j < month_int; j++)
+                                                sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN(''");
+                                                for (int j = 10; j < month_int; j++)
                                                 {
                                                     sb.Append(", '" + j + "'");
                                                 }
@@ -1103,8 +1103,8 @@ namespace finance_project
                     }
                     else 
                     {
-                        sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN('10'");
-                        for (int j = 11; j < month_int; j++)
+                        sb.Append(" AND SUBSTRING(po_cutter2.date_cutter, 4, 2) IN(''");
+                        for (int j = 10; j < month_int; j++)
                         {
                             sb.Append(", '" + j + "'");
                         }

@@ -410,6 +410,18 @@ namespace finance_project.Tests
                 Assert.Equal("200.00", Text(grid, "งบลงทุน", "เบิกจ่ายแล้ว"));
                 Assert.Equal("200.00", Text(grid, "- รายจ่าย310", "เบิกจ่ายแล้ว"));
                 Assert.Equal("48,800.00", Text(grid, "- รายจ่าย310", "ยอดคงเหลือ"));
+
+                // October opens the fiscal year: its own cuts are month payments, not earlier ones.
+                Cut(Seed.ProjectId, "310", 300m, "15/10/2567");
+                form = Ui.Show(new frm_result_money("กกง", "กกง05", Seed.Citizen));
+                Ui.Get<ComboBox>(form, "cboYR").SelectedValue = "67";
+                Ui.Get<BudgetControl>(form, "cbo_budget").SetBudgetType("A", "งบแผ่นดิน");
+                Ui.Get<MonthControl>(form, "cboMonth").SetMonthType("10");
+                Ui.Call(form, "btnOK_Click");
+                grid = Ui.Get<DataGridView>(form, "dg_result");
+                Assert.Equal("50,000.00", Text(grid, "งบลงทุน", "งบประมาณที่ได้รับ"));
+                Assert.Equal("300.00", Text(grid, "- รายจ่าย310", "เบิกจ่ายแล้ว"));
+                Assert.Equal("49,700.00", Text(grid, "- รายจ่าย310", "ยอดคงเหลือ"));
             });
         }
     }
