@@ -686,13 +686,17 @@ namespace finance_project.Tests
                 Ui.Call(check, "button1_Click");
                 frmPrintCertific_fund cer = Opened<frmPrintCertific_fund>();
                 Grid(cer, "dgMain", "dgMain_CellClick");
-                PickPerson();
-                Ui.Call(cer, "btnAgreePo_Click");
-                Ui.Type(cer, "txtAgreePosition", "นักวิชาการเงิน");
-                Ui.Type(cer, "mskDate_bill", "07/03/2567");
-                Ui.Type(cer, "txtNote", "ค่าพาหนะ");
-                Ui.Type(cer, "txtMoneyBook", "250");
-                Ui.Call(cer, "btnSave_Click");
+                Action<string, string, string> certificate = (date, note, money) =>
+                {
+                    PickPerson();
+                    Ui.Call(cer, "btnAgreePo_Click");
+                    Ui.Type(cer, "txtAgreePosition", "นักวิชาการเงิน");
+                    Ui.Type(cer, "mskDate_bill", date);
+                    Ui.Type(cer, "txtNote", note);
+                    Ui.Type(cer, "txtMoneyBook", money);
+                    Ui.Call(cer, "btnSave_Click");
+                };
+                certificate("07/03/2567", "ค่าพาหนะ", "250");
                 Assert.Equal(250m, Db.Scalar("SELECT money_bill FROM tb_certific_fund"));
                 Ui.Call(cer, "btnPrint_Click");
                 DataTable rows = ViewerData(Opened<frmReportCertific_fund>());
@@ -701,13 +705,7 @@ namespace finance_project.Tests
                 Assert.Equal(250.0, rows.Rows[0]["money_bill"]);
 
                 // A second certificate of the item is picked, edited and deleted on its own.
-                PickPerson();
-                Ui.Call(cer, "btnAgreePo_Click");
-                Ui.Type(cer, "txtAgreePosition", "นักวิชาการเงิน");
-                Ui.Type(cer, "mskDate_bill", "08/03/2567");
-                Ui.Type(cer, "txtNote", "ค่าที่พัก");
-                Ui.Type(cer, "txtMoneyBook", "400");
-                Ui.Call(cer, "btnSave_Click");
+                certificate("08/03/2567", "ค่าที่พัก", "400");
                 Grid(cer, "dgMain2", "dgMain2_CellClick", 1);
                 Assert.Equal("ค่าที่พัก", Ui.Get<TextBox>(cer, "txtNote").Text);
                 Ui.Type(cer, "txtMoneyBook", "450");
@@ -720,14 +718,18 @@ namespace finance_project.Tests
                 Ui.Call(check, "button3_Click");
                 frmPrintBookCer_fund book = Opened<frmPrintBookCer_fund>();
                 Grid(book, "dgMain", "dgMain_CellClick");
-                Ui.Type(book, "txtDetail_book", "ค่าเช่าห้องประชุม");
-                Ui.Type(book, "txtNum_book", "1");
-                Ui.Type(book, "txtForpay", "ประชุมกองทุน");
-                Ui.Type(book, "mskDate_start", "08/03/2567");
-                Ui.Type(book, "mskDate_stop", "09/03/2567");
-                Ui.Type(book, "txtLocation", "ห้องประชุม 1");
-                Ui.Type(book, "txtMoneyBook", "1200");
-                Ui.Call(book, "btnSave_Click");
+                Action<string, string, string, string, string> bookCertificate = (detail, number, start, stop, money) =>
+                {
+                    Ui.Type(book, "txtDetail_book", detail);
+                    Ui.Type(book, "txtNum_book", number);
+                    Ui.Type(book, "txtForpay", "ประชุมกองทุน");
+                    Ui.Type(book, "mskDate_start", start);
+                    Ui.Type(book, "mskDate_stop", stop);
+                    Ui.Type(book, "txtLocation", "ห้องประชุม 1");
+                    Ui.Type(book, "txtMoneyBook", money);
+                    Ui.Call(book, "btnSave_Click");
+                };
+                bookCertificate("ค่าเช่าห้องประชุม", "1", "08/03/2567", "09/03/2567", "1200");
                 Assert.Equal(1200m, Db.Scalar("SELECT money_bookcer FROM tb_cerbook_fund"));
                 Ui.Call(book, "btnPrint_Click");
                 rows = ViewerData(Opened<frmReportBookCer_fund>());
@@ -735,14 +737,7 @@ namespace finance_project.Tests
                 Assert.Equal("ค่าเช่าห้องประชุม", rows.Rows[0]["detail_bookcer"]);
                 Assert.Equal(1200.0, rows.Rows[0]["money_po"]);
 
-                Ui.Type(book, "txtDetail_book", "ค่าอาหารว่าง");
-                Ui.Type(book, "txtNum_book", "2");
-                Ui.Type(book, "txtForpay", "ประชุมกองทุน");
-                Ui.Type(book, "mskDate_start", "10/03/2567");
-                Ui.Type(book, "mskDate_stop", "10/03/2567");
-                Ui.Type(book, "txtLocation", "ห้องประชุม 1");
-                Ui.Type(book, "txtMoneyBook", "300");
-                Ui.Call(book, "btnSave_Click");
+                bookCertificate("ค่าอาหารว่าง", "2", "10/03/2567", "10/03/2567", "300");
                 Grid(book, "dgMain2", "dgMain2_CellClick", 1);
                 Assert.Equal("ค่าอาหารว่าง", Ui.Get<TextBox>(book, "txtDetail_book").Text);
                 Ui.Type(book, "txtMoneyBook", "350");
